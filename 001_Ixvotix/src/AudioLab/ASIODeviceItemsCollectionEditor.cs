@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing.Design;
+
+using Ixvotix;
+using Ixvotix.Basic;
+using Ixvotix.BasicVCL;
+using Vcl;
+using Vcl.Internals;
+
+namespace Ixvotix.AudioLab
+{
+	/// <summary>
+	/// Design-time editor for the alternative device list, typed to the items collection.
+	/// </summary>
+	internal class ASIODeviceItemsCollectionEditor : VCLCustomCollectionEditor<ASIODeviceItems, ASIODeviceItem>
+	{
+		public ASIODeviceItemsCollectionEditor( Type type ) : base( type ) {}
+	}
+
+}

@@ -1,0 +1,187 @@
+using System;
+using System.ComponentModel;
+using System.Drawing.Design;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace Ixvotix.AudioLab
+{
+	/// <summary>
+	/// Typed wrapper over SystemMixerCollection for slider items; the Editor attribute binds the
+	/// designer's collection editor to this type.
+	/// </summary>
+	[Editor( typeof(Ixvotix.AudioLab.SystemMixerSliderCollectionCollectionEditor), typeof(UITypeEditor) )]
+	public class SystemMixerSliderCollection : SystemMixerCollection<SystemMixerSliderCollectionItem>
+	{
+		#region Methods
+		/// <summary>
+		/// Factory hooks the base class calls. This one creates an item in a container under a
+		/// property name, copied from another item.
+		/// </summary>
+		protected override SystemMixerSliderCollectionItem CreateInstance( Vcl.IVclContainer container, String property_name, SystemMixerSliderCollectionItem other )
+		{
+			return new SystemMixerSliderCollectionItem( container, property_name, other );
+		}
+		/// <summary>
+		/// Wraps a native item handle that already exists.
+		/// </summary>
+		protected override SystemMixerSliderCollectionItem CreateInstance( int CollectionItem )
+		{
+			return new SystemMixerSliderCollectionItem( CollectionItem );
+		}
+		protected override SystemMixerSliderCollectionItem CreateInstance()
+		{
+			return new SystemMixerSliderCollectionItem();
+		}
+		#endregion
+		#region Indexer Methods
+		/// <summary>
+		/// SpecialName exposes the accessors as plain methods. The indexer's "Items" name keeps its
+		/// accessors apart from these.
+		/// </summary>
+		[SpecialName]
+		public SystemMixerSliderCollectionItem get_Item( int index )
+		{
+			return GetItem( index );
+		}
+		[SpecialName]
+		public void set_Item(int index, SystemMixerSliderCollectionItem value)
+		{
+			SetItem( index, value );
+		}
+		#endregion
+		#region Add/Insert
+		internal SystemMixerSliderCollectionItem IntAdd()
+		{
+			return base.IntAdd();
+		}
+
+		public void Insert( int index, SystemMixerSliderCollectionItem value )
+		{
+			base.Insert( index, value );
+		}
+		public void Add( SystemMixerSliderCollectionItem value )
+		{
+			base.Add( value );
+		}
+		public SystemMixerSliderCollectionItem Add()
+		{
+			return base.Add();
+		}
+		public override void Add( int count )
+		{
+			base.Add(  count );
+		}
+		public void AddRange( SystemMixerSliderCollectionItem[] value )
+		{
+			base.AddRange( value );
+		}
+
+
+		#endregion
+		#region Remove
+		public void Remove( int index )
+		{
+			base.Remove( index );
+		}
+		public void Remove( SystemMixerSliderCollectionItem value )
+		{
+			base.Remove( value );
+		}
+		#endregion
+		#region Contains
+
+		public int IndexOf( SystemMixerSliderCollectionItem value )
+		{
+			return List.IndexOf( value );
+		}
+		#endregion
+
+		#region Indexer
+
+		/// <summary>
+		/// Read-only and hidden from the property grid and designer serialization.
+		/// </summary>
+		[IndexerName( "Items" )]
+		[Browsable( false )]
+		[DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
+		[Description( "Access to individual item of the collection." )]
+		public SystemMixerSliderCollectionItem this[int Index] 
+		{
+			get
+			{
+				// Every read wraps the native handle in a new object, so reference identity does
+				// not hold across reads.
+				return new SystemMixerSliderCollectionItem( Native.TALSystemMixerSliderCollection.GetItem( Get_Own_Handle(), Index ) );
+			}
+		}
+		#endregion
+
+		#region VCL
+
+		public override void VCL_DestroyIntStorge()
+		{
+			base.VCL_DestroyIntStorge();
+		}
+
+		#endregion
+
+		#region Contructor
+
+		public SystemMixerSliderCollection( int handle ) : base( handle )
+		{
+		}
+
+		public SystemMixerSliderCollection( Vcl.IVclContainer container, int handle, SystemMixerSliderCollection other ) : base( container, handle, other )
+		{
+		}
+
+		public SystemMixerSliderCollection( Vcl.IVclContainer container, int handle ) : base( container, handle )
+		{
+		}
+
+		public SystemMixerSliderCollection( Vcl.IVclContainer container, String property_name, SystemMixerSliderCollection other ) : base( container, property_name, other )
+		{
+		}
+
+		public SystemMixerSliderCollection( Vcl.IVclContainer container, String property_name ) : base( container, property_name )
+		{
+		}
+
+		public SystemMixerSliderCollection( Vcl.IVclContainer container ) : base( container )
+		{
+		}
+
+		public SystemMixerSliderCollection() : base()
+		{
+		}
+		#endregion
+
+		private void DestroyCollection()
+		{
+		}
+
+		/// <summary>
+		/// Base disposal runs in finally so that a throw from DestroyCollection cannot skip it.
+		/// </summary>
+		protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] bool A_Disposing )
+		{
+			if( A_Disposing )
+			{
+				try
+				{
+					DestroyCollection();
+				}
+				finally
+				{
+					base.Dispose( A_Disposing );
+				}
+			}
+
+			else
+				base.Dispose( A_Disposing );
+		}
+	}
+
+
+}

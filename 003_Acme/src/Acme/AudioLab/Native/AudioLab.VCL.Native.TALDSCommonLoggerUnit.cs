@@ -1,0 +1,21 @@
+namespace Acme.AudioLab.Native {
+    public class TALDSCommonLogger {
+        /// <summary>
+        /// These calls keep no state, so the caller owns the instance handle and its lifetime.
+        /// </summary>
+        public static void Close(int Instance)
+        {
+        global::Module1.wg(Instance);
+        }
+        public static long Get_CurrentTime(int Instance)
+        {
+        long r = global::Module1.wh(Instance);
+        return r;
+        }
+        public static long GetCurrentSample(int Instance)
+        {
+        long r = global::Module1.wi(Instance);
+        return r;
+        }
+    }
+}

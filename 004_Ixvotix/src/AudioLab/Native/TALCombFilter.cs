@@ -1,0 +1,13 @@
+namespace Ixvotix.AudioLab.Native
+{
+	public class TALCombFilter
+	{
+    	/// <summary>
+    	/// Loads the native library and returns its result unchanged.
+    	/// </summary>
+    	public static int _LoagVCLLibrary_()
+		{
+			return Module1.VCL_LoadLibrary();
+		}
+	}
+}
