@@ -1,6 +1,4 @@
-using Ixvotix.Basic;
 using System.Drawing.Design;
-using Ixvotix.SignalLab.Design;
 namespace Ixvotix.Design.TimingLabBasic
 {
     /// <summary>

@@ -1,0 +1,11 @@
+namespace Ixvotix.AudioLab.Native
+{
+	public class TALRMSMeter
+	{
+		public static int _LoagVCLLibrary_()
+		{
+			var result = global::Module1.VCL_RegisterClasses();
+			return result;
+		}
+	}
+}
