@@ -61,7 +61,7 @@ namespace Vcl.Native
 				case "Pause": Paused = true; return null;
 				case "Resume": Paused = false; return null;
 			}
-			string name = method.StartsWith("Get_") ? method.Substring(4) : method.StartsWith("Get") ? method.Substring(3) : null;
+			string name = method.StartsWith("GetVC_") ? method.Substring(6) : method.StartsWith("Get_") ? method.Substring(4) : method.StartsWith("Get") ? method.Substring(3) : null;
 			if (name != null && args.Length == 0)
 				lock (Properties)
 					return Properties.TryGetValue(name, out object v) ? v : null;

@@ -258,7 +258,10 @@ namespace Vcl.Native
 				}
 			}
 			for (int c = 0; c < count; c++)
+			{
 				Send("OutputPins", c, values[c]);
+				Fire("OnValueChange", Handle, c, values[c], 0.0, 32768.0);
+			}
 		}
 	}
 }

@@ -96,7 +96,8 @@ namespace Vcl
 
 		public virtual VclBinaryData InternalData { get { return fBinaryData; } set { fBinaryData = value; } }
 
-		/// <summary>Opens the native object of the class; on a form it waits for EndInit.</summary>
+		/// <summary>Opens the native object of the class; on a form it waits for EndInit, which
+		/// replays the values kept meanwhile.</summary>
 		protected void OpenVcl(string vclClassName, bool FormInitSection, bool CreateNow)
 		{
 			className = vclClassName;
@@ -107,19 +108,12 @@ namespace Vcl
 				deferred = true;
 				return;
 			}
-			CreateNative();
+			handle = Native.Engine.Open(className, this);
 		}
 
 		protected void OpenVcl(string vclClassName, bool FormInitSection)
 		{
 			OpenVcl(vclClassName, FormInitSection, !FormInitSection);
-		}
-
-		void CreateNative()
-		{
-			deferred = false;
-			handle = Native.Engine.Open(className, this);
-			VCL_PopulateFromStorage();
 		}
 
 		protected void _VCL_InitializeDefaults(bool FormInitSection, bool Opened) { }
@@ -139,7 +133,11 @@ namespace Vcl
 		{
 			m_InUpdate--;
 			if (deferred)
-				CreateNative();
+			{
+				deferred = false;
+				handle = Native.Engine.Open(className, this);
+				VCL_PopulateFromStorage();
+			}
 			if (handle != 0)
 				Native.Engine.Get(handle)?.Loaded();
 		}

@@ -1,0 +1,87 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using Ixvotix.AudioLab;
+using Ixvotix.SignalLab;
+using Xunit;
+using static AudioLab.Tests.Helpers;
+
+namespace AudioLab.Tests
+{
+	/// <summary>The library's jobs on a component, as a form uses it.</summary>
+	public class ComponentTests
+	{
+		[Fact]
+		public void Values_set_before_the_native_object_exists_are_replayed_into_it()
+		{
+			var player = new WavePlayer(new Component());
+			((ISupportInitialize)player).BeginInit();
+			player.FileName = "a.wav";
+			player.Loop = true;
+			var segment = new AudioPlayerSegment();
+			segment.StopSample = 77;
+			player.PlaySegment = segment;
+			Assert.True(player.Get_Own_Handle() == 0);
+			Assert.Equal("a.wav", player.FileName);
+			((ISupportInitialize)player).EndInit();
+
+			var native = Native(player.Get_Own_Handle());
+			Assert.Equal("a.wav", native.Get("FileName", ""));
+			Assert.Equal(1, native.Get("Loop", 0));
+			Assert.Equal(77, Native(player.PlaySegment.Get_Own_Handle()).Get("StopSample", 0));
+			player.Loop = false;
+			Assert.Equal(0, native.Get("Loop", 1));
+			Assert.False(player.Loop);
+			player.PlaySegment.StopSample = 5;
+			Assert.Equal(5, player.PlaySegment.StopSample);
+		}
+
+		[Fact]
+		public void Pins_register_with_OpenWire()
+		{
+			var player = new WavePlayer();
+			Assert.True(OpenWire.Proxy.Pin.IsRegistered(player.OutputPin));
+			Assert.Same(player, player.OutputPin.Owner);
+			Assert.Equal("OutputPin", player.OutputPin.Name);
+		}
+
+		[Fact]
+		public void Player_methods_reach_its_native_object()
+		{
+			var player = new WavePlayer();
+			player.FileName = DemoWav;
+			player.Start();
+			Assert.True(Native(player.Get_Own_Handle()).Active);
+			player.Pause();
+			Assert.True(player.Paused);
+			player.Resume();
+			Assert.False(player.Paused);
+			Assert.Equal(4 * 11025, player.SamplesCount);
+			player.Stop();
+			Assert.False(Native(player.Get_Own_Handle()).Active);
+		}
+
+		[Fact]
+		public void Native_events_reach_the_handlers_until_they_are_removed()
+		{
+			var player = new WavePlayer();
+			player.FileName = "missing.wav";
+			string message = null;
+			ErrorEvent handler = (sender, e) => message = e.Message;
+			player.Error += handler;
+			player.Start();
+			Assert.Contains("missing.wav", message);
+			message = null;
+			player.Error -= handler;
+			player.Start();
+			Assert.Null(message);
+
+			int stops = 0;
+			player.Stopped += (sender, e) => stops++;
+			player.FileName = DemoWav;
+			player.Start();
+			player.Stop();
+			Assert.Equal(1, stops);
+		}
+	}
+}
