@@ -135,6 +135,11 @@ namespace Ixvotix.AudioLab.Native
 		{
 			Module1.uq(Instance, AValue);
 		}
+		static public global::Ixvotix.AudioLab.WaveFormatExtensible GetWaveFormat(Int32 Instance)
+		{
+			global::Ixvotix.AudioLab.WaveFormatExtensible r = Module1.ur(Instance);
+			return r;
+		}
 		/// <summary>
 		/// There is no matching getter here; the opened state is read through GetVC_Opened.
 		/// </summary>
@@ -190,6 +195,17 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		protected unsafe _CALLBACK_ProgressEvent_* _m_Dispatcher;
 		public _ProgressEventBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1, Int64 P2, Int64 P3, Int64 P4);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateDSPlayerProgressHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_ProgressEvent_*)Module1.CreateDSPlayerProgressHandle((CopyableNativeBs*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
@@ -230,6 +246,17 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		protected unsafe _CALLBACK_EventHandler_* _m_Dispatcher;
 		public _EventHandlerBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateDSPlayerEventHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_EventHandler_*)Module1.CreateDSPlayerEventHandle((CopyableNativeBt*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
@@ -268,6 +295,17 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		protected unsafe _CALLBACK_TextCaptionEvent_* _m_Dispatcher;
 		public _TextCaptionEventBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1, String P2);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateDSPlayerCaptionHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_TextCaptionEvent_*)Module1.CreateDSPlayerCaptionHandle((CopyableNativeBu*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
@@ -412,6 +450,11 @@ namespace Ixvotix.AudioLab.Native
 			UInt32 r = Module1.vj(Instance);
 			return r;
 		}
+		static public global::Ixvotix.AudioLab.WaveFormatExtensible GetVC_WaveFormat(Int32 Instance)
+		{
+			global::Ixvotix.AudioLab.WaveFormatExtensible r = Module1.vk(Instance);
+			return r;
+		}
 	}
 }
 namespace Ixvotix.AudioLab.Native.ALWaveLogger
@@ -426,6 +469,17 @@ namespace Ixvotix.AudioLab.Native.ALWaveLogger
 		protected unsafe _CALLBACK_ErrorEvent_* _m_Dispatcher;
 		public _ErrorEventBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1, String P2, int P3, ref Boolean P4);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateWaveLoggerErrorHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)Module1.CreateWaveLoggerErrorHandle((CopyableNativeCi*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
@@ -466,6 +520,17 @@ namespace Ixvotix.AudioLab.Native.ALWaveLogger
 		protected unsafe _CALLBACK_LoggerProgressEvent_* _m_Dispatcher;
 		public _LoggerProgressEventBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1, Int64 P2, Int64 P3);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateWaveLoggerProgressHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_LoggerProgressEvent_*)Module1.CreateWaveLoggerProgressHandle((CopyableNativeCj*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
@@ -547,6 +612,17 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 		protected unsafe _CALLBACK_TextCaptionEvent_* _m_Dispatcher;
 		public _TextCaptionEventBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1, String P2);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateWavePlayerCaptionHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_TextCaptionEvent_*)Module1.CreateWavePlayerCaptionHandle((CopyableNativeCt*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
@@ -586,6 +662,17 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 		protected unsafe _CALLBACK_ErrorEvent_* _m_Dispatcher;
 		public _ErrorEventBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1, String P2, int P3, ref Boolean P4);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateWavePlayerErrorHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)Module1.CreateWavePlayerErrorHandle((CopyableNativeCu*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
@@ -648,6 +735,17 @@ namespace Ixvotix.AudioLab.Native.ALCommonPlayer
 		protected unsafe _CALLBACK_EventHandler_* _m_Dispatcher;
 		public _EventHandlerBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateCommonPlayerEventHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_EventHandler_*)Module1.CreateCommonPlayerEventHandle((NativeCopyDestroyB*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
@@ -686,6 +784,17 @@ namespace Ixvotix.AudioLab.Native.ALCommonPlayer
 		protected unsafe _CALLBACK_AudioProgressEvent_* _m_Dispatcher;
 		public _AudioProgressEventBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1, Int64 P2, Int64 P3, Int64 P4);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateCommonPlayerProgressHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_AudioProgressEvent_*)Module1.CreateCommonPlayerProgressHandle((NativeCopyDestroyA*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
@@ -779,6 +888,11 @@ namespace Ixvotix.AudioLab.Native
 		static public void SetCurrentSample(Int32 Instance, Int64 AValue)
 		{
 			Module1.we(Instance, AValue);
+		}
+		static public global::Ixvotix.AudioLab.WaveFormatExtensible GetWaveFormat(Int32 Instance)
+		{
+			global::Ixvotix.AudioLab.WaveFormatExtensible r = Module1.wf(Instance);
+			return r;
 		}
 	}
 }

@@ -12,6 +12,17 @@ namespace Ixvotix.AudioLab.Native.ALAudioIn
 		protected unsafe _CALLBACK_ErrorEvent_* _m_Dispatcher;
 		public _ErrorEventBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1, String P2, int P3, ref Boolean P4);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateAudioInErrorHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)Module1.CreateAudioInErrorHandle((CopyableNativeAb*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
@@ -57,6 +68,17 @@ namespace Ixvotix.AudioLab.Native.ALAudioIn
 		protected unsafe _CALLBACK_WarningEvent_* _m_Dispatcher;
 		public _WarningEventBase_(object aOwner) { mOwner = aOwner; }
 		public abstract void Delegate(int P1, String P2, int P3);
+		/// <summary>
+		/// Hooks the native event to this dispatcher: the callback object (made once, with
+		/// Module1.CreateAudioInWarningHandle) holds a GCHandle of this object, and ReleaseDispatcher frees both.
+		/// </summary>
+		protected unsafe void AddReffInt(int aHandle, String aEventName)
+		{
+			if (_m_Dispatcher == null)
+				_m_Dispatcher = (_CALLBACK_WarningEvent_*)Module1.CreateAudioInWarningHandle((CopyableNativeAc*)Module1.@new(4), this);
+			if (aHandle != 0)
+				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+		}
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
