@@ -187,19 +187,19 @@ public class CommonPlayer : Vcl.VclComponent
 		set { __m_VCL_FileNamePin = new OpenWire.Proxy.SinkPin( this, "FileNamePin", value );  OpenWire.Proxy.Pin.OWPinRegister( FileNamePin );  }
 	}
 
-	OpenWire.Proxy.StatePin __m_VCL_ProgressPin;
+	OpenWire.Proxy.SourcePin __m_VCL_ProgressPin;
 	[Category("OpenWire")]
 	[Browsable(true)]
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible)]
 	[Description("The Play Progress Pin of the player.")]
-	public OpenWire.Proxy.StatePin ProgressPin
+	public OpenWire.Proxy.SourcePin ProgressPin
 	{
 		get
 		{ 
-			OpenWire.Proxy.StatePin ReturnValue = __m_VCL_ProgressPin;
+			OpenWire.Proxy.SourcePin ReturnValue = __m_VCL_ProgressPin;
 			return ReturnValue; 
 		}
-		set { __m_VCL_ProgressPin = new OpenWire.Proxy.StatePin( this, "ProgressPin", value );  OpenWire.Proxy.Pin.OWPinRegister( ProgressPin );  }
+		set { __m_VCL_ProgressPin = new OpenWire.Proxy.SourcePin( this, "ProgressPin", value );  OpenWire.Proxy.Pin.OWPinRegister( ProgressPin );  }
 	}
 
 	OpenWire.Proxy.StatePin __m_VCL_EnablePin;
@@ -511,6 +511,20 @@ public class CommonPlayer : Vcl.VclComponent
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible)]
 	public SignalLab.ClockSource ClockSource
 	{
+		get
+		{
+			SignalLab.ClockSource Result;
+			if( __VCL_TMP_Storage__ != null )
+			{
+				Result = __VCL_TMP_Storage__.ClockSource.Get(); 
+			}
+			else if( this.Get_Own_Handle() != (IntPtr) ( 0 ) )
+			{
+				Result = (SignalLab.ClockSource)Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "ClockSource");
+			}
+			else Result = SignalLab.ClockSource.Internal;
+			return Result;
+		}
 		// The value is sent to the native object as the integer value of the enum, so the enum
 		// members' numeric values must match what the native side expects.
 		set
@@ -777,7 +791,7 @@ public class CommonPlayer : Vcl.VclComponent
 		__m_VCL_FileNamePin = new OpenWire.Proxy.SinkPin( this, "FileNamePin" );
 		OpenWire.Proxy.Pin.OWPinRegister( FileNamePin );
 
-		__m_VCL_ProgressPin = new OpenWire.Proxy.StatePin( this, "ProgressPin" );
+		__m_VCL_ProgressPin = new OpenWire.Proxy.SourcePin( this, "ProgressPin" );
 		OpenWire.Proxy.Pin.OWPinRegister( ProgressPin );
 
 		__m_VCL_EnablePin = new OpenWire.Proxy.StatePin( this, "EnablePin" );

@@ -186,9 +186,17 @@ public Ixvotix.AudioLab.AudioCompression Compression
 [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 [System.ComponentModel.Browsable( true )]
 [System.ComponentModel.Description( "The recording mode." )]
-[System.ComponentModel.DefaultValue( Ixvotix.AudioLab.LoggerFileMode.FileModeNew )]
+[System.ComponentModel.DefaultValue( Ixvotix.AudioLab.LoggerFileMode.Truncate )]
 public Ixvotix.AudioLab.LoggerFileMode FileMode
 {
+	get
+	{
+		if(__VCL_TMP_Storage__ != null)
+			return __VCL_TMP_Storage__.FileMode.Get();
+		if(Get_Own_Handle() != 0)
+			return (Ixvotix.AudioLab.LoggerFileMode) Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "FileMode");
+		return Ixvotix.AudioLab.LoggerFileMode.Truncate;
+	}
 	set 
 	{
 		// With no handle yet, storage is created so the value is kept until
