@@ -136,13 +136,11 @@ internal unsafe partial class Module1
 		RegisterAudioPlayerSegmentClass(null);
 		RegisterCommonPlayerClass(null);
 		RegisterDSCommonLoggerClass(null);
-		fd = true;
 	}
 
 	/// <summary>Process-wide teardown after the last domain: nothing is held process-wide.</summary>
 	internal static void np()
 	{
-		fd = false;
 	}
 
 	/// <summary>Runs the exit list of the domain: nothing is ever added to it.</summary>
