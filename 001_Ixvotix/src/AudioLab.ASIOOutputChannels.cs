@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using Vcl.Drawing;
-using Vcl.Types;
 using Vcl;
 using System.Drawing.Design;
 

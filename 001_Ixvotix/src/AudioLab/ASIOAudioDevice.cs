@@ -9,11 +9,11 @@ namespace Ixvotix.AudioLab
 /// exists are buffered and replayed once it does.
 /// </summary>
 [System.Drawing.ToolboxBitmap(typeof(ASIOAudioDevice))]
-[System.ComponentModel.TypeConverter( typeof( Ixvotix.Vcl.VCLCopmonentConverter ))]
+[System.ComponentModel.TypeConverter( typeof( Vcl.VCLCopmonentConverter ))]
 [System.ComponentModel.ToolboxItem(true)]
 [System.ComponentModel.Designer(typeof(Ixvotix.Design.AudioLab.LocalComponentDesigner))]
 [System.ComponentModel.Description("Captures from and sends audio to multiple channels of ASIO audio input/output device.")]
-public class ASIOAudioDevice : Ixvotix.Vcl.VclComponent
+public class ASIOAudioDevice : Vcl.VclComponent
 {
 	private OpenWire.Proxy.PinList __m_VCL_InputPins;
 	private OpenWire.Proxy.PinList __m_VCL_OutputPins;

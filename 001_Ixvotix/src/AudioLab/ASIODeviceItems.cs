@@ -3,11 +3,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 
 using Ixvotix;
-using Ixvotix.Basic;
-using Ixvotix.BasicVCL;
 using Vcl;
-using Vcl.Design;
-using Vcl.Internals;
 using Vcl.Native;
 
 using Ixvotix.Design.AudioLab;

@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 
 using Ixvotix;
-using Ixvotix.Basic;
-using Ixvotix.BasicVCL;
 using Vcl;
-using Vcl.Internals;
 
 namespace Ixvotix.AudioLab
 {

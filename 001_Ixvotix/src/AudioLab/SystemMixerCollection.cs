@@ -7,7 +7,7 @@ namespace Ixvotix.AudioLab
 /// DefaultMember makes "Item" the default member for reflection-based access.
 /// </summary>
 [System.Reflection.DefaultMember( "Item" )]
-public class SystemMixerCollection<_TMP_TYPE_> : Vcl.VclCollectionProperty<_TMP_TYPE_>
+public class SystemMixerCollection<_TMP_TYPE_> : Vcl.VclCollectionProperty<_TMP_TYPE_> where _TMP_TYPE_ : Vcl.VclCollectionItem
 {
 	public override void VCL_DestroyIntStorge()
 	{

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Reflection;
 using Microsoft.Win32;
 using Vcl.Native;
-using Ixvotix.StringConvert;
 using Vcl;
-using Ixvotix.PlatformInvoke;
 
 
 namespace Ixvotix.AudioLab

@@ -2,9 +2,6 @@ using System;
 using Microsoft.Win32;
 using Vcl;
 using Ixvotix.SignalLab;
-using Ixvotix.BasicTypes;
-using Ixvotix.PlatformInvoke;
-using Ixvotix.PlatformInvoke.VCL;
 
 namespace Ixvotix.AudioLab.Native.ALASIOAudioDevice
 {

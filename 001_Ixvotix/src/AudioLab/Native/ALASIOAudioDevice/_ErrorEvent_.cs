@@ -1,7 +1,6 @@
 using System;
 using Vcl.Native;
 
-using Ixvotix.BasicVCL;
 
 namespace Ixvotix.AudioLab.Native.ALASIOAudioDevice {
 	/// <summary>
