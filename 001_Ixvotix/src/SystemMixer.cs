@@ -2,13 +2,11 @@ using System;
 using System.CodeDom;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ixvotix.FormInterfaces;
 using Vcl.Native;
 using System.Drawing.Design;
 using Ixvotix.Design.AudioLab;
 using Vcl;
 using Ixvotix;
-using Ixvotix.Types;
 using System.Drawing;
 namespace Ixvotix
 {
@@ -48,12 +46,12 @@ namespace AudioLab
 		public SystemMixerSliderCollectionCollectionEditor( Type type ) : base( type ) {}
 	}
 
-	internal class SystemMixerSwitchCollectionCollectionEditor : VCLCustomCollectionEditor<SystemMixerSwitchCollection, SystemMixerSliderCollectionItem>
+	internal class SystemMixerSwitchCollectionCollectionEditor : VCLCustomCollectionEditor<SystemMixerSwitchCollection, SystemMixerSwitchCollectionItem>
 	{
 		public SystemMixerSwitchCollectionCollectionEditor( Type type ) : base( type ) {}
 	}
 
-	internal class SystemMixerTimeCollectionCollectionEditor : VCLCustomCollectionEditor<SystemMixerTimeCollection, SystemMixerSliderCollectionItem>
+	internal class SystemMixerTimeCollectionCollectionEditor : VCLCustomCollectionEditor<SystemMixerTimeCollection, SystemMixerTimeCollectionItem>
 	{
 		public SystemMixerTimeCollectionCollectionEditor( Type type ) : base( type ) {}
 	}

@@ -11,27 +11,27 @@ namespace Ixvotix.AudioLab
 	/// designer's collection editor to this type.
 	/// </summary>
 	[Editor( typeof(Ixvotix.AudioLab.SystemMixerSwitchCollectionCollectionEditor), typeof(UITypeEditor) )]
-	public class SystemMixerSwitchCollection : SystemMixerCollection<SystemMixerSliderCollectionItem>
+	public class SystemMixerSwitchCollection : SystemMixerCollection<SystemMixerSwitchCollectionItem>
 	{
 		#region Methods
 		/// <summary>
 		/// Factory hooks the base class calls. This one creates an item in a container under a
 		/// property name, copied from another item.
 		/// </summary>
-		protected override SystemMixerSliderCollectionItem CreateInstance( Vcl.IVclContainer container, String property_name, SystemMixerSliderCollectionItem other )
+		protected override SystemMixerSwitchCollectionItem CreateInstance( Vcl.IVclContainer container, String property_name, SystemMixerSwitchCollectionItem other )
 		{
-			return new SystemMixerSliderCollectionItem( container, property_name, other );
+			return new SystemMixerSwitchCollectionItem( container, property_name, other );
 		}
 		/// <summary>
 		/// Wraps a native item handle that already exists.
 		/// </summary>
-		protected override SystemMixerSliderCollectionItem CreateInstance( int CollectionItem )
+		protected override SystemMixerSwitchCollectionItem CreateInstance( int CollectionItem )
 		{
-			return new SystemMixerSliderCollectionItem( CollectionItem );
+			return new SystemMixerSwitchCollectionItem( CollectionItem );
 		}
-		protected override SystemMixerSliderCollectionItem CreateInstance()
+		protected override SystemMixerSwitchCollectionItem CreateInstance()
 		{
-			return new SystemMixerSliderCollectionItem();
+			return new SystemMixerSwitchCollectionItem();
 		}
 		#endregion
 		#region Indexer Methods
@@ -40,31 +40,31 @@ namespace Ixvotix.AudioLab
 		/// accessors apart from these.
 		/// </summary>
 		[SpecialName]
-		public SystemMixerSliderCollectionItem get_Item( int index )
+		public SystemMixerSwitchCollectionItem get_Item( int index )
 		{
 			return GetItem( index );
 		}
 		[SpecialName]
-		public void set_Item(int index, SystemMixerSliderCollectionItem value)
+		public void set_Item(int index, SystemMixerSwitchCollectionItem value)
 		{
 			SetItem( index, value );
 		}
 		#endregion
 		#region Add/Insert
-		internal SystemMixerSliderCollectionItem IntAdd()
+		internal SystemMixerSwitchCollectionItem IntAdd()
 		{
 			return base.IntAdd();
 		}
 
-		public void Insert( int index, SystemMixerSliderCollectionItem value )
+		public void Insert( int index, SystemMixerSwitchCollectionItem value )
 		{
 			base.Insert( index, value );
 		}
-		public void Add( SystemMixerSliderCollectionItem value )
+		public void Add( SystemMixerSwitchCollectionItem value )
 		{
 			base.Add( value );
 		}
-		public SystemMixerSliderCollectionItem Add()
+		public SystemMixerSwitchCollectionItem Add()
 		{
 			return base.Add();
 		}
@@ -72,7 +72,7 @@ namespace Ixvotix.AudioLab
 		{
 			base.Add(  count );
 		}
-		public void AddRange( SystemMixerSliderCollectionItem[] value )
+		public void AddRange( SystemMixerSwitchCollectionItem[] value )
 		{
 			base.AddRange( value );
 		}
@@ -84,14 +84,14 @@ namespace Ixvotix.AudioLab
 		{
 			base.Remove( index );
 		}
-		public void Remove( SystemMixerSliderCollectionItem value )
+		public void Remove( SystemMixerSwitchCollectionItem value )
 		{
 			base.Remove( value );
 		}
 		#endregion
 		#region Contains
 
-		public int IndexOf( SystemMixerSliderCollectionItem value )
+		public int IndexOf( SystemMixerSwitchCollectionItem value )
 		{
 			return List.IndexOf( value );
 		}

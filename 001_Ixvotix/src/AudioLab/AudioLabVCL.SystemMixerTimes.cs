@@ -11,27 +11,27 @@ namespace Ixvotix.AudioLab
 	/// designer's collection editor to this type.
 	/// </summary>
 	[Editor( typeof(Ixvotix.AudioLab.SystemMixerTimeCollectionCollectionEditor), typeof(UITypeEditor) )]
-	public class SystemMixerTimeCollection : SystemMixerCollection<SystemMixerSliderCollectionItem>
+	public class SystemMixerTimeCollection : SystemMixerCollection<SystemMixerTimeCollectionItem>
 	{
 		#region Methods
 		/// <summary>
 		/// Factory hooks the base class calls. This one creates an item in a container under a
 		/// property name, copied from another item.
 		/// </summary>
-		protected override SystemMixerSliderCollectionItem CreateInstance( Vcl.IVclContainer container, String property_name, SystemMixerSliderCollectionItem other )
+		protected override SystemMixerTimeCollectionItem CreateInstance( Vcl.IVclContainer container, String property_name, SystemMixerTimeCollectionItem other )
 		{
-			return new SystemMixerSliderCollectionItem( container, property_name, other );
+			return new SystemMixerTimeCollectionItem( container, property_name, other );
 		}
 		/// <summary>
 		/// Wraps a native item handle that already exists.
 		/// </summary>
-		protected override SystemMixerSliderCollectionItem CreateInstance( int CollectionItem )
+		protected override SystemMixerTimeCollectionItem CreateInstance( int CollectionItem )
 		{
-			return new SystemMixerSliderCollectionItem( CollectionItem );
+			return new SystemMixerTimeCollectionItem( CollectionItem );
 		}
-		protected override SystemMixerSliderCollectionItem CreateInstance()
+		protected override SystemMixerTimeCollectionItem CreateInstance()
 		{
-			return new SystemMixerSliderCollectionItem();
+			return new SystemMixerTimeCollectionItem();
 		}
 		#endregion
 		#region Indexer Methods
@@ -40,31 +40,31 @@ namespace Ixvotix.AudioLab
 		/// accessors apart from these.
 		/// </summary>
 		[SpecialName]
-		public SystemMixerSliderCollectionItem get_Item( int index )
+		public SystemMixerTimeCollectionItem get_Item( int index )
 		{
 			return GetItem( index );
 		}
 		[SpecialName]
-		public void set_Item(int index, SystemMixerSliderCollectionItem value)
+		public void set_Item(int index, SystemMixerTimeCollectionItem value)
 		{
 			SetItem( index, value );
 		}
 		#endregion
 		#region Add/Insert
-		internal SystemMixerSliderCollectionItem IntAdd()
+		internal SystemMixerTimeCollectionItem IntAdd()
 		{
 			return base.IntAdd();
 		}
 
-		public void Insert( int index, SystemMixerSliderCollectionItem value )
+		public void Insert( int index, SystemMixerTimeCollectionItem value )
 		{
 			base.Insert( index, value );
 		}
-		public void Add( SystemMixerSliderCollectionItem value )
+		public void Add( SystemMixerTimeCollectionItem value )
 		{
 			base.Add( value );
 		}
-		public SystemMixerSliderCollectionItem Add()
+		public SystemMixerTimeCollectionItem Add()
 		{
 			return base.Add();
 		}
@@ -72,7 +72,7 @@ namespace Ixvotix.AudioLab
 		{
 			base.Add(  count );
 		}
-		public void AddRange( SystemMixerSliderCollectionItem[] value )
+		public void AddRange( SystemMixerTimeCollectionItem[] value )
 		{
 			base.AddRange( value );
 		}
@@ -84,14 +84,14 @@ namespace Ixvotix.AudioLab
 		{
 			base.Remove( index );
 		}
-		public void Remove( SystemMixerSliderCollectionItem value )
+		public void Remove( SystemMixerTimeCollectionItem value )
 		{
 			base.Remove( value );
 		}
 		#endregion
 		#region Contains
 
-		public int IndexOf( SystemMixerSliderCollectionItem value )
+		public int IndexOf( SystemMixerTimeCollectionItem value )
 		{
 			return List.IndexOf( value );
 		}
