@@ -11,108 +11,111 @@ internal unsafe partial class NativeModule
 {
     /// <summary>
     /// The fixed-address attribute gives each of these fields a stable address that native code can
-    /// use.
+    /// use. They have no initializers (all start at their defaults): Mono aborts when it runs the static
+    /// constructor of a class with function-pointer fields.
     /// </summary>
     [FixedAddressValueTypeAttribute()]
-    internal static int unloadStarted = 0;
+    internal static int unloadStarted;
     [FixedAddressValueTypeAttribute()]
-    internal static b.Progress.State initializationState = 0;
+    internal static b.Progress.State initializationState;
     [FixedAddressValueTypeAttribute()]
-    internal static bool initializedFlag = false;
+    internal static bool initializedFlag;
     [FixedAddressValueTypeAttribute()]
-    internal static b.Progress.State nativeInitState = 0;
+    internal static b.Progress.State nativeInitState;
     /// <summary>
     /// DomainUnload does nothing while moduleInitialized is 0.
     /// </summary>
     [FixedAddressValueTypeAttribute()]
-    internal static int moduleInitialized = 0;
+    internal static int moduleInitialized;
     [FixedAddressValueTypeAttribute()]
-    internal static b.Progress.State appDomainInitState = 0;
+    internal static b.Progress.State appDomainInitState;
     [FixedAddressValueTypeAttribute()]
-    internal static b.Progress.State processInitState = 0;
+    internal static b.Progress.State processInitState;
     /// <summary>
     /// This counts the entries the per-domain exit list can hold: 32 after _initatexit_app_domain,
     /// matching its 128-byte buffer.
     /// </summary>
     [FixedAddressValueTypeAttribute()]
-    internal static uint __exit_list_size_app_domain = 0;
+    internal static uint __exit_list_size_app_domain;
     /// <summary>
     /// The begin and end pointers hold encoded values. The end pointer equals the begin pointer
     /// while the list is empty.
     /// </summary>
     [FixedAddressValueTypeAttribute()]
-    internal static delegate*<void>* __onexitbegin_app_domain = null;
+    internal static delegate*<void>* __onexitbegin_app_domain;
     [FixedAddressValueTypeAttribute()]
-    internal static delegate*<void>* __onexitend_app_domain = null;
+    internal static delegate*<void>* __onexitend_app_domain;
     /// <summary>
     /// The raw GCHandle value for the lock object. A value of null means no handle is stored.
     /// </summary>
     [FixedAddressValueTypeAttribute()]
-    internal static void* lockObjectHandle = null;
+    internal static void* lockObjectHandle;
     /// <summary>
     /// This counts outstanding lock references. The lock object is released when the count drops
     /// back to zero.
     /// </summary>
     [FixedAddressValueTypeAttribute()]
-    internal static int lockCount = 0;
+    internal static int lockCount;
+    // The imports below name the engine library "AudioLabEngine" (the decompiled name was empty). Only dead
+    // start-up code calls them; the wrappers reach the engine through Module1 (Module1.Full.cs).
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
         [SuppressUnmanagedCodeSecurity()]
         public static extern void* _getFiberPtrId();
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void _amsg_exit(int p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
         [SuppressUnmanagedCodeSecurity()]
         public static extern void __security_init_cookie();
-    [DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.StdCall, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void Sleep(uint p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void ThrowModuleLoadError(string p0, System.Exception p1);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void ThrowModuleLoadError(string p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void RaiseLoadFailure();
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void ThrowNestedModuleLoadError(System.Exception p0, System.Exception p1);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void RegisterModuleUninitializer(System.EventHandler p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void _cexit();
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void* _encode_pointer(void* p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void* _decode_pointer(void* p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void* _encoded_null();
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
-    [DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.StdCall, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void* VCL_LoadLibrary(sbyte* p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int GetFilterBaseFunction(sbyte* p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int GetAsfBroadcastBaseFunction(sbyte* p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int GetAsfLoggerBaseFunction(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
         [SuppressUnmanagedCodeSecurity()]
         public static extern Ixvotix.AudioLab.VclStruct.WaveFormatExtensible GetWaveFormat(int p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int GetAsfPlayerBaseFunction(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -213,19 +216,16 @@ internal unsafe partial class NativeModule
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
         [SuppressUnmanagedCodeSecurity()]
         public static extern void SetBool1(int p0, [MarshalAs(UnmanagedType.U1)] bool p1);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity()]
-        public static extern void* @new(uint p0);
-    [DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    // The native heap of the callback objects: the engine library is not in the tree.
+        public static void* @new(uint p0) { return (void*)Marshal.AllocHGlobal((int)p0); }
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.StdCall, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int VCL_CallAnsiStringGetMember(int p0, int p1);
-    [DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.StdCall, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern void VCL_DestroyAnsiString(int p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity()]
-        public static extern void delete(void* p0);
-    [DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+        public static void delete(void* p0) { Marshal.FreeHGlobal((IntPtr)p0); }
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.StdCall, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern sbyte* VCL_GetCString(int p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -235,7 +235,7 @@ internal unsafe partial class NativeModule
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
         [SuppressUnmanagedCodeSecurity()]
         public static extern void SetBool2(int p0, [MarshalAs(UnmanagedType.U1)] bool p1);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int GetSplitterBaseFunction(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -252,7 +252,7 @@ internal unsafe partial class NativeModule
         [SuppressUnmanagedCodeSecurity()]
         [return: MarshalAs(UnmanagedType.U1)]
         public static extern bool GetBool11(int p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int GetDSFilterBaseFunction(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -268,10 +268,10 @@ internal unsafe partial class NativeModule
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
         [SuppressUnmanagedCodeSecurity()]
         public static extern void Invoke5(int p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int GetDSEndpointBaseFunction(sbyte* p0);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int GetGeneratorBaseFunction(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -305,7 +305,7 @@ internal unsafe partial class NativeModule
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
         [SuppressUnmanagedCodeSecurity()]
         public static extern void SetBool3(int p0, [MarshalAs(UnmanagedType.U1)] bool p1);
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [DllImport("AudioLabEngine", CallingConvention = CallingConvention.Cdecl, SetLastError= true), MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
         public static extern int GetRawLoggerBaseFunction(sbyte* p0);
     [MethodImplAttribute(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
