@@ -21,6 +21,15 @@ namespace Ixvotix.AudioLab.Native {
             public _FrequencyEventBase_(Object aOwner) {
                 mOwner = aOwner;
             }
+            /// <summary>Makes the dispatcher on first use (a 4-byte callback object holding a GCHandle of this base) and hooks it to the named event of the native object, which calls Delegate through it.</summary>
+            /// <param name="aHandle">The handle of the component whose event is hooked.</param>
+            /// <param name="aEventName">Event name.</param>
+            protected unsafe void AddReffInt(Int32 aHandle, String aEventName) {
+                if (_m_Dispatcher == null)
+                    _m_Dispatcher = (_CALLBACK_FrequencyEvent_*)global::NativeModule.InitFrequencyHandle((lt*)Marshal.AllocHGlobal(4), this);
+                if (aHandle != 0)
+                    Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+            }
             /// <summary>
             /// Frees only the native dispatcher. It leaves both _m_Dispatcher and the component's
             /// event property as they are; unhooking the event is ClearReff's job.
@@ -109,9 +118,9 @@ namespace Ixvotix.AudioLab.Native {
         /// The native number is cast straight to the enum without a range check. A value with no
         /// named member still comes back as that number, not as an error.
         /// </summary>
-        public static global::Ixvotix.AudioLab.Native.SystemMixerControlCategory GetControlCategory(int Instance) {
+        public static global::Ixvotix.AudioLab.SystemMixerControlCategory GetControlCategory(int Instance) {
             var result = global::Module1.TALSystemMixerCollectionItem_GetControlCategory(Instance);
-            return (global::Ixvotix.AudioLab.Native.SystemMixerControlCategory)result;
+            return (global::Ixvotix.AudioLab.SystemMixerControlCategory)result;
         }
     }
     public class TALSystemMixerFaderCollectionItem {
@@ -342,21 +351,21 @@ namespace Ixvotix.AudioLab.Native {
         /// This is cast without a range check, like GetControlCategory, so unknown native numbers
         /// survive as unnamed enum values.
         /// </summary>
-        public static global::Ixvotix.AudioLab.Native.SystemMixerControlType GetVC_ControlType(int Instance) {
+        public static global::Ixvotix.AudioLab.SystemMixerControlType GetVC_ControlType(int Instance) {
             var result = global::Module1.TALSystemMixerControl_GetVC_ControlType(Instance);
-            return (global::Ixvotix.AudioLab.Native.SystemMixerControlType)result;
+            return (global::Ixvotix.AudioLab.SystemMixerControlType)result;
         }
         /// <summary>
         /// Connection type and line type share SystemMixerLineType, so the two values can be
         /// compared directly.
         /// </summary>
-        public static global::Ixvotix.AudioLab.Native.SystemMixerLineType GetVC_ConnectionType(int Instance) {
+        public static global::Ixvotix.AudioLab.SystemMixerLineType GetVC_ConnectionType(int Instance) {
             var result = global::Module1.TALSystemMixerControl_GetVC_ConnectionType(Instance);
-            return (global::Ixvotix.AudioLab.Native.SystemMixerLineType)result;
+            return (global::Ixvotix.AudioLab.SystemMixerLineType)result;
         }
-        public static global::Ixvotix.AudioLab.Native.SystemMixerLineType GetVC_LineType(int Instance) {
+        public static global::Ixvotix.AudioLab.SystemMixerLineType GetVC_LineType(int Instance) {
             var result = global::Module1.TALSystemMixerControl_GetVC_LineType(Instance);
-            return (global::Ixvotix.AudioLab.Native.SystemMixerLineType)result;
+            return (global::Ixvotix.AudioLab.SystemMixerLineType)result;
         }
         /// <summary>
         /// Max and min are read one call at a time, and this wrapper does not check that min does
@@ -572,9 +581,9 @@ namespace Ixvotix.AudioLab.Native {
                 result = "";
             return result;
         }
-        public static global::Ixvotix.AudioLab.Native.SystemMixerLineType GetVC_LineType(int Instance) {
+        public static global::Ixvotix.AudioLab.SystemMixerLineType GetVC_LineType(int Instance) {
             var result = global::Module1.TALSystemMixerLine_GetVC_LineType(Instance);
-            return (global::Ixvotix.AudioLab.Native.SystemMixerLineType)result;
+            return (global::Ixvotix.AudioLab.SystemMixerLineType)result;
         }
         public static Int32 GetVC_Connections(int Instance) {
             var result = global::Module1.TALSystemMixerLine_GetVC_Connections(Instance);

@@ -20,6 +20,15 @@ namespace Ixvotix.AudioLab.Native {
             public _MeterValueChangeEventBase_(Object aOwner) {
                 mOwner = aOwner;
             }
+            /// <summary>Makes the dispatcher on first use (a 4-byte callback object holding a GCHandle of this base) and hooks it to the named event of the native object, which calls Delegate through it.</summary>
+            /// <param name="aHandle">The handle of the component whose event is hooked.</param>
+            /// <param name="aEventName">Event name.</param>
+            protected unsafe void AddReffInt(Int32 aHandle, String aEventName) {
+                if (_m_Dispatcher == null)
+                    _m_Dispatcher = (_CALLBACK_MeterValueChangeEvent_*)global::NativeModule.InitMeterValueHandle((pw*)Marshal.AllocHGlobal(4), this);
+                if (aHandle != 0)
+                    Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
+            }
             /// <summary>
             /// Frees only the native dispatcher. _m_Dispatcher stays set and the meter's event
             /// property is not reset; ClearReff handles both.

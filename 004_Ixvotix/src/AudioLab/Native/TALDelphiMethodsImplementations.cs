@@ -39,6 +39,18 @@ namespace Ixvotix.AudioLab.Native.ALASIOAudioDevice
 		}
 
 		/// <summary>
+		/// Makes the dispatcher on first use (a 4-byte callback object holding a GCHandle of this base) and
+		/// hooks it to the named event of the native object, which calls Delegate through it.
+		/// </summary>
+		protected unsafe void AddReffInt( int aHandle, String aEventName )
+		{
+			if( _m_Dispatcher == null )
+				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)NativeModule.InitErrorEventHandle( (br*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
+			if( aHandle != 0 )
+				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero );
+		}
+
+		/// <summary>
 		/// Resetting to null makes repeated calls, from Dispose or ClearReff, do nothing.
 		/// </summary>
 		unsafe void Free__m_Dispatcher()
@@ -99,6 +111,18 @@ namespace Ixvotix.AudioLab.Native.ALASIOAudioDevice
 			mOwner = aOwner;
 		}
 
+		/// <summary>
+		/// Makes the dispatcher on first use (a 4-byte callback object holding a GCHandle of this base) and
+		/// hooks it to the named event of the native object, which calls Delegate through it.
+		/// </summary>
+		protected unsafe void AddReffInt( int aHandle, String aEventName )
+		{
+			if( _m_Dispatcher == null )
+				_m_Dispatcher = (_CALLBACK_WarningEvent_*)NativeModule.InitWarningEventHandle( (bs*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
+			if( aHandle != 0 )
+				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero );
+		}
+
 		unsafe void Free__m_Dispatcher()
 		{
 			if( _m_Dispatcher != null )
@@ -145,6 +169,18 @@ namespace Ixvotix.AudioLab.Native.ALASIOAudioDevice
 		public _EventHandlerBase_( Object aOwner )
 		{
 			mOwner = aOwner;
+		}
+
+		/// <summary>
+		/// Makes the dispatcher on first use (a 4-byte callback object holding a GCHandle of this base) and
+		/// hooks it to the named event of the native object, which calls Delegate through it.
+		/// </summary>
+		protected unsafe void AddReffInt( int aHandle, String aEventName )
+		{
+			if( _m_Dispatcher == null )
+				_m_Dispatcher = (_CALLBACK_EventHandler_*)NativeModule.InitEventHandlerHandle( (bt*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
+			if( aHandle != 0 )
+				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero );
 		}
 
 		unsafe void Free__m_Dispatcher()

@@ -21,6 +21,18 @@ namespace Ixvotix.AudioLab.Native.ALOggPlayer
 		}
 
 		/// <summary>
+		/// Makes the dispatcher on first use (a 4-byte callback object holding a GCHandle of this base) and
+		/// hooks it to the named event of the native object, which calls Delegate through it.
+		/// </summary>
+		protected unsafe void AddReffInt( int aHandle, String aEventName )
+		{
+			if( _m_Dispatcher == null )
+				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)NativeModule.InitOggErrorHandle( (ih*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
+			if( aHandle != 0 )
+				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero );
+		}
+
+		/// <summary>
 		/// Resetting to null keeps a second free from reaching the native side.
 		/// </summary>
 		unsafe void Free__m_Dispatcher()
