@@ -1,7 +1,5 @@
 using System;
 using Vcl;
-using Vcl.Serial;
-using Vcl.Poly;
 using OpenWire;
 using OpenWire.Proxy;
 

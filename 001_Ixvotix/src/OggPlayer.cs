@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using Vcl;
-using Vcl.PropertyEditors;
 using Ixvotix.SignalLab;
 
 namespace Ixvotix

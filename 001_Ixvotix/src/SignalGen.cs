@@ -3,7 +3,7 @@ namespace Ixvotix
 namespace AudioLab
 {
 [System.ComponentModel.Description(@"Tone, Triangle or Rectangle audio signal generator.")]
-[System.ComponentModel.TypeConverter(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+[System.ComponentModel.TypeConverter(typeof(Vcl.VCLCopmonentConverter))]
 [System.Drawing.ToolboxBitmap(typeof(Ixvotix.AudioLab.SignalGen))]
 [System.ComponentModel.Designer(typeof(Ixvotix.Design.AudioLab.LocalComponentDesigner))]
 [System.ComponentModel.ToolboxItem(true)]
@@ -111,7 +111,7 @@ public class SignalGen : CommonGen
 	[global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	[System.ComponentModel.Description(@"The signal type - Tone, Triangle, ChainSaw, Square.")]
 	[System.ComponentModel.Browsable(true)]
-	[System.ComponentModel.DefaultValue(Ixvotix.AudioLab.SignalType.Sin)]
+	[System.ComponentModel.DefaultValue(Ixvotix.AudioLab.SignalType.Tone)]
 	[System.ComponentModel.Editor(typeof(Ixvotix.Design.AudioLab.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
 	public Ixvotix.AudioLab.SignalType SignalType
 	{
@@ -133,7 +133,7 @@ public class SignalGen : CommonGen
 				__result__ = (Ixvotix.AudioLab.SignalType)(___fresult);
 			}
 			else
-				__result__ = Ixvotix.AudioLab.SignalType.Sin;
+				__result__ = Ixvotix.AudioLab.SignalType.Tone;
 
 			return __result__;
 		}
@@ -544,15 +544,15 @@ public class SignalGen : CommonGen
 #region Variables Storage
 	class __T_VCL_TMP_STORAGE__
 	{
-		public Ixvotix.Vcl.VclTmpStorage<Ixvotix.AudioLab.SignalType> SignalType;
+		public Vcl.VclTmpStorage<Ixvotix.AudioLab.SignalType> SignalType;
 
-		public Ixvotix.Vcl.VclTmpStorage<float> Phase;
+		public Vcl.VclTmpStorage<float> Phase;
 
-		public Ixvotix.Vcl.VclTmpStorage<int> Amplitude;
+		public Vcl.VclTmpStorage<int> Amplitude;
 
-		public Ixvotix.Vcl.VclTmpStorage<double> Frequency;
+		public Vcl.VclTmpStorage<double> Frequency;
 
-		public Ixvotix.Vcl.VclTmpStorage<double> Asymmetry;
+		public Vcl.VclTmpStorage<double> Asymmetry;
 
 	}
 

@@ -100,7 +100,7 @@ namespace Ixvotix
 {
 namespace AudioLab
 {
-[System.ComponentModel.TypeConverter(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+[System.ComponentModel.TypeConverter(typeof(Vcl.VCLCopmonentConverter))]
 [System.Drawing.ToolboxBitmap(typeof(Ixvotix.AudioLab.Snapshot))]
 [System.ComponentModel.Designer(typeof(Ixvotix.Design.AudioLab.LocalComponentDesigner))]
 [System.ComponentModel.Description(@"Takes a snapshot of the data.")]
@@ -449,7 +449,7 @@ public class Snapshot : CommonFilter
 #region Variables Storage
 	class __T_VCL_TMP_STORAGE__
 	{
-		public Ixvotix.Vcl.VclTmpStorage<int> SnapShotSize;
+		public Vcl.VclTmpStorage<int> SnapShotSize;
 
 	}
 

@@ -5,11 +5,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 
 using Ixvotix;
-using Ixvotix.Basic;
-using Ixvotix.BasicVCL;
 using Vcl;
-using Vcl.Design;
-using Vcl.Internals;
 using Vcl.Native;
 
 using Ixvotix.Design.AudioLab;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using OpenWire.Proxy;
-using Ixvotix.AudioLab.Design;
 using Ixvotix.AudioLab.Native;
 using System.Runtime.InteropServices;
 using Vcl;

@@ -1,9 +1,6 @@
-using OpenWire.Design;
 using OpenWire.Proxy;
 using Vcl;
-using Ixvotix.PascalTypes.Native;
 using OpenWire;
-using Ixvotix.BasicTypesVCL;
 using Ixvotix.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -14,7 +11,6 @@ using System.Drawing.Design;
 using Ixvotix.SignalLab;
 using Ixvotix.AudioLab;
 using Ixvotix.AudioLab.Native;
-using Ixvotix.AudioLab.Utilities;
 using Microsoft.VisualC;
 
 namespace Ixvotix.AudioLab

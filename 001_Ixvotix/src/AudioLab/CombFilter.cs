@@ -1,10 +1,7 @@
 using System;
-using OpenWire.Design;
 using OpenWire.Proxy;
 using Vcl;
-using Ixvotix.PascalTypes.Native;
 using OpenWire;
-using Ixvotix.BasicTypesVCL;
 using Ixvotix.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -16,7 +13,6 @@ using Ixvotix.SignalLab;
 using Ixvotix.AudioLab;
 using Ixvotix.AudioLab.Native;
 using System.Runtime.InteropServices;
-using Ixvotix.AudioLab.Utilities;
 using Microsoft.VisualC;
 
 namespace Ixvotix.AudioLab

@@ -2,7 +2,7 @@ namespace Ixvotix.AudioLab
 {
 	[System.ComponentModel.Description("Captures audio from DirectShow filter.")]
 	[System.ComponentModel.ToolboxItem(true)]
-	[System.ComponentModel.TypeConverterAttribute(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+	[System.ComponentModel.TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter))]
 	[System.ComponentModel.Designer(typeof(Ixvotix.Design.AudioLab.LocalComponentDesigner))]
 	[System.Drawing.ToolboxBitmap(typeof(Ixvotix.AudioLab.DSFromSourceFilter))]
 	public class DSFromSourceFilter : Ixvotix.AudioLab.DSBasicFilter
@@ -182,7 +182,7 @@ namespace Ixvotix.AudioLab
 					return __VCL_TMP_Storage__.Enabled.Get();
 
 				if( Get_Own_Handle() != 0 )
-					return Ixvotix.Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0;
+					return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0;
 
 				// Returned when there is neither storage nor a handle; it matches the DefaultValue
 				// attribute.
@@ -198,7 +198,7 @@ namespace Ixvotix.AudioLab
 				if(__VCL_TMP_Storage__ != null)
 					__VCL_TMP_Storage__.Enabled.Set(value);
 				else
-					Ixvotix.Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Enabled", value ? 1 : 0 );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Enabled", value ? 1 : 0 );
 			}
 		}
     		
@@ -217,7 +217,7 @@ namespace Ixvotix.AudioLab
 				if(__VCL_TMP_Storage__ != null)
 					__VCL_TMP_Storage__.PumpType.Set(value);
 				else
-					Ixvotix.Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "PumpType", (int)value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "PumpType", (int)value );
 
 			}
 		}
@@ -235,7 +235,7 @@ namespace Ixvotix.AudioLab
 					return __VCL_TMP_Storage__.PumpPriority.Get();
 
 				if( Get_Own_Handle() != 0 )
-					return Ixvotix.Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PumpPriority" );
+					return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PumpPriority" );
 
 				// Returned when there is neither storage nor a handle; it matches the DefaultValue
 				// attribute.
@@ -249,7 +249,7 @@ namespace Ixvotix.AudioLab
 				if(__VCL_TMP_Storage__ != null)
 					__VCL_TMP_Storage__.PumpPriority.Set(value);
 				else
-					Ixvotix.Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "PumpPriority", value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "PumpPriority", value );
 			}
 		}
     		
@@ -268,7 +268,7 @@ namespace Ixvotix.AudioLab
 				if(__VCL_TMP_Storage__ != null)
 					__VCL_TMP_Storage__.ClockSource.Set(value);
 				else
-					Ixvotix.Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "ClockSource", (int)value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "ClockSource", (int)value );
 			}
 		}
     

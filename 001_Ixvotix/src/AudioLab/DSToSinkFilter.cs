@@ -5,7 +5,7 @@ namespace Ixvotix.AudioLab
 	/// storage is all in the base class.
 	/// </summary>
 	[System.ComponentModel.ToolboxItem(true)]
-	[System.ComponentModel.TypeConverterAttribute(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+	[System.ComponentModel.TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter))]
 	[System.ComponentModel.Designer(typeof(Ixvotix.Design.AudioLab.LocalComponentDesigner))]
 	[System.Drawing.ToolboxBitmap(typeof(Ixvotix.AudioLab.DSToSinkFilter))]
 	[System.ComponentModel.Description("Sends audio to a DirectShow filter.")]

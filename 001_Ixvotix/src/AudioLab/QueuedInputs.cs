@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Collections.Generic;
 using Vcl;
-using Vcl.Types;
 
 using Ixvotix;
 

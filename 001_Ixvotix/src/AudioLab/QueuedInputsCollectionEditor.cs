@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Vcl;
-using Vcl.Types;
 
 using Ixvotix;
 

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Collections.Generic;
 using Vcl;
-using Vcl.Types;
 using OpenWire;
-using OpenWire.Native;
 using OpenWire.Proxy;
 
 using Ixvotix;
@@ -21,7 +19,7 @@ namespace Ixvotix.AudioLab
     [ToolboxItem( true )]
     public class QueuedSwitch : VclComponent
     {
-      private Proxy.SourcePin __m_VCL_OutputPin;
+      private OpenWire.Proxy.SourcePin __m_VCL_OutputPin;
       private PinList __m_VCL_InputPins;
       private EventHandler __m_VCL_OnSwitch;
       [Description( "Occurs when the component switches from channel to channel." )]

@@ -6,7 +6,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Drawing;
 using Vcl;
-using Vcl.Types;
 
 using Ixvotix;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using ObjectCopier = Vcl.ObjectCopier;
 using Vcl.Native;
 using Vcl;
 using System.ComponentModel;

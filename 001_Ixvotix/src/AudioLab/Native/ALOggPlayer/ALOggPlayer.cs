@@ -10,7 +10,7 @@ namespace Ixvotix.AudioLab.Native.ALOggPlayer
 	/// Bridges the native progress callback to a managed AudioProgressEvent. Only one delegate is
 	/// held, and the last AddReff replaces any earlier one.
 	/// </summary>
-	public class _AudioProgressEvent_ : Vcl.Native._AudioProgressEventBase_
+	public class _AudioProgressEvent_ : _AudioProgressEventBase_
 	{
 		protected Ixvotix.AudioLab.AudioProgressEvent mCallBack = null;
 
@@ -60,7 +60,7 @@ namespace Ixvotix.AudioLab.Native.ALOggPlayer
 	/// Bridges a parameterless native notification to System.EventHandler, raised with empty
 	/// EventArgs.
 	/// </summary>
-	public class _EventHandler_ : Vcl.Native._EventHandlerBase_
+	public class _EventHandler_ : _EventHandlerBase_
 	{
 		protected System.EventHandler mCallBack = null;
 
@@ -98,7 +98,7 @@ namespace Ixvotix.AudioLab.Native.ALOggPlayer
 	/// Bridges the native error callback. P4 is passed in by reference, so a managed handler can
 	/// mark the error as handled.
 	/// </summary>
-	public class _ErrorEvent_ : Vcl.Native._ErrorEventBase_
+	public class _ErrorEvent_ : _ErrorEventBase_
 	{
 		protected Ixvotix.SignalLab.ErrorEvent mCallBack = null;
 
