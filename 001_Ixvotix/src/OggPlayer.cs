@@ -584,7 +584,7 @@ namespace AudioLab
 			}
 		}
         
-        [DefaultValue(ClockSource.ciInternal), Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), Description("Specifies the clock source - internal or external.")]
+        [DefaultValue(ClockSource.Internal), Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), Description("Specifies the clock source - internal or external.")]
         [Editor(typeof(Design.AudioLab.LocalPropertyEditor), typeof(UITypeEditor))]
 		
 		public ClockSource ClockSource
