@@ -589,8 +589,18 @@ namespace AudioLab
 		
 		public ClockSource ClockSource
 		{
-			// This property has only a setter. The enum reaches the native side as its integer
+			// The enum reaches the native side as its integer
 			// value.
+			get
+			{
+				// Read back in the same way as the setter writes: storage first, then the native
+				// object, else the DefaultValue.
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.ClockSource.Get();
+				if( Get_Own_Handle() != 0 )
+					return ( ClockSource )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ClockSource" );
+				return ClockSource.Internal;
+			}
 			set
 			{
 				if( Get_Own_Handle() == 0 )

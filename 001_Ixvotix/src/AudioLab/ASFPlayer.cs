@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using Ixvotix;
 using Vcl;
 using Vcl.Native;
+using Ixvotix.AudioLab.VclStruct;
 
 using Ixvotix.Design.AudioLab;
 

@@ -451,6 +451,16 @@ namespace Ixvotix.AudioLab
         [Description("Windowing function to be used when calculating the filters of the Equalizer.")]
         public Ixvotix.SignalLab.WindowType WindowType
         {
+            get
+            {
+                // Read back in the same way as the setter writes: storage first, then the native
+                // object, else the DefaultValue.
+                if( __VCL_TMP_Storage__ != null )
+                    return __VCL_TMP_Storage__.WindowType.Get();
+                if( Get_Own_Handle() != 0 )
+                    return ( Ixvotix.SignalLab.WindowType )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WindowType" );
+                return default( Ixvotix.SignalLab.WindowType );
+            }
             set
             {
                 if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))

@@ -160,6 +160,16 @@ public class AudioMixerChannelItem : Vcl.VclCollectionItem
 	{
 		// A value written while detached is held in storage; once the item has a handle it goes to
 		// the native side as its integer value.
+		get
+		{
+			// Read back in the same way as the setter writes: storage first, then the native
+			// object, else the DefaultValue.
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.WaitForDataBefore.Get();
+			if( Get_Own_Handle() != 0 )
+				return ( Ixvotix.SignalLab.MixerChannelWaitType )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WaitForDataBefore" );
+			return Ixvotix.SignalLab.MixerChannelWaitType.WaitNone;
+		}
 		set 
 		{
 			if(( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))

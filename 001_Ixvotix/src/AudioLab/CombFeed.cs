@@ -7,6 +7,6 @@ namespace Ixvotix.AudioLab
     public enum CombFeed
     {
         Forward = 0,
-        Backward = 1
+        Back = 1
     }
 }

@@ -176,6 +176,16 @@ namespace Ixvotix.AudioLab
 		[Description("Specifies the type of feed ( Forward or Back ).")]
 		public CombFeed Feed
 		{
+			get
+			{
+				// Read back in the same way as the setter writes: storage first, then the native
+				// object, else the DefaultValue.
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Feed.Get();
+				if( Get_Own_Handle() != IntPtr.Zero )
+					return ( CombFeed )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Feed" );
+				return CombFeed.Forward;
+			}
 			set
 			{
 				// The value is buffered in the same way as the other properties while no handle

@@ -9,6 +9,7 @@ using Vcl;
 
 using Ixvotix.SignalLab;
 using Ixvotix.AudioLab.Native;
+using Ixvotix.AudioLab.VclStruct;
 
 
 namespace Ixvotix.AudioLab

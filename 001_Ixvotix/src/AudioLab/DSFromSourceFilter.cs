@@ -209,6 +209,16 @@ namespace Ixvotix.AudioLab
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		public Vcl.PumpType PumpType
 		{
+			get
+			{
+				// Read back in the same way as the setter writes: storage first, then the native
+				// object, else the DefaultValue.
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.PumpType.Get();
+				if( Get_Own_Handle() != 0 )
+					return ( Vcl.PumpType )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PumpType" );
+				return Vcl.PumpType.Cycle;
+			}
 			set 
 			{
 				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
@@ -260,6 +270,16 @@ namespace Ixvotix.AudioLab
 		[System.ComponentModel.Description("Specifies what should be the desired Clock Source for the Audio data transfer.")]
 		public Ixvotix.SignalLab.ClockSource ClockSource
 		{
+			get
+			{
+				// Read back in the same way as the setter writes: storage first, then the native
+				// object, else the DefaultValue.
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.ClockSource.Get();
+				if( Get_Own_Handle() != 0 )
+					return ( Ixvotix.SignalLab.ClockSource )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ClockSource" );
+				return Ixvotix.SignalLab.ClockSource.DirectAudio;
+			}
 			set 
 			{
 				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )

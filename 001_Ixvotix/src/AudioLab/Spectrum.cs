@@ -410,8 +410,18 @@ namespace Ixvotix.AudioLab
 		DefaultValue(Ixvotix.SignalLab.FourierNormalization.Unitary)]
 		public Ixvotix.SignalLab.FourierNormalization Normalization
 		{
-			// The property has only a setter; the value is sent to native code as its enum
+			// The value is sent to native code as its enum
 			// integer.
+			get
+			{
+				// Read back in the same way as the setter writes: storage first, then the native
+				// object, else the DefaultValue.
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Normalization.Get();
+				if( Get_Own_Handle() != 0 )
+					return ( Ixvotix.SignalLab.FourierNormalization )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Normalization" );
+				return Ixvotix.SignalLab.FourierNormalization.Unitary;
+			}
 			set
 			{
 				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
@@ -431,6 +441,16 @@ namespace Ixvotix.AudioLab
 		Browsable(true)]
 		public Ixvotix.AudioLab.LdBMode ModedB
 		{
+			get
+			{
+				// Read back in the same way as the setter writes: storage first, then the native
+				// object, else the DefaultValue.
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.ModedB.Get();
+				if( Get_Own_Handle() != 0 )
+					return ( Ixvotix.AudioLab.LdBMode )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ModedB" );
+				return Ixvotix.AudioLab.LdBMode.None;
+			}
 			set
 			{
 				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )

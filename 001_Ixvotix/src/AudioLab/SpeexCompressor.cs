@@ -404,8 +404,18 @@ public class SpeexCompressor : BasicCompressor
     [Description("The Speex Band encode mode.")]
     public Ixvotix.AudioLab.SpeexBandMode BandMode
     {
-        // Only a setter is present. The value is buffered or sent to the native object the same
+        // The value is buffered or sent to the native object the same
         // way as the other properties.
+        get
+        {
+            // Read back in the same way as the setter writes: storage first, then the native
+            // object, else the DefaultValue.
+            if( __VCL_TMP_Storage__ != null )
+                return __VCL_TMP_Storage__.BandMode.Get();
+            if( Get_Own_Handle() != 0 )
+                return ( Ixvotix.AudioLab.SpeexBandMode )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "BandMode" );
+            return Ixvotix.AudioLab.SpeexBandMode.SpeexWideband;
+        }
         set
         {
             if((Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
