@@ -18,17 +18,6 @@ internal unsafe partial class Module1
 	/// <summary>Loads the design-time library; it is not in the tree, and the designers need nothing from it.</summary>
 	internal static void VCL_LoadDesignLibrary() { }
 
-	/// <summary>
-	/// A native string handle for a string getter: 0 for no string, else a GCHandle (as an int, like the callback
-	/// holders) of the pinned, zero-ended ANSI bytes. Module1.VCL_GetCString reads it; VCL_DestroyAnsiString frees it.
-	/// </summary>
-	static int AnsiStringOf(string s)
-	{
-		if (s == null)
-			return 0;
-		byte[] bytes = System.Text.Encoding.Default.GetBytes(s + "\0");
-		return (int)GCHandle.ToIntPtr(GCHandle.Alloc(bytes, GCHandleType.Pinned));
-	}
 
 	// Release of the event bases' dispatchers: the callback object's destructor, then its memory when bit 0 is set.
 	internal static void ASIO_DeleteErrorEventCallback(NativeEvents.ALASIOAudioDevice._CALLBACK_ErrorEvent_* r, uint t) { NativeModule.DeleteErrorEventCallback(r, t); }
@@ -61,7 +50,7 @@ internal unsafe partial class Module1
 	// TALASIOAvailableClockSource.GetVC_IsActive (import: NativeModule.GetBool1)
 	internal static bool ASIOClockSource_GetIsCurrentSource(int Instance) { return Engine.Call<bool>(Instance, "GetVC_IsActive"); }
 	// TALASIOAvailableClockSource.GetVC_Name (returns a native string handle)
-	internal static int ASIOClockSource_GetName(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVC_Name")); }
+	internal static int ASIOClockSource_GetName(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVC_Name")); }
 	// TALASIOAvailableClockSources.GetItem (import: NativeModule.GetInt3)
 	internal static int ASIOClockSources_GetItem(int Instance, uint AIndex) { return Engine.Call<int>(Instance, "GetItem", AIndex); }
 	// TALASIOAvailableClockSources.GetCount (import: NativeModule.GetUInt1)
@@ -73,7 +62,7 @@ internal unsafe partial class Module1
 	// TALASIOAvailableChannel.GetVC_IsActive (import: NativeModule.GetBool2)
 	internal static bool ASIOChannel_GetIsActive(int Instance) { return Engine.Call<bool>(Instance, "GetVC_IsActive"); }
 	// TALASIOAvailableChannel.GetVC_Name (returns a native string handle)
-	internal static int ASIOChannel_GetName(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVC_Name")); }
+	internal static int ASIOChannel_GetName(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVC_Name")); }
 	// TALASIOAvailableChannels.GetItem (import: NativeModule.GetInt6)
 	internal static int ASIOChannels_GetItem(int Instance, uint AIndex) { return Engine.Call<int>(Instance, "GetItem", AIndex); }
 	// TALASIOAvailableChannels.GetCount (import: NativeModule.GetUInt2)
@@ -113,9 +102,9 @@ internal unsafe partial class Module1
 	// TALASIOAudioDevice.GetDriverVersion (import: NativeModule.GetInt16)
 	internal static int ASIOAudioDevice_GetDriverVersion(int Instance) { return Engine.Call<int>(Instance, "GetDriverVersion"); }
 	// TALASIOAudioDevice.GetErrorMessage (returns a native string handle)
-	internal static int ASIOAudioDevice_GetErrorMessage(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetErrorMessage")); }
+	internal static int ASIOAudioDevice_GetErrorMessage(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetErrorMessage")); }
 	// TALASIOAudioDevice.GetDriverName (returns a native string handle)
-	internal static int ASIOAudioDevice_GetDriverName(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetDriverName")); }
+	internal static int ASIOAudioDevice_GetDriverName(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetDriverName")); }
 	// TALASIOAudioDevice.GetOpened (import: NativeModule.GetBool8)
 	internal static bool ASIOAudioDevice_GetOpened(int Instance) { return Engine.Call<bool>(Instance, "GetOpened"); }
 	// TALASIOAudioDevice.SetOpened (import: NativeModule.SetBool1)
@@ -231,9 +220,9 @@ internal unsafe partial class Module1
 	// TALSystemMixerControl.GetIndex (import: NativeModule.GetInt32)
 	internal static int TALSystemMixerControl_GetIndex(int Instance) { return Engine.Call<int>(Instance, "GetIndex"); }
 	// TALSystemMixerControl.GetDetailedNameProp (returns a native string handle)
-	internal static int TALSystemMixerControl_GetDetailedNameProp(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetDetailedNameProp")); }
+	internal static int TALSystemMixerControl_GetDetailedNameProp(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetDetailedNameProp")); }
 	// TALSystemMixerControl.GetControlTypeName (returns a native string handle)
-	internal static int TALSystemMixerControl_GetControlTypeName(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetControlTypeName")); }
+	internal static int TALSystemMixerControl_GetControlTypeName(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetControlTypeName")); }
 	// TALSystemMixerControl.GetVC_ControlType (import: NativeModule.GetByte2)
 	internal static byte TALSystemMixerControl_GetVC_ControlType(int Instance) { return Engine.Call<byte>(Instance, "GetVC_ControlType"); }
 	// TALSystemMixerControl.GetVC_ConnectionType (import: NativeModule.GetByte3)
@@ -245,9 +234,9 @@ internal unsafe partial class Module1
 	// TALSystemMixerControl.GetVC_MinValue (import: NativeModule.GetInt34)
 	internal static int TALSystemMixerControl_GetVC_MinValue(int Instance) { return Engine.Call<int>(Instance, "GetVC_MinValue"); }
 	// TALSystemMixerControl.GetVC_ShortName (returns a native string handle)
-	internal static int TALSystemMixerControl_GetVC_ShortName(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVC_ShortName")); }
+	internal static int TALSystemMixerControl_GetVC_ShortName(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVC_ShortName")); }
 	// TALSystemMixerControl.GetVC_Name (returns a native string handle)
-	internal static int TALSystemMixerControl_GetVC_Name(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVC_Name")); }
+	internal static int TALSystemMixerControl_GetVC_Name(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVC_Name")); }
 	// TALSystemMixerControl.GetVC_ControlID (import: NativeModule.GetUInt3)
 	internal static uint TALSystemMixerControl_GetVC_ControlID(int Instance) { return Engine.Call<uint>(Instance, "GetVC_ControlID"); }
 	// TALSystemMixerFaderControl.SetIntegerValue (import: NativeModule.SetInt10)
@@ -287,9 +276,9 @@ internal unsafe partial class Module1
 	// TALSystemMixerControls.GetItem (import: NativeModule.GetItem9)
 	internal static int TALSystemMixerControls_GetItem(int Instance, int Index) { return Engine.Call<int>(Instance, "GetItem", Index); }
 	// TALSystemMixerConnection.GetVC_ShortName (returns a native string handle)
-	internal static int TALSystemMixerConnection_GetVC_ShortName(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVC_ShortName")); }
+	internal static int TALSystemMixerConnection_GetVC_ShortName(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVC_ShortName")); }
 	// TALSystemMixerConnection.GetVC_Name (returns a native string handle)
-	internal static int TALSystemMixerConnection_GetVC_Name(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVC_Name")); }
+	internal static int TALSystemMixerConnection_GetVC_Name(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVC_Name")); }
 	// TALSystemMixerConnection.GetVC_Controls (import: NativeModule.GetInt41)
 	internal static int TALSystemMixerConnection_GetVC_Controls(int Instance) { return Engine.Call<int>(Instance, "GetVC_Controls"); }
 	// TALSystemMixerConnections.GetCount (import: NativeModule.GetInt42)
@@ -297,15 +286,15 @@ internal unsafe partial class Module1
 	// TALSystemMixerConnections.GetItem (import: NativeModule.GetItem10)
 	internal static int TALSystemMixerConnections_GetItem(int Instance, int Index) { return Engine.Call<int>(Instance, "GetItem", Index); }
 	// TALSystemMixerLine.GetTypeName (returns a native string handle)
-	internal static int TALSystemMixerLine_GetTypeName(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetTypeName")); }
+	internal static int TALSystemMixerLine_GetTypeName(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetTypeName")); }
 	// TALSystemMixerLine.GetVC_LineType (import: NativeModule.GetByte5)
 	internal static byte TALSystemMixerLine_GetVC_LineType(int Instance) { return Engine.Call<byte>(Instance, "GetVC_LineType"); }
 	// TALSystemMixerLine.GetVC_Connections (import: NativeModule.GetInt43)
 	internal static int TALSystemMixerLine_GetVC_Connections(int Instance) { return Engine.Call<int>(Instance, "GetVC_Connections"); }
 	// TALSystemMixerLine.GetVC_ShortName (returns a native string handle)
-	internal static int TALSystemMixerLine_GetVC_ShortName(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVC_ShortName")); }
+	internal static int TALSystemMixerLine_GetVC_ShortName(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVC_ShortName")); }
 	// TALSystemMixerLine.GetVC_Name (returns a native string handle)
-	internal static int TALSystemMixerLine_GetVC_Name(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVC_Name")); }
+	internal static int TALSystemMixerLine_GetVC_Name(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVC_Name")); }
 	// TALSystemMixerLines.GetLine (import: NativeModule.GetItem11)
 	internal static int TALSystemMixerLines_GetLine(int Instance, int Index) { return Engine.Call<int>(Instance, "GetLine", Index); }
 	// TALSystemMixerLines.GetCount (import: NativeModule.GetInt44)
@@ -313,19 +302,19 @@ internal unsafe partial class Module1
 	// TALSystemMixer.SetMixerId (import: NativeModule.SetInt14)
 	internal static void TALSystemMixer_SetMixerId(int Instance, int AValue) { Engine.Call(Instance, "SetMixerId", AValue); }
 	// TALSystemMixer.GetVC_Manufacturer (returns a native string handle)
-	internal static int TALSystemMixer_GetVC_Manufacturer(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVC_Manufacturer")); }
+	internal static int TALSystemMixer_GetVC_Manufacturer(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVC_Manufacturer")); }
 	// TALSystemMixer.GetVC_ProductName (returns a native string handle)
-	internal static int TALSystemMixer_GetVC_ProductName(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVC_ProductName")); }
+	internal static int TALSystemMixer_GetVC_ProductName(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVC_ProductName")); }
 	// TALSystemMixer.GetVC_MixerID (import: NativeModule.GetInt45)
 	internal static int TALSystemMixer_GetVC_MixerID(int Instance) { return Engine.Call<int>(Instance, "GetVC_MixerID"); }
 	// TALSystemMixer.GetVC_Lines (import: NativeModule.GetInt46)
 	internal static int TALSystemMixer_GetVC_Lines(int Instance) { return Engine.Call<int>(Instance, "GetVC_Lines"); }
 	// TALVorbisDecompressor.GetComments (returns a native string handle)
-	internal static int TALVorbisDecompressor_GetComments(int Instance, int Index) { return AnsiStringOf(Engine.Call<string>(Instance, "GetComments", Index)); }
+	internal static int TALVorbisDecompressor_GetComments(int Instance, int Index) { return NewAnsiString(Engine.Call<string>(Instance, "GetComments", Index)); }
 	// TALVorbisDecompressor.GetCommentCount (import: NativeModule.GetInt47)
 	internal static int TALVorbisDecompressor_GetCommentCount(int Instance) { return Engine.Call<int>(Instance, "GetCommentCount"); }
 	// TALVorbisDecompressor.GetVendor (returns a native string handle)
-	internal static int TALVorbisDecompressor_GetVendor(int Instance) { return AnsiStringOf(Engine.Call<string>(Instance, "GetVendor")); }
+	internal static int TALVorbisDecompressor_GetVendor(int Instance) { return NewAnsiString(Engine.Call<string>(Instance, "GetVendor")); }
 	// TALVorbisDecompressor.GetSampleRate (import: NativeModule.GetInt48)
 	internal static int TALVorbisDecompressor_GetSampleRate(int Instance) { return Engine.Call<int>(Instance, "GetSampleRate"); }
 	// TALVorbisDecompressor.GetChannelCount (import: NativeModule.GetInt49)

@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 
 using Ixvotix;
-using Ixvotix.Basic;
-using Ixvotix.BasicVCL;
 using Vcl;
-using Vcl.Design;
-using Vcl.Internals;
 using Vcl.Native;
+using Ixvotix.AudioLab.VclStruct;
 
 using Ixvotix.Design.AudioLab;
 

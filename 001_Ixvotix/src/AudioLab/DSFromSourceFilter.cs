@@ -2,7 +2,7 @@ namespace Ixvotix.AudioLab
 {
 	[System.ComponentModel.Description("Captures audio from DirectShow filter.")]
 	[System.ComponentModel.ToolboxItem(true)]
-	[System.ComponentModel.TypeConverterAttribute(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+	[System.ComponentModel.TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter))]
 	[System.ComponentModel.Designer(typeof(Ixvotix.Design.AudioLab.LocalComponentDesigner))]
 	[System.Drawing.ToolboxBitmap(typeof(Ixvotix.AudioLab.DSFromSourceFilter))]
 	public class DSFromSourceFilter : Ixvotix.AudioLab.DSBasicFilter
@@ -182,7 +182,7 @@ namespace Ixvotix.AudioLab
 					return __VCL_TMP_Storage__.Enabled.Get();
 
 				if( Get_Own_Handle() != 0 )
-					return Ixvotix.Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0;
+					return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0;
 
 				// Returned when there is neither storage nor a handle; it matches the DefaultValue
 				// attribute.
@@ -198,7 +198,7 @@ namespace Ixvotix.AudioLab
 				if(__VCL_TMP_Storage__ != null)
 					__VCL_TMP_Storage__.Enabled.Set(value);
 				else
-					Ixvotix.Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Enabled", value ? 1 : 0 );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Enabled", value ? 1 : 0 );
 			}
 		}
     		
@@ -209,6 +209,16 @@ namespace Ixvotix.AudioLab
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		public Vcl.PumpType PumpType
 		{
+			get
+			{
+				// Read back in the same way as the setter writes: storage first, then the native
+				// object, else the DefaultValue.
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.PumpType.Get();
+				if( Get_Own_Handle() != 0 )
+					return ( Vcl.PumpType )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PumpType" );
+				return Vcl.PumpType.Cycle;
+			}
 			set 
 			{
 				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
@@ -217,7 +227,7 @@ namespace Ixvotix.AudioLab
 				if(__VCL_TMP_Storage__ != null)
 					__VCL_TMP_Storage__.PumpType.Set(value);
 				else
-					Ixvotix.Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "PumpType", (int)value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "PumpType", (int)value );
 
 			}
 		}
@@ -235,7 +245,7 @@ namespace Ixvotix.AudioLab
 					return __VCL_TMP_Storage__.PumpPriority.Get();
 
 				if( Get_Own_Handle() != 0 )
-					return Ixvotix.Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PumpPriority" );
+					return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PumpPriority" );
 
 				// Returned when there is neither storage nor a handle; it matches the DefaultValue
 				// attribute.
@@ -249,7 +259,7 @@ namespace Ixvotix.AudioLab
 				if(__VCL_TMP_Storage__ != null)
 					__VCL_TMP_Storage__.PumpPriority.Set(value);
 				else
-					Ixvotix.Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "PumpPriority", value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "PumpPriority", value );
 			}
 		}
     		
@@ -260,6 +270,16 @@ namespace Ixvotix.AudioLab
 		[System.ComponentModel.Description("Specifies what should be the desired Clock Source for the Audio data transfer.")]
 		public Ixvotix.SignalLab.ClockSource ClockSource
 		{
+			get
+			{
+				// Read back in the same way as the setter writes: storage first, then the native
+				// object, else the DefaultValue.
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.ClockSource.Get();
+				if( Get_Own_Handle() != 0 )
+					return ( Ixvotix.SignalLab.ClockSource )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ClockSource" );
+				return Ixvotix.SignalLab.ClockSource.DirectAudio;
+			}
 			set 
 			{
 				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
@@ -268,7 +288,7 @@ namespace Ixvotix.AudioLab
 				if(__VCL_TMP_Storage__ != null)
 					__VCL_TMP_Storage__.ClockSource.Set(value);
 				else
-					Ixvotix.Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "ClockSource", (int)value );
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "ClockSource", (int)value );
 			}
 		}
     
