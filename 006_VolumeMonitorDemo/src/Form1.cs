@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Ixvotix;
 using Ixvotix.AudioLab;
 using Ixvotix.PlotLab;
-using Ixvotix.BasicTypes;
 using Ixvotix.SignalLab;
 
 namespace VolumeMonitorDemo
