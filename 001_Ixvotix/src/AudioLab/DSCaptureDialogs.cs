@@ -1,3 +1,5 @@
+using System;
+
 namespace Ixvotix.AudioLab
 {
     /// <summary>
@@ -17,9 +19,9 @@ namespace Ixvotix.AudioLab
     public class DSCaptureDialogs
     {
         readonly int fInstance;
-        readonly object fGetter;
+        readonly Func<int, int> fGetter;
 
-        public DSCaptureDialogs( int Instance, object Getter, int unnamed1, int unnamed2 )
+        public DSCaptureDialogs( int Instance, Func<int, int> Getter, int unnamed1, int unnamed2 )
         {
             fInstance = Instance;
             fGetter = Getter;
