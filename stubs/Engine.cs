@@ -76,10 +76,14 @@ namespace Vcl.Native
 		public object[] Fire(string eventName, params object[] args)
 		{
 			IntPtr hook;
+			object target;
 			lock (Events)
+			{
 				if (!Events.TryGetValue(eventName, out hook) || hook == IntPtr.Zero)
 					return args;
-			object target = GCHandle.FromIntPtr((IntPtr)Marshal.ReadInt32(hook)).Target;
+				// Read while hooked: once unhooked, the dispatcher may be freed.
+				target = GCHandle.FromIntPtr((IntPtr)Marshal.ReadInt32(hook)).Target;
+			}
 			target.GetType().GetMethod("Delegate").Invoke(target, args);
 			return args;
 		}

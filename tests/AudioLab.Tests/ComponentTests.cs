@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using Ixvotix.AudioLab;
 using Ixvotix.SignalLab;
 using Xunit;
@@ -82,6 +83,27 @@ namespace AudioLab.Tests
 			player.Start();
 			player.Stop();
 			Assert.Equal(1, stops);
+		}
+	
+
+		[Fact]
+		public void A_meter_raises_its_value_event_for_each_channel_every_period()
+		{
+			var meter = new VUMeter(new Component());
+			((ISupportInitialize)meter).BeginInit();
+			meter.CountChannels = 3;
+			var channels = new System.Collections.Concurrent.ConcurrentBag<int>();
+			MeterValueChangeEvent handler = (sender, e) => channels.Add(e.AChannel);
+			meter.ValueChange += handler;
+			((ISupportInitialize)meter).EndInit();
+			Assert.True(WaitFor(() => channels.Count >= 6, 2000));
+			Assert.Equal(new[] { 0, 1, 2 }, channels.Distinct().OrderBy(c => c));
+			meter.ValueChange -= handler;
+			System.Threading.Thread.Sleep(150);
+			int count = channels.Count;
+			System.Threading.Thread.Sleep(300);
+			Assert.Equal(count, channels.Count);
+			meter.Dispose();
 		}
 	}
 }
