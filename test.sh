@@ -3,7 +3,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build AudioLab.slnx -nologo -v q -clp:ErrorsOnly
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
 xvfb-run -a mono "$runner" tests/AudioLab.Tests/bin/Debug/net48/AudioLab.Tests.dll -noshadow -xml /tmp/audiolab-tests.xml
 code=$?

@@ -18,7 +18,6 @@ namespace Vcl.Native
 		public readonly Dictionary<string, object> Properties = new Dictionary<string, object>();
 		public readonly Dictionary<string, int> SubObjects = new Dictionary<string, int>();
 		public readonly List<int> Items = new List<int>();
-		public readonly List<string> Lines = new List<string>();
 		public readonly Dictionary<string, IntPtr> Events = new Dictionary<string, IntPtr>();
 
 		public bool Active { get { return GetBool("Active"); } set { Properties["Active"] = value ? 1 : 0; } }

@@ -261,7 +261,7 @@ namespace Vcl
 
 	/// <summary>A collection property: each item it adds is made by the derived class's
 	/// CreateInstance with this collection as its container, so it has a native item of its own.</summary>
-	public class VclCollectionProperty<T> : VclProperty, IEnumerable where T : VclCollectionItem
+	public class VclCollectionProperty<T> : VclProperty where T : VclCollectionItem
 	{
 		readonly List<T> items = new List<T>();
 
@@ -289,7 +289,6 @@ namespace Vcl
 
 		protected IList List { get { return items; } }
 		public int Count { get { return items.Count; } }
-		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
 
 		protected T GetItem(int index) { return items[index]; }
 
@@ -349,12 +348,11 @@ namespace Vcl
 		}
 	}
 
-	/// <summary>A native string list, filled by the engine through its handle.</summary>
+	/// <summary>A native string list, handed to the engine by its handle.</summary>
 	public class Strings
 	{
 		readonly int handle = Native.Engine.Open("TStrings", null);
 		public VclHandle Get_VCL_Handle() { return new VclHandle(handle); }
-		public List<string> Lines { get { return Native.Engine.Get(handle).Lines; } }
 	}
 
 	public enum PumpType { Cycle, Single }
