@@ -289,17 +289,8 @@ namespace Ixvotix.PlotLab
 		public Color MouseOverButtonColor { get; set; }
 	}
 
-	public class AxisToolBar
-	{
-		public Color BorderColor { get; set; }
-		public Color ButtonColor { get; set; }
-		public Color DisabledColor { get; set; }
-		public Color GlyphColor { get; set; }
-		public Color MouseDownBorderColor { get; set; }
-		public Color MouseDownButtonColor { get; set; }
-		public Color MouseOverBorderColor { get; set; }
-		public Color MouseOverButtonColor { get; set; }
-	}
+	/// <summary>An axis's tool bar has the colours of the display's.</summary>
+	public class AxisToolBar : DisplayToolBar { }
 
 	public class DisplayTrails
 	{
