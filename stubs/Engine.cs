@@ -20,8 +20,8 @@ namespace Vcl.Native
 		public readonly List<int> Items = new List<int>();
 		public readonly Dictionary<string, IntPtr> Events = new Dictionary<string, IntPtr>();
 
-		public bool Active { get { return GetBool("Active"); } set { Properties["Active"] = value ? 1 : 0; } }
-		public bool Paused { get { return GetBool("Paused"); } set { Properties["Paused"] = value ? 1 : 0; } }
+		public bool Active { get { return GetBool("Active"); } set { Set("Active", value ? 1 : 0); } }
+		public bool Paused { get { return GetBool("Paused"); } set { Set("Paused", value ? 1 : 0); } }
 
 		public bool GetBool(string name) { return Get(name, 0) != 0; }
 
@@ -38,10 +38,7 @@ namespace Vcl.Native
 		{
 			lock (Properties)
 				Properties[name] = value;
-			Changed(name);
 		}
-
-		protected virtual void Changed(string name) { }
 
 		/// <summary>The form has ended its init and every value is replayed.</summary>
 		public virtual void Loaded() { }
@@ -70,21 +67,19 @@ namespace Vcl.Native
 			return null;
 		}
 
-		/// <summary>Raises a hooked event: the hook holds the dispatcher, whose Delegate gets the arguments.
-		/// Returns the arguments as the handler left them (for ref arguments).</summary>
-		public object[] Fire(string eventName, params object[] args)
+		/// <summary>Raises a hooked event: the hook holds the dispatcher, whose Delegate gets the arguments.</summary>
+		public void Fire(string eventName, params object[] args)
 		{
 			IntPtr hook;
 			object target;
 			lock (Events)
 			{
 				if (!Events.TryGetValue(eventName, out hook) || hook == IntPtr.Zero)
-					return args;
+					return;
 				// Read while hooked: once unhooked, the dispatcher may be freed.
 				target = GCHandle.FromIntPtr((IntPtr)Marshal.ReadInt32(hook)).Target;
 			}
 			target.GetType().GetMethod("Delegate").Invoke(target, args);
-			return args;
 		}
 
 		/// <summary>Sends data out of the owner's source pin of that name (and index, in a pin list).</summary>
@@ -100,7 +95,6 @@ namespace Vcl.Native
 	public static class Engine
 	{
 		static readonly Dictionary<int, NativeObject> objects = new Dictionary<int, NativeObject>();
-		static readonly Dictionary<string, string> names = new Dictionary<string, string>();
 		static readonly Dictionary<string, Func<NativeObject>> kinds = new Dictionary<string, Func<NativeObject>>
 		{
 			{ "TALWavePlayer", () => new WavePlayerObject() },
@@ -109,18 +103,6 @@ namespace Vcl.Native
 			{ "TALPPMMeter", () => new MeterObject(true) },
 		};
 		static int next = 1;
-
-		public static void RegisterName(string vclClassName, string netTypeName)
-		{
-			lock (names)
-				names[vclClassName] = netTypeName;
-		}
-
-		public static string NetName(string vclClassName)
-		{
-			lock (names)
-				return names.TryGetValue(vclClassName, out string n) ? n : null;
-		}
 
 		public static int Open(string className, object owner)
 		{
@@ -223,7 +205,8 @@ namespace Vcl.Native
 	/// <summary>The properties of native objects by name, and their event hooks.</summary>
 	public static class Access
 	{
-		public static void RegisterVclName(string vclClassName, string netTypeName) { Engine.RegisterName(vclClassName, netTypeName); }
+		/// <summary>The stand-in makes a native object by its class name alone, so it keeps no map of names.</summary>
+		public static void RegisterVclName(string vclClassName, string netTypeName) { }
 
 		static T Get<T>(int handle, string name) { NativeObject o = Engine.Get(handle); return o == null ? default(T) : o.Get(name, default(T)); }
 		static void Set(int handle, string name, object value) { Engine.Get(handle)?.Set(name, value); }

@@ -30,9 +30,9 @@ namespace Ixvotix.SignalLab
 	}
 
 	public enum ClockSource { Internal, DirectAudio }
-	public enum WindowType { Rectangular, Hamming }
-	public enum MixerChannelWaitType { WaitNone, WaitAll }
-	public enum FourierNormalization { None, Unitary }
+	public enum WindowType { Hamming }
+	public enum MixerChannelWaitType { WaitNone }
+	public enum FourierNormalization { Unitary }
 
 	/// <summary>A delay, as a property of its owner's native object.</summary>
 	public class DelayValue : Vcl.VclProperty

@@ -63,7 +63,6 @@ namespace Vcl
 	[Serializable]
 	public class VclBinaryData
 	{
-		public byte[] Data;
 		public object Owner;
 		public void SetOwner(object owner) { Owner = owner; }
 	}
@@ -355,31 +354,25 @@ namespace Vcl
 		public VclHandle Get_VCL_Handle() { return new VclHandle(handle); }
 	}
 
-	public enum PumpType { Cycle, Single }
-	public enum FontPitch { Default, Variable, Fixed }
+	public enum PumpType { Cycle }
+	public enum FontPitch { Default }
 	public enum PenMode { Copy }
 	public enum PenStyle { Solid }
 	public enum BrushStyle { Solid }
 
 	public class VclFont
 	{
-		public Color Color; public string Name; public int Size; public uint Style;
-		public VclFont(Color color, string name, int charset, FontPitch pitch, bool orientation, int size, uint style)
-		{
-			Color = color; Name = name; Size = size; Style = style;
-		}
+		public VclFont(Color color, string name, int charset, FontPitch pitch, bool orientation, int size, uint style) { }
 	}
 
 	public class VclPen
 	{
-		public Color Color; public int Width;
-		public VclPen(Color color, PenMode mode, PenStyle style, int width) { Color = color; Width = width; }
+		public VclPen(Color color, PenMode mode, PenStyle style, int width) { }
 	}
 
 	public class VclBrush
 	{
-		public Color Color;
-		public VclBrush(Color color, BrushStyle style) { Color = color; }
+		public VclBrush(Color color, BrushStyle style) { }
 	}
 
 	/// <summary>Design-time pieces: their host, the forms designer, is not here.</summary>
