@@ -79,7 +79,7 @@ namespace OpenWire.Proxy
 
 		/// <summary>The pins linked to this one; resolved once, when first needed, so that every
 		/// component of the form has ended its init.</summary>
-		public IList<Pin> Links
+		internal IList<Pin> Links
 		{
 			get
 			{
