@@ -145,7 +145,7 @@ namespace Ixvotix
 			}
 
 			// The source list drops its storage together with this object.
-			__m_VCL_Sources.VCL_DestroyIntStorge();
+			__m_VCL_Sources?.VCL_DestroyIntStorge();
 			base.VCL_DestroyIntStorge();
 		}
 
