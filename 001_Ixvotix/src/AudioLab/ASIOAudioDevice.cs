@@ -91,6 +91,11 @@ public class ASIOAudioDevice : Vcl.VclComponent
 					Enabled = local_Storage.Enabled.Get();
 				}
 				
+				if( local_Storage.Opened.IsAssigned() )
+				{
+					Opened = local_Storage.Opened.Get();
+				}
+				
 				if( local_Storage is System.IDisposable )
 					((System.IDisposable)local_Storage).Dispose();
 			}
