@@ -143,7 +143,8 @@ public class ASIODevice : Vcl.VclProperty
 		}
 
 		// The child collection handles its own storage, so it has to be told to drop it as well.
-		__m_VCL_AlternativeDevices.VCL_DestroyIntStorge();
+		if( __m_VCL_AlternativeDevices != null )
+			__m_VCL_AlternativeDevices.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 
