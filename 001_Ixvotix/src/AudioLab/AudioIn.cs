@@ -152,7 +152,7 @@ public class AudioIn : Vcl.VclComponent
 		get {
 // Storage first, then the handle; with neither the value is true, matching DefaultValue(true).
 __T_VCL_TMP_STORAGE__ S = __VCL_TMP_Storage__;
-if( S != null )
+if( S != null && S.Enabled.IsAssigned() )
 return S.Enabled.Get();
 			if( Get_Own_Handle() != 0 )
 				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0;
