@@ -45,9 +45,11 @@ namespace Ixvotix.AudioLab
 			{
 				__T_VCL_TMP_STORAGE__ T_VCL_TMP_STORAGE = new __T_VCL_TMP_STORAGE__();
 
-				// The handle result is discarded; only the call itself happens before the storage
-				// is installed.
-				Get_Own_Handle();
+				// When a native handle exists, its value is copied into the storage before the
+				// storage is installed.
+				int AHandle = Get_Own_Handle();
+				if( AHandle != 0 )
+					T_VCL_TMP_STORAGE.Value.Set( Ixvotix.AudioLab.Native.TALSystemMixerListCollectionItem.GetValue( AHandle ) );
    
 				__VCL_TMP_Storage__ = T_VCL_TMP_STORAGE;
 			}
@@ -64,6 +66,9 @@ namespace Ixvotix.AudioLab
 				{
 					__T_VCL_TMP_STORAGE__ T_VCL_TMP_STORAGE = __VCL_TMP_Storage__;
 					__VCL_TMP_Storage__ = null;
+
+					if( T_VCL_TMP_STORAGE.Value.IsAssigned() )
+						Ixvotix.AudioLab.Native.TALSystemMixerListCollectionItem.SetValue( Get_Own_Handle(), T_VCL_TMP_STORAGE.Value.Get() );
 
 					if (T_VCL_TMP_STORAGE is IDisposable aDisposable)
 						aDisposable.Dispose();
