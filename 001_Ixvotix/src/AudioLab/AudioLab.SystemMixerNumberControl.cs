@@ -31,9 +31,10 @@ namespace Ixvotix.AudioLab
             if (__VCL_TMP_Storage__ == null)
             {
                 __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
-                // The returned handle is discarded; only the call itself is made before the
-                // storage is installed.
-                Get_Own_Handle();
+                // A current native value is copied into the storage before the storage is
+                // installed.
+                if (Get_Own_Handle() != 0)
+                    storage.Value.Set(Ixvotix.AudioLab.Native.TALSystemMixerNumberControl.GetIntegerValue(Get_Own_Handle()));
                 __VCL_TMP_Storage__ = storage;
             }
 
@@ -51,6 +52,8 @@ namespace Ixvotix.AudioLab
                 // The field is cleared before disposal, so Value stops reading the storage even if
                 // disposal throws.
                 __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+                if (storage.Value.IsAssigned())
+                    Ixvotix.AudioLab.Native.TALSystemMixerNumberControl.SetIntegerValue(Get_Own_Handle(), storage.Value.Get());
                 __VCL_TMP_Storage__ = null;
                 (storage as IDisposable)?.Dispose();
             }
