@@ -31,9 +31,11 @@ namespace Ixvotix.AudioLab
             if (__VCL_TMP_Storage__ == null)
             {
                 __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
-                // The returned handle is discarded; only the call itself is made before the
+                // When a handle exists, its current native value is copied in before the
                 // storage is installed.
-                Get_Own_Handle();
+                int handle = Get_Own_Handle();
+                if (handle != 0)
+                    storage.Value.Set(Ixvotix.AudioLab.Native.TALSystemMixerSliderControl.GetIntegerValue(handle));
                 __VCL_TMP_Storage__ = storage;
             }
 
@@ -48,6 +50,9 @@ namespace Ixvotix.AudioLab
         {
             if (Get_Own_Handle() != 0 && __VCL_TMP_Storage__ != null)
             {
+                if (__VCL_TMP_Storage__.Value.IsAssigned())
+                    Ixvotix.AudioLab.Native.TALSystemMixerSliderControl.SetIntegerValue(Get_Own_Handle(), __VCL_TMP_Storage__.Value.Get());
+
                 // The field is cleared before disposal, so Value stops reading the storage even if
                 // disposal throws.
                 __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
