@@ -31,9 +31,11 @@ namespace Ixvotix.AudioLab
             if (__VCL_TMP_Storage__ == null)
             {
                 __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
-                // The returned handle is discarded; only the call itself is made before the
-                // storage is installed.
-                Get_Own_Handle();
+                // The current native value, when a handle exists, is copied before the storage is
+                // installed.
+                int handle = Get_Own_Handle();
+                if (handle != 0)
+                    storage.Value.Set(Ixvotix.AudioLab.Native.TALSystemMixerTimeControl.GetIntegerValue(handle));
                 __VCL_TMP_Storage__ = storage;
             }
 
@@ -51,6 +53,8 @@ namespace Ixvotix.AudioLab
                 // The field is cleared before disposal, so Value stops reading the storage even if
                 // disposal throws.
                 __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
+                if (storage.Value.IsAssigned())
+                    Ixvotix.AudioLab.Native.TALSystemMixerTimeControl.SetIntegerValue(Get_Own_Handle(), storage.Value.Get());
                 __VCL_TMP_Storage__ = null;
                 (storage as IDisposable)?.Dispose();
             }
