@@ -117,7 +117,7 @@ namespace Ixvotix.AudioLab
             get 
             {
                 if( __VCL_TMP_Storage__ != null )
-                    return __VCL_TMP_Storage__.AutoSelect.Get();
+                    return __VCL_TMP_Storage__.AutoSelect.IsAssigned() ? __VCL_TMP_Storage__.AutoSelect.Get() : true;
 
                 if( Get_Own_Handle() != 0 )
                     return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "AutoSelect" ) != 0;
