@@ -400,7 +400,7 @@ namespace Ixvotix.AudioLab
 			{
 				// Pending storage takes precedence over the native value. Without a handle or
 				// storage, this returns true, matching DefaultValue(true).
-				if( __VCL_TMP_Storage__ != null )
+				if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 					return __VCL_TMP_Storage__.Enabled.Get();
 				if( Get_Own_Handle() != IntPtr.Zero )
 					return ( 0 == Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) ? false : true );
