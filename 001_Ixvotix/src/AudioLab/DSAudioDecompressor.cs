@@ -290,8 +290,9 @@ namespace Ixvotix.AudioLab
 			}
 			catch
 			{
-				// A failure is not rethrown; the constructor returns a disposed instance.
+				// A failure disposes the instance and is then rethrown to the caller.
 				Dispose( true);
+				throw;
 			}
 		}
 		public DSAudioDecompressor( System.ComponentModel.IComponent root, [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection) : base( root, FormInitSection, false)
@@ -305,6 +306,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		/// <summary>
@@ -320,6 +322,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		public DSAudioDecompressor( System.ComponentModel.IContainer container) : base( container)
@@ -333,6 +336,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		public DSAudioDecompressor( System.ComponentModel.IComponent root) : base( root)
@@ -346,6 +350,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		/// <summary>
@@ -360,6 +365,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		public DSAudioDecompressor() : base( 100 )
@@ -371,6 +377,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		// Fields
