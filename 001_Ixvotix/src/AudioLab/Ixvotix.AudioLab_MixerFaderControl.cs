@@ -28,6 +28,9 @@ namespace Ixvotix.AudioLab
 			{
 				var VCL_Storage = new __T_VCL_TMP_STORAGE__();
 				int LControlHandle = Get_Own_Handle();
+				if( LControlHandle != 0 )
+					VCL_Storage.Value.Set( Ixvotix.AudioLab.Native.TALSystemMixerFaderControl.GetIntegerValue( LControlHandle ) );
+
 				__VCL_TMP_Storage__ = VCL_Storage;
 			}		
 
@@ -44,6 +47,9 @@ namespace Ixvotix.AudioLab
 			    ( __VCL_TMP_Storage__ != null ) )
 			{
 				var VCL_Storage = __VCL_TMP_Storage__;
+				if( VCL_Storage.Value.IsAssigned() )
+					Ixvotix.AudioLab.Native.TALSystemMixerFaderControl.SetIntegerValue( Get_Own_Handle(), VCL_Storage.Value.Get() );
+
 				// The field is cleared before disposal so Value switches to the native control
 				// even if disposal throws.
 				__VCL_TMP_Storage__ = null;
