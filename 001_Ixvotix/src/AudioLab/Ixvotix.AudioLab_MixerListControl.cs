@@ -28,6 +28,9 @@ namespace Ixvotix.AudioLab
 			{
 				var VCL_Storage = new __T_VCL_TMP_STORAGE__();
 				int LControlHandle = Get_Own_Handle();
+				if( LControlHandle != 0 )
+					VCL_Storage.Value.Set( Ixvotix.AudioLab.Native.TALSystemMixerListControl.GetBoolValue( LControlHandle ) );
+
 				__VCL_TMP_Storage__ = VCL_Storage;
 			}		
 
@@ -47,6 +50,9 @@ namespace Ixvotix.AudioLab
 				// The field is cleared before disposal so Value switches to the native control
 				// even if disposal throws.
 				__VCL_TMP_Storage__ = null;
+				if( VCL_Storage.Value.IsAssigned() )
+					Ixvotix.AudioLab.Native.TALSystemMixerListControl.SetBoolValue( Get_Own_Handle(), VCL_Storage.Value.Get() );
+
 				( VCL_Storage as System.IDisposable ) ?.Dispose();
 			}
 
