@@ -33,6 +33,7 @@ public class _WarningEvent_ : _WarningEventBase_
 
     public void RemoveReff( int aHandle, String aEventName, WarningEvent aDelegate )
     {
+        mCallBack = aDelegate;
         // Clears the native hook only when no handlers remain after removal; a non-null delegate
         // keeps the existing registration.
         if( aDelegate == null )
@@ -78,6 +79,7 @@ public class _EventHandler_ : _EventHandlerBase_
 
     public void RemoveReff( int aHandle, String aEventName, EventHandler aDelegate )
     {
+        mCallBack = aDelegate;
         if( aDelegate == null )
             ClearReff( aHandle, aEventName );
     }
