@@ -147,14 +147,14 @@ namespace Ixvotix.AudioLab
         /// </summary>
         public override void VCL_DestroyIntStorge()
         {
-            __m_VCL_Faders.VCL_DestroyIntStorge();
-            __m_VCL_Lists.VCL_DestroyIntStorge();
-            __m_VCL_BoolMeters.VCL_DestroyIntStorge();
-            __m_VCL_IntegerMeters.VCL_DestroyIntStorge();
-            __m_VCL_Numbers.VCL_DestroyIntStorge();
-            __m_VCL_Sliders.VCL_DestroyIntStorge();
-            __m_VCL_Switches.VCL_DestroyIntStorge();
-            __m_VCL_Times.VCL_DestroyIntStorge();
+            if (__m_VCL_Faders != null) __m_VCL_Faders.VCL_DestroyIntStorge();
+            if (__m_VCL_Lists != null) __m_VCL_Lists.VCL_DestroyIntStorge();
+            if (__m_VCL_BoolMeters != null) __m_VCL_BoolMeters.VCL_DestroyIntStorge();
+            if (__m_VCL_IntegerMeters != null) __m_VCL_IntegerMeters.VCL_DestroyIntStorge();
+            if (__m_VCL_Numbers != null) __m_VCL_Numbers.VCL_DestroyIntStorge();
+            if (__m_VCL_Sliders != null) __m_VCL_Sliders.VCL_DestroyIntStorge();
+            if (__m_VCL_Switches != null) __m_VCL_Switches.VCL_DestroyIntStorge();
+            if (__m_VCL_Times != null) __m_VCL_Times.VCL_DestroyIntStorge();
             base.VCL_DestroyIntStorge();
         }
 
