@@ -45,7 +45,8 @@ public class SystemMixerTimeCollectionItem : SystemMixerCollectionItem
 		if( __VCL_TMP_Storage__ == null )
 		{
 			__T_VCL_TMP_STORAGE__ AStorage = new __T_VCL_TMP_STORAGE__();
-			Get_Own_Handle();
+			if( Get_Own_Handle() != 0 )
+				AStorage.Value.Set( Ixvotix.AudioLab.Native.TALSystemMixerTimeCollectionItem.GetValue( Get_Own_Handle() ) );
 			__VCL_TMP_Storage__ = AStorage;
 		}
 
@@ -58,6 +59,9 @@ public class SystemMixerTimeCollectionItem : SystemMixerCollectionItem
  		// copy of the value.
  		if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
     	{
+			if( __VCL_TMP_Storage__.Value.IsAssigned() )
+				Ixvotix.AudioLab.Native.TALSystemMixerTimeCollectionItem.SetValue( Get_Own_Handle(), __VCL_TMP_Storage__.Value.Get() );
+
 			{
 	    		IDisposable LVCL_TMP_Dispose = __VCL_TMP_Storage__ as IDisposable;
 				if( LVCL_TMP_Dispose != null )
