@@ -670,6 +670,9 @@ namespace Ixvotix.AudioLab
 				__m_VCL_ThresholdMaxReachedDispatch = new Native.ALQueuedSwitch._EventHandler_(this);
 				if( other == null )
 				{
+					this.__m_VCL_Queuing = new QueuedInputQueuing( (IVclContainer) this, "Queuing" );
+					this.__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
+					OpenWire.Proxy.Pin.OWPinRegister( this.__m_VCL_InputPin );
 					final = true;
 					return;
 				}
@@ -755,6 +758,9 @@ namespace Ixvotix.AudioLab
 				__m_VCL_ThresholdMaxReachedDispatch = new Native.ALQueuedSwitch._EventHandler_(this);
 				if( other == null )
 				{
+					this.__m_VCL_Queuing = new QueuedInputQueuing( (IVclContainer) this, "Queuing" );
+					this.__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
+					OpenWire.Proxy.Pin.OWPinRegister( this.__m_VCL_InputPin );
 					final = true;
 					return;
 				}
