@@ -73,8 +73,13 @@ public class	CommonFIRFilter : CommonFilter
 	{
 		get
 		{
-			// This getter reads only from the handle and ignores values held in storage.
-			return ( Ixvotix.SignalLab.WindowType )( Vcl.Native.Access.VCL_GetIntegerProperty(  Get_VCL_Handle(), "WindowType" ) );
+			// Pending storage wins over the handle. The last fallback matches the DefaultValue attribute above.
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.WindowType.Get();
+			else if( Get_Own_Handle() != 0 )
+				return ( Ixvotix.SignalLab.WindowType )( Vcl.Native.Access.VCL_GetIntegerProperty(  Get_VCL_Handle(), "WindowType" ) );
+			else
+				return Ixvotix.SignalLab.WindowType.Hamming;
 		}
 		set
 		{
