@@ -73,6 +73,8 @@ public class _SnapshotEvent_ : _SnapshotEventBase_
 	/// </summary>
 	public void RemoveReff(int aHandle, string aEventName, Ixvotix.AudioLab.SnapshotEvent aDelegate)
 	{
+		mCallBack = aDelegate;
+
 		if(aDelegate == null)
 			base.ClearReff(aHandle, aEventName);
 	}
