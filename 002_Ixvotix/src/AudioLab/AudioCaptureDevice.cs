@@ -331,10 +331,13 @@ namespace Ixvotix.AudioLab
             { 
                 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__(  );
             }
-            // With no source to copy from, construction stops here and the alternative-device
-            // collection is left unassigned.
+            // With no source to copy from, construction stops here with an empty
+            // alternative-device collection.
             if( other == null )
+            {
+                __m_VCL_AlternativeDevices = new AudioCaptureDeviceItems( this, "AlternativeDevices"  );
                 return;
+            }
 
             __m_VCL_AlternativeDevices = new AudioCaptureDeviceItems( this, "AlternativeDevices", other.AlternativeDevices );
 
@@ -389,7 +392,10 @@ namespace Ixvotix.AudioLab
                 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__(  );
             }
             if( other == null )
+            {
+                __m_VCL_AlternativeDevices = new AudioCaptureDeviceItems( this, "AlternativeDevices"  );
                 return;
+            }
 
             __m_VCL_AlternativeDevices = new AudioCaptureDeviceItems( this, "AlternativeDevices", other.AlternativeDevices );
 
