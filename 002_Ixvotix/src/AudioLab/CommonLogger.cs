@@ -444,7 +444,8 @@ namespace Ixvotix.AudioLab.Native.ALDSCommonLogger
     public void RemoveReff( int aHandle, string aEventName, Ixvotix.AudioLab.DSLoggerProgressEvent aDelegate )
     {
       // The native link is cleared only when no handlers remain; removing one of several keeps the
-      // link and keeps the stored combined delegate.
+      // link and stores the remaining combined delegate.
+      mCallBack = aDelegate;
       if( aDelegate == null )
         base.ClearReff( aHandle, aEventName );
 
