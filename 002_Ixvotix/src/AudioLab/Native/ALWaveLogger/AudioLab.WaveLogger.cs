@@ -43,6 +43,7 @@ public class _ErrorEvent_ : _ErrorEventBase_
 	/// </summary>
 	public void RemoveReff(int aHandle, string aEventName,  Ixvotix.SignalLab.ErrorEvent aDelegate)
 	{
+		mCallBack = aDelegate;
 		if(aDelegate == null)
 			ClearReff(aHandle, aEventName);
 	}
@@ -98,6 +99,7 @@ public class _LoggerProgressEvent_ : _LoggerProgressEventBase_
 	/// </summary>
 	public void RemoveReff(int aHandle, string aEventName,  Ixvotix.AudioLab.LoggerProgressEvent aDelegate)
 	{
+		mCallBack = aDelegate;
 		if(aDelegate == null)
 			ClearReff(aHandle, aEventName);
 	}
