@@ -33,6 +33,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 		/// </summary>
 		public void RemoveReff(int aHandle, string aEventName, Ixvotix.SignalLab.TextCaptionEvent aDelegate)
 		{
+			mCallBack = aDelegate;
 			if (aDelegate == null)
 				ClearReff(aHandle, aEventName);
 		}
