@@ -12,6 +12,7 @@ public abstract unsafe class _DSLoggerProgressEventBase_ : global::System.IDispo
     {
     if (_m_Dispatcher != null)
     global::Module1.ts(_m_Dispatcher, 1u);
+    _m_Dispatcher = null;
     }
     public void ClearReff(int aHandle, string aEventName)
     {
