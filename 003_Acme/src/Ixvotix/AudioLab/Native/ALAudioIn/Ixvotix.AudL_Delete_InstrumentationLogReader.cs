@@ -26,7 +26,10 @@ namespace Ixvotix.AudioLab.Native.ALAudioIn
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.ph(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// The native event property is cleared first so no callback can reach the dispatcher after
@@ -82,7 +85,10 @@ namespace Ixvotix.AudioLab.Native.ALAudioIn
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.pl(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// Detach the native event before releasing, then null the pointer so Dispose does not
