@@ -30,12 +30,13 @@ namespace Ixvotix.AudioLab.Native {
                     Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
             }
             /// <summary>
-            /// Frees only the native dispatcher. It neither clears the component's event property
-            /// nor nulls _m_Dispatcher; ClearReff does both.
+            /// Frees only the native dispatcher and nulls _m_Dispatcher. It does not clear the
+            /// component's event property; ClearReff does that.
             /// </summary>
             unsafe private void bov() {
                 if (_m_Dispatcher != null) {
                     global::Module1.VCL_DestroyEvent(_m_Dispatcher);
+                    _m_Dispatcher = null;
                 }
             }
             /// <summary>Unregisters an event handler from the event and instructs the API to release the references to the .NET event handler.</summary>
