@@ -31,13 +31,14 @@ namespace Ixvotix.AudioLab.Native {
                     Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
             }
             /// <summary>
-            /// Frees only the native dispatcher. It leaves both _m_Dispatcher and the component's
-            /// event property as they are; unhooking the event is ClearReff's job.
+            /// Frees only the native dispatcher and nulls _m_Dispatcher. It leaves the component's
+            /// event property as it is; unhooking the event is ClearReff's job.
             /// </summary>
             unsafe private void boy() {
                 if (_m_Dispatcher != null) {
                     global::Module1.VCL_DestroyEvent(_m_Dispatcher);
                 }
+                _m_Dispatcher = null;
             }
             /// <summary>Unregisters an event handler from the event and instructs the API to release the references to the .NET event handler.</summary>
             /// <param name="aHandle">The handle of the component which event handler must be reset.</param>
