@@ -30,12 +30,13 @@ namespace Ixvotix.AudioLab.Native {
                     Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
             }
             /// <summary>
-            /// Frees only the native dispatcher. _m_Dispatcher stays set and the meter's event
-            /// property is not reset; ClearReff handles both.
+            /// Frees only the native dispatcher and clears _m_Dispatcher. The meter's event
+            /// property is not reset; ClearReff handles that.
             /// </summary>
             unsafe private void bpb() {
                 if (_m_Dispatcher != null) {
                     global::Module1.VCL_DestroyEvent(_m_Dispatcher);
+                    _m_Dispatcher = null;
                 }
             }
             /// <summary>Unregisters an event handler from the event and instructs the API to release the references to the .NET event handler.</summary>
