@@ -43,6 +43,7 @@ namespace Ixvotix
                     {
                         if (_m_Dispatcher != null)
                             VCL_DisposeDispatcher(_m_Dispatcher);
+                        _m_Dispatcher = null;
                     }
 
                     public void Dispose()
