@@ -65,6 +65,7 @@ namespace Native
 			}
 			public void RemoveReff( int aHandle, string aEventName, Ixvotix.AudioLab.AudioProgressEvent aDelegate )
 			{
+				mCallBack = aDelegate;
 				// A native callback is detached only when the managed handler has been removed
 				// entirely. A non-null delegate keeps the registration.
 				if( aDelegate == null )
@@ -104,6 +105,7 @@ namespace Native
 			}
 			public void RemoveReff( int aHandle, string aEventName, System.EventHandler aDelegate )
 			{
+				mCallBack = aDelegate;
 				if( aDelegate == null )
 					ClearReff( aHandle, aEventName );
 			}

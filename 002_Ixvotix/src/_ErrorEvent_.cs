@@ -33,6 +33,7 @@ namespace ALAudioIn
 
 		public void RemoveReff( int aHandle, string aEventName, Ixvotix.SignalLab.ErrorEvent aDelegate )
 		{
+			mCallBack = aDelegate;
 
 			// Removal proceeds only when the remaining handler chain is null, meaning the last
 			// subscriber has gone.

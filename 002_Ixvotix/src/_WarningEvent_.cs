@@ -32,6 +32,7 @@ namespace Native
 
 			public void RemoveReff( int aHandle, string aEventName, Ixvotix.SignalLab.WarningEvent aDelegate )
 			{
+				mCallBack = aDelegate;
 
 				// The native link is cleared only when no subscribers remain.
 				if( aDelegate != null )

@@ -506,6 +506,7 @@ namespace Ixvotix.AudioLab
 				}
 				public void RemoveReff( System.Int32 aHandle, string aEventName, ProgressEvent aDelegate )
 				{
+					mCallBack = aDelegate;
 					// The native registration is cleared only when the passed delegate is null,
 					// i.e. once the event has no handlers left. A non-null delegate leaves it in
 					// place.
@@ -548,6 +549,7 @@ namespace Ixvotix.AudioLab
 				}
 				public void RemoveReff( System.Int32 aHandle, string aEventName, System.EventHandler aDelegate )
 				{
+					mCallBack = aDelegate;
 					// The native registration is cleared only once no handlers remain.
 					if( aDelegate == null ) ClearReff( aHandle, aEventName );
 				}

@@ -36,8 +36,9 @@ namespace Ixvotix.AudioLab.Native.ALASIOAudioDevice {
 
 		public void RemoveReff( int aHandle, string aEventName, Ixvotix.SignalLab.ErrorEvent aDelegate )
 		{
+			mCallBack = aDelegate;
 			// The native link is cleared only when a null delegate is passed; a non-null one
-			// returns without change.
+			// only replaces the stored delegate.
 			if( aDelegate != null )
 				return;
 

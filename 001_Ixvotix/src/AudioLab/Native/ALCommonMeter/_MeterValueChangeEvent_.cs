@@ -28,6 +28,7 @@ public class _MeterValueChangeEvent_ : _MeterValueChangeEventBase_
 
 	public void RemoveReff(int aHandle, string aEventName, Ixvotix.AudioLab.MeterValueChangeEvent aDelegate)
 	{
+		mCallBack = aDelegate;
 		if(aDelegate == null)
 			ClearReff(aHandle, aEventName);
 	}

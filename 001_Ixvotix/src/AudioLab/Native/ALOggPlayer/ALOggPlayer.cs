@@ -39,6 +39,7 @@ namespace Ixvotix.AudioLab.Native.ALOggPlayer
 		/// </summary>
 		public void RemoveReff( int aHandle, string aEventName, Ixvotix.AudioLab.AudioProgressEvent aDelegate )
 		{
+			mCallBack = aDelegate;
 			if( aDelegate == null )
 				base.ClearReff( aHandle, aEventName );
 		}
@@ -81,6 +82,7 @@ namespace Ixvotix.AudioLab.Native.ALOggPlayer
 		}
 		public void RemoveReff( int aHandle, string aEventName, System.EventHandler aDelegate )
 		{
+			mCallBack = aDelegate;
 			if( aDelegate == null )
 				base.ClearReff( aHandle, aEventName );
 		}
@@ -122,6 +124,7 @@ namespace Ixvotix.AudioLab.Native.ALOggPlayer
 		}
 		public void RemoveReff( int aHandle, string aEventName, Ixvotix.SignalLab.ErrorEvent aDelegate )
 		{
+			mCallBack = aDelegate;
 			if( aDelegate == null )
 				base.ClearReff( aHandle, aEventName );
 		}

@@ -28,6 +28,7 @@ public class _EventHandler_ : _EventHandlerBase_
 
 	public void RemoveReff(int aHandle, string aEventName,  System.EventHandler aDelegate)
 	{
+		mCallBack = aDelegate;
 		if(aDelegate == null)
 			ClearReff(aHandle, aEventName);
 	}

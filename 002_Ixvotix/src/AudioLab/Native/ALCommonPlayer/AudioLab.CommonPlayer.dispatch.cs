@@ -36,6 +36,7 @@ public class _AudioProgressEvent_ : _AudioProgressEventBase_
 	/// </summary>
 	public void RemoveReff(int aHandle, string aEventName,  Ixvotix.AudioLab.AudioProgressEvent aDelegate)
 	{
+		mCallBack = aDelegate;
 		if(aDelegate == null)
 			ClearReff(aHandle, aEventName);
 	}
@@ -82,6 +83,7 @@ public class _EventHandler_ : _EventHandlerBase_
 
 	public void RemoveReff(int aHandle, string aEventName,  System.EventHandler aDelegate)
 	{
+		mCallBack = aDelegate;
 		if(aDelegate == null)
 			ClearReff(aHandle, aEventName);
 	}

@@ -36,6 +36,7 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 
 	public void RemoveReff( int aHandle, string aEventName, ProgressEvent aDelegate )
 	{
+		mCallBack = aDelegate;
 		// Native registration is cleared only when the remaining delegate is null, so it stays
 		// while any handler is still subscribed.
 		if( aDelegate == null )
@@ -78,6 +79,7 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 
 	public void RemoveReff( int aHandle, string aEventName, EventHandler aDelegate )
 	{
+		mCallBack = aDelegate;
 		if( aDelegate == null )
 			ClearReff( aHandle, aEventName );
 	}
@@ -119,6 +121,7 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 
 	public void RemoveReff( int aHandle, string aEventName, Ixvotix.SignalLab.TextCaptionEvent aDelegate )
 	{
+		mCallBack = aDelegate;
 		if( aDelegate == null )
 			ClearReff( aHandle, aEventName );
 	}

@@ -83,6 +83,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 
 		public void RemoveReff(int aHandle, string aEventName, Ixvotix.SignalLab.ErrorEvent aDelegate)
 		{
+			mCallBack = aDelegate;
 			if (aDelegate == null)
 				ClearReff(aHandle, aEventName);
 		}
