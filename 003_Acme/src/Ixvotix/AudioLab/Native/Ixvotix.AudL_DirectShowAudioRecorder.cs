@@ -209,7 +209,10 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.qo(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// Detach the native event before freeing the dispatcher, then null it so Dispose does not
@@ -260,7 +263,10 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.qs(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// A zero handle skips the detach but still releases and clears the dispatcher.
@@ -309,7 +315,10 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.qw(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// The detach must come before the release so no caption callback reaches freed memory.
@@ -483,7 +492,10 @@ namespace Ixvotix.AudioLab.Native.ALWaveLogger
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.rm(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// Clear the native property first, then release, then null so Dispose cannot release
@@ -534,7 +546,10 @@ namespace Ixvotix.AudioLab.Native.ALWaveLogger
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.rq(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// Same detach, release and null order as the other event bases.
@@ -626,7 +641,10 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.sd(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// Detach before release, then null the pointer.
@@ -676,7 +694,10 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.sh(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// A zero handle skips the detach, but the dispatcher is still released and cleared.
@@ -749,7 +770,10 @@ namespace Ixvotix.AudioLab.Native.ALCommonPlayer
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.te(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// Detach before release, then null the pointer so Dispose does not release it again.
@@ -798,7 +822,10 @@ namespace Ixvotix.AudioLab.Native.ALCommonPlayer
 		private unsafe void ReleaseDispatcher()
 		{
 			if (_m_Dispatcher != null)
+			{
 				Module1.ta(_m_Dispatcher, 1u);
+				_m_Dispatcher = null;
+			}
 		}
 		/// <summary>
 		/// Detach before release, then null the pointer.
