@@ -108,8 +108,9 @@ namespace Ixvotix.AudioLab
 			}
 			catch
 			{
-				// A failure is not rethrown; the constructor returns a disposed instance.
+				// A failure disposes the instance and is then rethrown to the caller.
 				Dispose( true);
+				throw;
 			}
 		}
 		public DSAudioFilter( System.ComponentModel.IComponent root, [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection) : base( root, FormInitSection, false)
@@ -123,6 +124,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		public DSAudioFilter( [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1)] bool FormInitSection) : base( FormInitSection)
@@ -134,6 +136,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		public DSAudioFilter( System.ComponentModel.IContainer container) : base( container)
@@ -147,6 +150,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		public DSAudioFilter( System.ComponentModel.IComponent root) : base( root)
@@ -160,6 +164,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		public DSAudioFilter( int Dummy0) : base( 100 )
@@ -171,6 +176,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		public DSAudioFilter() : base( 100 )
@@ -182,6 +188,7 @@ namespace Ixvotix.AudioLab
 			catch
 			{
 				Dispose( true);
+				throw;
 			}
 		}
 		// Fields
