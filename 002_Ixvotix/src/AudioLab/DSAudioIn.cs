@@ -87,6 +87,7 @@ namespace Ixvotix.AudioLab
                     __VCL_TMP_Storage__ = null;
 
                     if( VCL_TMP_LOCAL__.Enabled.IsAssigned() ) { Enabled = VCL_TMP_LOCAL__.Enabled.Get(); } // if
+                    if( VCL_TMP_LOCAL__.Opened.IsAssigned() ) { Opened = VCL_TMP_LOCAL__.Opened.Get(); } // if
 
 #if !BUILDER_COMPATIBILITY && !SMARTDEVICE && !ITIGER || DEFINE_DESTRUCTORS
                     if(VCL_TMP_LOCAL__ is IDisposable) ((IDisposable)VCL_TMP_LOCAL__).Dispose();
