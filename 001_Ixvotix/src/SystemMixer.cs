@@ -103,7 +103,8 @@ public class SystemMixer : VclComponent // TALSystemMixer
 		{
 			__T_VCL_TMP_STORAGE__		VCLStorage = new __T_VCL_TMP_STORAGE__();
 
-			Get_Own_Handle();
+			if( Get_Own_Handle() != 0 )
+				VCLStorage.MixerID.Set( MixerID );
             
 			__VCL_TMP_Storage__ = VCLStorage;
 		} // if
@@ -126,6 +127,9 @@ public class SystemMixer : VclComponent // TALSystemMixer
             	// The field is cleared before the storage is disposed, so any property getter
             	// called from here on reads the native handle instead of the storage.
             	__VCL_TMP_Storage__ = null;
+
+				if( VCLStorage.MixerID.IsAssigned() )
+					MixerID = VCLStorage.MixerID.Get();
 
 		        var DisposableStorage = VCLStorage as System.IDisposable;
         		if( DisposableStorage != null )
