@@ -120,7 +120,7 @@ namespace Ixvotix
         	{
         		// With neither storage nor a native handle, this returns 1024, matching
         		// DefaultValue.
-        		get{ return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.BufferSize.Get() : ( Get_Own_Handle() != 0 ? Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "BufferSize") : 1024 ); }
+        		get{ return __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.BufferSize.IsAssigned() ? __VCL_TMP_Storage__.BufferSize.Get() : ( Get_Own_Handle() != 0 ? Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "BufferSize") : 1024 ); }
 		    	 set
 		    	 {
 		    	     // Same buffering rule as AutoSizeBuffer: without a handle the value waits in

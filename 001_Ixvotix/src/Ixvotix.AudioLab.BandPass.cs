@@ -74,7 +74,7 @@ public class	CommonFIRFilter : CommonFilter
 		get
 		{
 			// Pending storage wins over the handle. The last fallback matches the DefaultValue attribute above.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.WindowType.IsAssigned() )
 				return __VCL_TMP_Storage__.WindowType.Get();
 			else if( Get_Own_Handle() != 0 )
 				return ( Ixvotix.SignalLab.WindowType )( Vcl.Native.Access.VCL_GetIntegerProperty(  Get_VCL_Handle(), "WindowType" ) );
@@ -133,7 +133,7 @@ public class	CommonFIRFilter : CommonFilter
 		{
 			// The last fallback of 41 matches the DefaultValue attribute above, so the designer
 			// sees an unset value as the default.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.NumTaps.IsAssigned() )
 				return __VCL_TMP_Storage__.NumTaps.Get();
 			else if( Get_Own_Handle() != 0 )
 				return Vcl.Native.Access.VCL_GetIntegerProperty(  Get_VCL_Handle(), "NumTaps" );

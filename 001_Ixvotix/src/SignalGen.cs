@@ -121,7 +121,7 @@ public class SignalGen : CommonGen
 		{
 			Ixvotix.AudioLab.SignalType __result__;
 
-			if(__VCL_TMP_Storage__ != null)
+			if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.SignalType.IsAssigned())
 			{
 				__result__ = __VCL_TMP_Storage__.SignalType.Get();
 				return __result__;

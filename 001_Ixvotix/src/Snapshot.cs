@@ -217,7 +217,7 @@ public class Snapshot : CommonFilter
 		{
 			int __result__;
 
-			if(__VCL_TMP_Storage__ != null)
+			if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.SnapShotSize.IsAssigned())
 			{
 				__result__ = __VCL_TMP_Storage__.SnapShotSize.Get();
 				return __result__;

@@ -172,7 +172,7 @@ public class GraphicEqualizerChannelItem : Vcl.VclCollectionItem
 		get
 		{
 			Boolean __VCL_TMP_RESULT__;
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 				__VCL_TMP_RESULT__ = __VCL_TMP_Storage__.Enabled.Get();
 			else if( Get_Own_Handle() != 0 )
 			{

@@ -154,7 +154,7 @@ public class AudioPlayerSegment : Vcl.VclProperty
         get
         {
             long result;
-            if(__VCL_TMP_Storage__ != null)
+            if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.StopSample.IsAssigned())
                 result = __VCL_TMP_Storage__.StopSample.Get();
             else
             if ( Get_Own_Handle() != 0 )

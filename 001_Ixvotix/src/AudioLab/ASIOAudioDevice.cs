@@ -438,7 +438,7 @@ public class ASIOAudioDevice : Vcl.VclComponent
 			bool TempValue;
 			// Buffered storage wins over the native property. With neither storage nor a handle
 			// the result is true, matching DefaultValue(true).
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 				TempValue = __VCL_TMP_Storage__.Enabled.Get();
 			else if( Get_Own_Handle() != 0 )
 				TempValue = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0 ;

@@ -93,7 +93,7 @@ public class ASIODevice : Vcl.VclProperty
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.DeviceName.IsAssigned() )
 				return __VCL_TMP_Storage__.DeviceName.Get();
 
 			if( Get_Own_Handle() != 0 )

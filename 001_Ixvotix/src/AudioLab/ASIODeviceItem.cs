@@ -87,7 +87,7 @@ public class ASIODeviceItem : Vcl.VclCollectionItem
 		get
 		{
 			// Storage takes precedence over the native handle.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.DeviceName.IsAssigned() )
 				return __VCL_TMP_Storage__.DeviceName.Get();
 
 			if( Get_Own_Handle() != 0 )

@@ -125,7 +125,7 @@ namespace Ixvotix.AudioLab
 		    // Reads the pending storage value first, then the native integer property (any nonzero
 		    // is true), and otherwise returns true, matching DefaultValue(true).
 		    [return: MarshalAs(UnmanagedType.U1)]
-		    get {	return ( this.__VCL_TMP_Storage__ != null ) ? this.__VCL_TMP_Storage__.Enabled.Get() :
+		    get {	return ( this.__VCL_TMP_Storage__ != null && this.__VCL_TMP_Storage__.Enabled.IsAssigned() ) ? this.__VCL_TMP_Storage__.Enabled.Get() :
 					    ( this.Get_Own_Handle() != 0 ) ? ( Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "Enabled" ) != 0 ? true : false ) : true;	}
 		    // With neither handle nor storage, storage is created so the value is kept until a
 		    // handle appears. With a handle and no storage, the value goes straight to the native

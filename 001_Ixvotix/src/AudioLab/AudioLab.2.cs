@@ -153,7 +153,7 @@ namespace Ixvotix.AudioLab
                 uint Result;
                 // Without storage or handle the getter returns 31192, matching the DefaultValue
                 // attribute so the designer treats an unset Seed as the default.
-                if( __VCL_TMP_Storage__ != null )
+                if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Seed.IsAssigned() )
                     Result = __VCL_TMP_Storage__.Seed.Get();
                 else
                     if(Get_Own_Handle() == 0)

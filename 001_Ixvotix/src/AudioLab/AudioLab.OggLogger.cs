@@ -216,7 +216,7 @@ namespace Ixvotix.AudioLab
             {
                 // Without storage or a handle, the getter returns true, which matches
                 // DefaultValue(true).
-                if( __VCL_TMP_Storage__ != null )
+                if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
                     return __VCL_TMP_Storage__.Enabled.Get();
                 else
                     if( Get_Own_Handle() != 0 )

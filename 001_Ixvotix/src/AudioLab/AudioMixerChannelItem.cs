@@ -127,7 +127,7 @@ public class AudioMixerChannelItem : Vcl.VclCollectionItem
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		get 
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 				return __VCL_TMP_Storage__.Enabled.Get();
 			else if( Get_Own_Handle() != 0 ) 
 		        return Ixvotix.AudioLab.Native.TALAudioMixerChannelItem.GetEnabled(Get_Own_Handle());
@@ -164,7 +164,7 @@ public class AudioMixerChannelItem : Vcl.VclCollectionItem
 		{
 			// Read back in the same way as the setter writes: storage first, then the native
 			// object, else the DefaultValue.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.WaitForDataBefore.IsAssigned() )
 				return __VCL_TMP_Storage__.WaitForDataBefore.Get();
 			if( Get_Own_Handle() != 0 )
 				return ( Ixvotix.SignalLab.MixerChannelWaitType )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WaitForDataBefore" );

@@ -54,7 +54,7 @@ namespace Ixvotix.AudioLab
 			get
 			{
 				// A held value takes precedence over the native instance.
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 					return __VCL_TMP_Storage__.Enabled.Get();
 
 				if( Get_Own_Handle() != 0 )

@@ -145,7 +145,7 @@ namespace Ixvotix.AudioLab
 		{
 			get
 			{
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Delay.IsAssigned() )
 					return __VCL_TMP_Storage__.Delay.Get();
 			
 				// With neither storage nor a handle, the getter returns 1000 samples, the same as
@@ -180,7 +180,7 @@ namespace Ixvotix.AudioLab
 			{
 				// Read back in the same way as the setter writes: storage first, then the native
 				// object, else the DefaultValue.
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Feed.IsAssigned() )
 					return __VCL_TMP_Storage__.Feed.Get();
 				if( Get_Own_Handle() != IntPtr.Zero )
 					return ( CombFeed )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Feed" );

@@ -179,7 +179,7 @@ namespace Ixvotix.AudioLab
 			{
 				// Buffered values take precedence over the native handle. Without either, the
 				// result is true, which matches DefaultValue.
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 					return __VCL_TMP_Storage__.Enabled.Get();
 			
 				if( Get_Own_Handle() != 0 )

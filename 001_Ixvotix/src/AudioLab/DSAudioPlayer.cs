@@ -335,7 +335,7 @@ namespace Ixvotix.AudioLab
 				// same value as the DefaultValue attribute; the two must be kept in step, or
 				// designer serialization will treat the wrong value as default.
 				var TempStorage = __VCL_TMP_Storage__;
-				if( TempStorage != null )
+				if( TempStorage != null && TempStorage.Enabled.IsAssigned() )
 					return TempStorage.Enabled.Get();
 				if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0;
@@ -391,7 +391,7 @@ namespace Ixvotix.AudioLab
 			get
 			{
 				var TempStorage = __VCL_TMP_Storage__;
-				if( TempStorage != null )
+				if( TempStorage != null && TempStorage.ClockSource.IsAssigned() )
 					return TempStorage.ClockSource.Get();
 				if( Get_Own_Handle() != 0 )
 					return (Ixvotix.SignalLab.ClockSource) Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ClockSource" );
@@ -476,7 +476,7 @@ namespace Ixvotix.AudioLab
 			get
 			{
 				var TempStorage = __VCL_TMP_Storage__;
-				if( TempStorage != null )
+				if( TempStorage != null && TempStorage.RestartOnNewFile.IsAssigned() )
 					return TempStorage.RestartOnNewFile.Get();
 				if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "RestartOnNewFile" ) != 0;

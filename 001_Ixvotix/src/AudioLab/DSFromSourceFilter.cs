@@ -213,7 +213,7 @@ namespace Ixvotix.AudioLab
 			{
 				// Read back in the same way as the setter writes: storage first, then the native
 				// object, else the DefaultValue.
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.PumpType.IsAssigned() )
 					return __VCL_TMP_Storage__.PumpType.Get();
 				if( Get_Own_Handle() != 0 )
 					return ( Vcl.PumpType )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PumpType" );
@@ -274,7 +274,7 @@ namespace Ixvotix.AudioLab
 			{
 				// Read back in the same way as the setter writes: storage first, then the native
 				// object, else the DefaultValue.
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ClockSource.IsAssigned() )
 					return __VCL_TMP_Storage__.ClockSource.Get();
 				if( Get_Own_Handle() != 0 )
 					return ( Ixvotix.SignalLab.ClockSource )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ClockSource" );

@@ -416,7 +416,7 @@ namespace Ixvotix.AudioLab
 			{
 				// Read back in the same way as the setter writes: storage first, then the native
 				// object, else the DefaultValue.
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Normalization.IsAssigned() )
 					return __VCL_TMP_Storage__.Normalization.Get();
 				if( Get_Own_Handle() != 0 )
 					return ( Ixvotix.SignalLab.FourierNormalization )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Normalization" );

@@ -156,7 +156,7 @@ namespace Ixvotix.AudioLab
 				// Storage wins over the native object, so a value set before the handle existed is
 				// read back unchanged. With neither storage nor handle, the getter returns true,
 				// matching the DefaultValue(true) attribute.
-				if (__VCL_TMP_Storage__ != null)
+				if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned())
 					__temp_result = __VCL_TMP_Storage__.Enabled.Get ();
 				else
 				if (this.Get_Own_Handle () != 0)

@@ -553,7 +553,7 @@ namespace Ixvotix.AudioLab
 		{
 			get
 			{
-				if(__VCL_TMP_Storage__ != null)
+				if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ThresholdMax.IsAssigned())
 					return __VCL_TMP_Storage__.ThresholdMax.Get();
 				else if(Get_Own_Handle() != 0)
 					return Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "ThresholdMax");
@@ -583,7 +583,7 @@ namespace Ixvotix.AudioLab
 		{
 			get
 			{
-				if(__VCL_TMP_Storage__ != null)
+				if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ThresholdMin.IsAssigned())
 					return __VCL_TMP_Storage__.ThresholdMin.Get();
 				else if(Get_Own_Handle() != 0)
 					return Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "ThresholdMin");

@@ -84,7 +84,7 @@ namespace Ixvotix.AudioLab
 			{
 				// Storage wins over the handle, so reads return a value set before the handle
 				// existed.
-				if ( __VCL_TMP_Storage__ != null )
+				if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.UseCurrent.IsAssigned() )
 				  return __VCL_TMP_Storage__.UseCurrent.Get();
 
 				if( Get_Own_Handle() != 0 )
@@ -725,7 +725,7 @@ namespace Ixvotix.AudioLab
         {
 			get
 			{
-				if ( __VCL_TMP_Storage__ != null )
+				if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 				  return __VCL_TMP_Storage__.Enabled.Get();
 
 				if( Get_Own_Handle() != 0 )

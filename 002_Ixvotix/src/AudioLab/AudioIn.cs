@@ -236,9 +236,9 @@ namespace Ixvotix.AudioLab
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				// Buffered values take priority; an unassigned buffered value reads back whatever
-				// the storage returns, not the native value.
-				if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.Enabled.Get();
+				// An assigned buffered value takes priority; an unassigned one reads as the native
+				// value or the declared default.
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() ) return __VCL_TMP_Storage__.Enabled.Get();
 				// With no handle and no storage, true is reported, matching the declared default.
 				if( Get_Own_Handle() == 0 ) return true;
 

@@ -161,7 +161,7 @@ public class CommonLogger : VclComponent
     {
       get 
       {
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 					return __VCL_TMP_Storage__.Enabled.Get();
 				else if( Get_Own_Handle() != 0 )  
 				{

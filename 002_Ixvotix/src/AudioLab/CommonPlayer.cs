@@ -317,7 +317,7 @@ public class CommonPlayer : Vcl.VclComponent
 		get
 		{
 			bool Result;
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.RestartOnNewFile.IsAssigned() )
 			{
 				Result = __VCL_TMP_Storage__.RestartOnNewFile.Get(); 
 			}
@@ -397,7 +397,7 @@ public class CommonPlayer : Vcl.VclComponent
 		get
 		{
 			bool Result;
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 			{
 				Result = __VCL_TMP_Storage__.Enabled.Get(); 
 			}
@@ -514,7 +514,7 @@ public class CommonPlayer : Vcl.VclComponent
 		get
 		{
 			SignalLab.ClockSource Result;
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ClockSource.IsAssigned() )
 			{
 				Result = __VCL_TMP_Storage__.ClockSource.Get(); 
 			}
@@ -554,7 +554,7 @@ public class CommonPlayer : Vcl.VclComponent
 		get
 		{
 			int Result;
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.BufferSize.IsAssigned() )
 			{
 				Result = __VCL_TMP_Storage__.BufferSize.Get(); 
 			}

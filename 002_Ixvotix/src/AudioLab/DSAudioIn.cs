@@ -245,7 +245,7 @@ namespace Ixvotix.AudioLab
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return __VCL_TMP_Storage__ != null ? __VCL_TMP_Storage__.Enabled.Get() : ( Get_Own_Handle() != 0 ? Ixvotix.AudioLab.Native.TALDSAudioIn.GetEnabled(Get_Own_Handle()) : true);
+                return __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() ? __VCL_TMP_Storage__.Enabled.Get() : ( Get_Own_Handle() != 0 ? Ixvotix.AudioLab.Native.TALDSAudioIn.GetEnabled(Get_Own_Handle()) : true);
             }
 
             [param: MarshalAsAttribute(UnmanagedType.U1)]

@@ -193,7 +193,7 @@ public Ixvotix.AudioLab.LoggerFileMode FileMode
 {
 	get
 	{
-		if(__VCL_TMP_Storage__ != null)
+		if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.FileMode.IsAssigned())
 			return __VCL_TMP_Storage__.FileMode.Get();
 		if(Get_Own_Handle() != 0)
 			return (Ixvotix.AudioLab.LoggerFileMode) Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "FileMode");
