@@ -44,6 +44,13 @@ namespace AudioLab.Tests
 			Assert.Equal(0.5, Native(item.Get_Own_Handle()).Get("Coefficient", 0.0));
 			item.Coefficient = 0.75;
 			Assert.Equal(0.75, item.Coefficient);
+
+			var systemMixer = new SystemMixer(new Component());
+			((ISupportInitialize)systemMixer).BeginInit();
+			var time = systemMixer.ControlGroups.Times.Add();
+			time.Value = 42;
+			((ISupportInitialize)systemMixer).EndInit();
+			Assert.Equal(42, Native(time.Get_Own_Handle()).Get("Value", 0));
 		}
 
 		[Fact]

@@ -24,6 +24,8 @@ namespace AudioLab.Tests
 			player.PlaySegment = segment;
 			Assert.True(player.Get_Own_Handle() == 0);
 			Assert.Equal("a.wav", player.FileName);
+			Assert.True(player.Enabled);
+			Assert.Equal(1024, player.BufferSize);
 			((ISupportInitialize)player).EndInit();
 
 			var native = Native(player.Get_Own_Handle());
@@ -35,6 +37,12 @@ namespace AudioLab.Tests
 			Assert.False(player.Loop);
 			player.PlaySegment.StopSample = 5;
 			Assert.Equal(5, player.PlaySegment.StopSample);
+
+			var device = new ASIOAudioDevice(new Component());
+			((ISupportInitialize)device).BeginInit();
+			device.Opened = true;
+			((ISupportInitialize)device).EndInit();
+			Assert.True(Native(device.Get_Own_Handle()).GetBool("Opened"));
 		}
 
 		[Fact]
@@ -72,10 +80,13 @@ namespace AudioLab.Tests
 			player.Error += handler;
 			player.Start();
 			Assert.Contains("missing.wav", message);
+			string other = null;
+			player.Error += (sender, e) => other = e.Message;
 			message = null;
 			player.Error -= handler;
 			player.Start();
 			Assert.Null(message);
+			Assert.Contains("missing.wav", other);
 
 			int stops = 0;
 			player.Stopped += (sender, e) => stops++;
