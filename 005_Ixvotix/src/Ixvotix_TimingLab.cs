@@ -32,14 +32,14 @@ internal /* native */ struct NativeBlockOne
 	[SpecialName]
 	public static unsafe void CopyAssign ( NativeBlockOne* r, NativeBlockOne* t)
 	{
-        Module1.gu(r, t);
+        Module1.NativeBlockOne_CopyAssign(r, t);
 	}
 
 
 	[SpecialName]
 	public static unsafe void Initialize ( NativeBlockOne* r)
 	{
-        Module1.gv(r);
+        Module1.NativeBlockOne_Initialize(r);
 	}
 }
 
@@ -52,15 +52,15 @@ namespace Ixvotix.TimingLab.Native
 	{
 		public static void Pump ( int Instance)
 		{
-            Module1.ie(Instance);
+            Module1.BasicClock_Pump(Instance);
 		}
 		public static void Start ( int Instance)
 		{
-            Module1.ig(Instance);
+            Module1.BasicClock_Start(Instance);
 		}
 		public static void Stop ( int Instance)
 		{
-            Module1.ih(Instance);
+            Module1.BasicClock_Stop(Instance);
 		}
 	}
 }
@@ -73,14 +73,14 @@ internal /* native */ struct NativeBlockTwo
 	[SpecialName]
 	public static unsafe void CopyAssign ( NativeBlockTwo* r, NativeBlockTwo* t)
 	{
-        Module1.hg(r, t);
+        Module1.NativeBlockTwo_CopyAssign(r, t);
 	}
 
 
 	[SpecialName]
 	public static unsafe void Initialize ( NativeBlockTwo* r)
 	{
-        Module1.hh(r);
+        Module1.NativeBlockTwo_Initialize(r);
 	}
 }
 
@@ -89,16 +89,16 @@ namespace Ixvotix.TimingLab.Native
 	public class TTLMainThredEvent
 	{
 		/// <summary>
-		/// Returns Module1.gi's result unchanged; TTLWatchDogTimer and TTLClockGen expose the same
+		/// Returns Module1.LoadEngineLibrary's result unchanged; TTLWatchDogTimer and TTLClockGen expose the same
 		/// call.
 		/// </summary>
 		public static int _LoagVCLLibrary_ ()
 		{
-            return Module1.gi();
+            return Module1.LoadEngineLibrary();
 		}
 		public static void Fire ( int Instance)
 		{
-            Module1.ii(Instance);
+            Module1.MainThredEvent_Fire(Instance);
 		}
 	}
 }
@@ -111,14 +111,14 @@ internal /* native */ struct NativeBlockThree
 	[SpecialName]
 	public static unsafe void CopyAssign ( NativeBlockThree* r, NativeBlockThree* t)
 	{
-        Module1.hq(r, t);
+        Module1.NativeBlockThree_CopyAssign(r, t);
 	}
 
 
 	[SpecialName]
 	public static unsafe void Initialize ( NativeBlockThree* r)
 	{
-        Module1.hr(r);
+        Module1.NativeBlockThree_Initialize(r);
 	}
 }
 
@@ -128,22 +128,22 @@ namespace Ixvotix.TimingLab.Native
 	{
 		public static int _LoagVCLLibrary_ ()
 		{
-            return Module1.gi();
+            return Module1.LoadEngineLibrary();
 		}
 		public static void Reset ( int Instance)
 		{
-            Module1.ij(Instance);
+            Module1.WatchDogTimer_Reset(Instance);
 		}
 		/// <summary>
 		/// The interval is unsigned, so negative values cannot be passed or returned.
 		/// </summary>
 		public static uint GetInterval ( int Instance)
 		{
-            return Module1.ik(Instance);
+            return Module1.WatchDogTimer_GetInterval(Instance);
 		}
 		public static void SetInterval ( int Instance, uint AValue)
 		{
-            Module1.il(Instance, AValue);
+            Module1.WatchDogTimer_SetInterval(Instance, AValue);
 		}
 	}
 	public class TTLBasicClockedFilter
@@ -162,7 +162,7 @@ namespace Ixvotix.TimingLab.Native
 	{
 		public static int _LoagVCLLibrary_ ()
 		{
-            return Module1.gi();
+            return Module1.LoadEngineLibrary();
 		}
 
 		

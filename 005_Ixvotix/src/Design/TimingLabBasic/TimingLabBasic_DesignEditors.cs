@@ -2,14 +2,14 @@ using System.Drawing.Design;
 namespace Ixvotix.Design.TimingLabBasic
 {
     /// <summary>
-    /// Constructing the designer calls Module1.gj first, so the native side is reached before any
+    /// Constructing the designer calls Module1.LoadDesignLibrary first, so the native side is reached before any
     /// component is edited.
     /// </summary>
     public class LocalComponentDesigner : Vcl.VclComponentDesigner
     {
         public LocalComponentDesigner() 
         {
-            Module1.gj();
+            Module1.LoadDesignLibrary();
         }
     }
     /// <summary>
@@ -19,7 +19,7 @@ namespace Ixvotix.Design.TimingLabBasic
     {
         public LocalPropertyEditor() 
         {
-            Module1.gj();
+            Module1.LoadDesignLibrary();
         }
     }
 
