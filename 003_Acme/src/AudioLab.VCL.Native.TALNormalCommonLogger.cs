@@ -4,16 +4,16 @@
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size=4)]
 [System.Runtime.CompilerServices.NativeCppClass]
-internal unsafe struct NativeCopyDestroyC
+internal unsafe struct DSLoggerProgressHandle
 {
     [System.Runtime.CompilerServices.SpecialName]
-    public static void CopyValue(NativeCopyDestroyC* r, NativeCopyDestroyC* t)
+    public static void CopyValue(DSLoggerProgressHandle* r, DSLoggerProgressHandle* t)
     {
-    global::Module1.tv(r, t);
+    global::Module1.CreateDSLoggerProgressHandle(r, t);
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static void DestroyValue(NativeCopyDestroyC* r)
+    public static void DestroyValue(DSLoggerProgressHandle* r)
     {
-    global::Module1.tw(r);
+    global::Module1.FreeDSLoggerProgressHandle(r);
     }
 }

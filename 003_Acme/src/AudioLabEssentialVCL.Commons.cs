@@ -4,16 +4,16 @@
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size=4)]
 [System.Runtime.CompilerServices.NativeCppClass]
-internal unsafe struct NativeCopyDestroyA
+internal unsafe struct CommonPlayerProgressHandle
 {
     [System.Runtime.CompilerServices.SpecialName]
-    public static void CopyValue(NativeCopyDestroyA* r, NativeCopyDestroyA* t)
+    public static void CopyValue(CommonPlayerProgressHandle* r, CommonPlayerProgressHandle* t)
     {
-    global::Module1.th(r, t);
+    global::Module1.CreateCommonPlayerProgressHandle(r, t);
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static void DestroyValue(NativeCopyDestroyA* r)
+    public static void DestroyValue(CommonPlayerProgressHandle* r)
     {
-    global::Module1.ti(r);
+    global::Module1.FreeCommonPlayerProgressHandle(r);
     }
 }

@@ -4,16 +4,16 @@
 /// </summary>
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size=4)]
 [System.Runtime.CompilerServices.NativeCppClass]
-internal unsafe struct NativeCopyDestroyB
+internal unsafe struct CommonPlayerEventHandle
 {
     [System.Runtime.CompilerServices.SpecialName]
-    public static void CopyValue(NativeCopyDestroyB* r, NativeCopyDestroyB* t)
+    public static void CopyValue(CommonPlayerEventHandle* r, CommonPlayerEventHandle* t)
     {
-    global::Module1.tk(r, t);
+    global::Module1.CreateCommonPlayerEventHandle(r, t);
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public static void DestroyValue(NativeCopyDestroyB* r)
+    public static void DestroyValue(CommonPlayerEventHandle* r)
     {
-    global::Module1.tl(r);
+    global::Module1.FreeCommonPlayerEventHandle(r);
     }
 }

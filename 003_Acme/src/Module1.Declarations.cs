@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 /// Start-up details of the module: the progress of a start-up stage, the four-byte holder of the
 /// start-up message handle, and a type of this module.
 /// </summary>
-internal static class b
+internal static class CrtImplementationDetails
 {
 	internal static class Progress
 	{
@@ -42,7 +42,7 @@ internal struct NativeHandle
 /// Four-byte holder of a GCHandle made with a null target (CreateEmptyWarningHandle).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct ad
+internal struct EmptyWarningHandle
 {
 }
 
@@ -52,47 +52,47 @@ internal struct ad
 /// and progress (Cj), ALWavePlayer caption (Ct) and error (Cu).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct CopyableNativeAb
+internal struct AudioInErrorHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct CopyableNativeAc
+internal struct AudioInWarningHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct CopyableNativeBs
+internal struct DSPlayerProgressHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct CopyableNativeBt
+internal struct DSPlayerEventHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct CopyableNativeBu
+internal struct DSPlayerCaptionHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct CopyableNativeCi
+internal struct WaveLoggerErrorHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct CopyableNativeCj
+internal struct WaveLoggerProgressHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct CopyableNativeCt
+internal struct WavePlayerCaptionHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct CopyableNativeCu
+internal struct WavePlayerErrorHandle
 {
 }
 

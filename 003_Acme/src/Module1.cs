@@ -14,22 +14,22 @@ internal unsafe partial class Module1
 	internal static int exitFlag;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State loadState;
+	internal static CrtImplementationDetails.Progress.State loadState;
 
 	[FixedAddressValueType]
 	internal static bool shutdownPending;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State unloadState;
+	internal static CrtImplementationDetails.Progress.State unloadState;
 
 	[FixedAddressValueType]
 	internal static int domainReady;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State registerState;
+	internal static CrtImplementationDetails.Progress.State registerState;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State threadState;
+	internal static CrtImplementationDetails.Progress.State threadState;
 
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
@@ -429,15 +429,15 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsNativeStartupPending()
 	{
-		// Startup is pending when the first path holds and fc is still false, or when the second
-		// path holds, fe is false and the native startup state is still 0.
-		return (mu() && !fc) || (mv() && !fe && __native_startup_state == 0);
+		// Startup is pending when the first path holds and processStarted is still false, or when the second
+		// path holds, nativeStarted is false and the native startup state is still 0.
+		return (HasPerProcessInitializers() && !processStarted) || (HasNativeInitializers() && !nativeStarted && __native_startup_state == 0);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInitialized()
 	{
-		return fd;
+		return initialized;
 	}
 
 	internal static void ResetDomainReady()
@@ -475,16 +475,16 @@ internal unsafe partial class Module1
 		loadState = 0;
 	}
 
-	internal static void ReportDomainInitFailure(b.LanguageSupport* support)
+	internal static void ReportDomainInitFailure(CrtImplementationDetails.LanguageSupport* support)
 	{
 		// The message is stored in the handle first so a later failure report can read it back
 		// with GetHandleTarget.
 		SetHandleTarget((NativeHandle*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		my();
+		RunDefaultDomainInitializers();
 	}
 
 	[DebuggerStepThrough]
-	internal static void RegisterUnloadEvents(b.LanguageSupport* support)
+	internal static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* support)
 	{
 		// The message is set before registering, so a throw from registration is reported with
 		// this stage's text.
@@ -502,16 +502,16 @@ internal unsafe partial class Module1
 		// The exit callbacks run before the flags are cleared, so they can still see the module as
 		// started.
 		_exit_callback();
-		fc = false;
-		// _cexit runs only if fn was set, and the startup state and fn are reset together so a
+		processStarted = false;
+		// _cexit runs only if nativeStartedHere was set, and the startup state and nativeStartedHere are reset together so a
 		// second call does not run it twice.
-		if (fn)
+		if (nativeStartedHere)
 		{
 			_cexit();
 			__native_startup_state = 0;
-			fn = false;
+			nativeStartedHere = false;
 		}
-		fe = false;
+		nativeStarted = false;
 		return 0;
 	}
 
@@ -523,30 +523,30 @@ internal unsafe partial class Module1
 		// first unload event continue, even if it fires more than once or from several threads.
 		if (domainReady != 0 && Interlocked.Exchange(ref exitFlag, 1) == 0)
 		{
-			// The decrement happens before the exit callback, but np runs only after it, and only
+			// The decrement happens before the exit callback, but TearDownProcess runs only after it, and only
 			// for the caller that dropped the count to zero.
-			bool lastReference = Interlocked.Decrement(ref ff) == 0;
+			bool lastReference = Interlocked.Decrement(ref domainCount) == 0;
 			_app_exit_callback();
 			if (lastReference)
 			{
-				np();
+				TearDownProcess();
 			}
 		}
 	}
 
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void ReleaseAndReport(b.LanguageSupport* support, Exception innerException)
+	internal static void ReleaseAndReport(CrtImplementationDetails.LanguageSupport* support, Exception innerException)
 	{
 		// Undoes the reference taken in StartNativeModule after a failed start. A failure during
 		// cleanup is wrapped together with the original exception so neither is lost.
 		try
 		{
-			bool lastReference = Interlocked.Decrement(ref ff) == 0;
+			bool lastReference = Interlocked.Decrement(ref domainCount) == 0;
 			RunAppExitCallback();
 			if (lastReference)
 			{
-				np();
+				TearDownProcess();
 			}
 		}
 		catch (Exception exception)
@@ -557,9 +557,9 @@ internal unsafe partial class Module1
 
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void StartNativeModule(b.LanguageSupport* support)
+	internal static void StartNativeModule(CrtImplementationDetails.LanguageSupport* support)
 	{
-		// This records whether ff was incremented, so the catch block releases the reference only
+		// This records whether domainCount was incremented, so the catch block releases the reference only
 		// if it was taken.
 		bool referenceTaken = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
@@ -575,10 +575,10 @@ internal unsafe partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref ff);
+				Interlocked.Increment(ref domainCount);
 				referenceTaken = true;
 			}
-			nm(support);
+			RunModuleInitializers(support);
 		}
 		catch (Exception exception)
 		{
@@ -591,7 +591,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static b.LanguageSupport* AcquireHandle(b.LanguageSupport* support)
+	internal static CrtImplementationDetails.LanguageSupport* AcquireHandle(CrtImplementationDetails.LanguageSupport* support)
 	{
 		// AllocGcHandle stores a new handle in the support struct in place and returns the same
 		// pointer.
@@ -599,7 +599,7 @@ internal unsafe partial class Module1
 		return support;
 	}
 
-	internal static void ReleaseHandle(b.LanguageSupport* support)
+	internal static void ReleaseHandle(CrtImplementationDetails.LanguageSupport* support)
 	{
 		FreeGcHandle((NativeHandle*)support);
 	}
@@ -661,16 +661,16 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal static void SetFiberValue(object value)
 	{
-		// The stored handle pointer is cleared before ob stores the new value.
+		// The stored handle pointer is cleared before StoreLockObject stores the new value.
 		fiberHandle = null;
-		ob(value);
+		StoreLockObject(value);
 	}
 
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasFiberValue()
 	{
-		return oc() != null;
+		return GetLockObject() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -682,7 +682,7 @@ internal unsafe partial class Module1
 		{
 			object lockObject = new object();
 			fiberHandle = null;
-			ob(lockObject);
+			StoreLockObject(lockObject);
 			fiberRefCount = 0;
 		}
 		fiberRefCount = fiberRefCount + 1;
@@ -691,12 +691,12 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal static void DecrementFiberRefCount()
 	{
-		// od runs when the count reaches exactly zero. The count is not clamped, so an unmatched
-		// call drives it below zero and od never runs again.
+		// FreeLockObject runs when the count reaches exactly zero. The count is not clamped, so an unmatched
+		// call drives it below zero and FreeLockObject never runs again.
 		fiberRefCount = fiberRefCount - 1;
 		if (fiberRefCount == 0)
 		{
-			od();
+			FreeLockObject();
 		}
 	}
 
@@ -705,13 +705,13 @@ internal unsafe partial class Module1
 	{
 		// There is no null check here; it needs a prior EnsureFiberValue. The Try variants skip
 		// the lock when no value exists.
-		Monitor.Enter(oc());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
 	internal static void ExitFiberLock()
 	{
-		Monitor.Exit(oc());
+		Monitor.Exit(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
@@ -723,7 +723,7 @@ internal unsafe partial class Module1
 		// only after a successful enter.
 		if (HasFiberValue())
 		{
-			Monitor.Enter(oc());
+			Monitor.Enter(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -736,7 +736,7 @@ internal unsafe partial class Module1
 		bool result = false;
 		if (HasFiberValue())
 		{
-			Monitor.Exit(oc());
+			Monitor.Exit(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -753,11 +753,11 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal static void ReleaseFiberRef()
 	{
-		// This has the same effect as DecrementFiberRefCount: od runs when the count reaches zero.
+		// This has the same effect as DecrementFiberRefCount: FreeLockObject runs when the count reaches zero.
 		fiberRefCount = fiberRefCount - 1;
 		if (fiberRefCount == 0)
 		{
-			od();
+			FreeLockObject();
 		}
 	}
 
@@ -767,16 +767,16 @@ internal unsafe partial class Module1
 		bool value = true;
 		int result = 0;
 		// The exit list is set up only when the fiber value is present after adding a reference.
-		// When it is not, the method returns 0 and fs, ft and fr are left as they were.
+		// When it is not, the method returns 0 and __onexitbegin_m, __onexitend_m and __exit_list_size are left as they were.
 		if (EnsureAndCheckFiber() == value)
 		{
-			// 128 bytes hold 32 slots of 4 bytes each, which is where fr = 32 comes from. The
+			// 128 bytes hold 32 slots of 4 bytes each, which is where __exit_list_size = 32 comes from. The
 			// begin pointer is stored encoded, and the end pointer starts equal to it, so the list
 			// starts empty.
 			IntPtr to_encode = Marshal.AllocHGlobal(128);
-			fs = (delegate*<void>*)_encode_pointer(to_encode.ToPointer());
-			ft = fs;
-			fr = 32u;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer(to_encode.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -802,7 +802,7 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]
@@ -827,7 +827,7 @@ internal unsafe partial class Module1
 		int result;
 		// VCL_GetFunction returns 0 when the name is not found; that 0 is passed through as "not
 		// found".
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -848,7 +848,7 @@ internal unsafe partial class Module1
 	internal static int FindAudioCaptureDeviceItemsFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -869,7 +869,7 @@ internal unsafe partial class Module1
 	internal static int FindAudioCaptureDeviceFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -890,7 +890,7 @@ internal unsafe partial class Module1
 	internal static int FindAudioInFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -906,7 +906,7 @@ internal unsafe partial class Module1
 	{
 		// The destructor body always runs; the storage is freed only when bit 0 of flags is set.
 		// Either way the same pointer is returned, as with a scalar deleting destructor.
-		pi(A1);
+		DestructAudioInErrorCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -917,7 +917,7 @@ internal unsafe partial class Module1
 
 	internal static void* DestroyAudioInWarningCallback(Ixvotix.AudioLab.Native.ALAudioIn._CALLBACK_WarningEvent_* A1, uint flags)
 	{
-		pm(A1);
+		DestructAudioInWarningCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -930,10 +930,10 @@ internal unsafe partial class Module1
 	{
 		// The native text is copied into a managed string before the call, so the handler never
 		// holds the native buffer.
-		GetAudioInWarningTarget((CopyableNativeAc*)A1).Delegate(sender, new string(text), value);
+		GetAudioInWarningTarget((AudioInWarningHandle*)A1).Delegate(sender, new string(text), value);
 	}
 
-	internal static CopyableNativeAb* CreateAudioInErrorHandle(CopyableNativeAb* A1, Ixvotix.AudioLab.Native.ALAudioIn._ErrorEventBase_ handler)
+	internal static AudioInErrorHandle* CreateAudioInErrorHandle(AudioInErrorHandle* A1, Ixvotix.AudioLab.Native.ALAudioIn._ErrorEventBase_ handler)
 	{
 		// A normal handle keeps the managed handler alive while native code holds only the int
 		// slot. It must be matched by FreeAudioInErrorHandle, or the handler is never collected.
@@ -943,7 +943,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static CopyableNativeAb* CreateAudioInErrorHandle(CopyableNativeAb* t_target, CopyableNativeAb* r_src)
+	internal static AudioInErrorHandle* CreateAudioInErrorHandle(AudioInErrorHandle* t_target, AudioInErrorHandle* r_src)
 	{
 		// The copy constructor allocates a second handle to the same target instead of copying the
 		// int. Each copy then owns its own handle and can be freed on its own without a double
@@ -956,7 +956,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeAudioInErrorHandle(CopyableNativeAb* A1)
+	internal static void FreeAudioInErrorHandle(AudioInErrorHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -964,7 +964,7 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALAudioIn._ErrorEventBase_ GetAudioInErrorTarget(CopyableNativeAb* A1)
+	internal static Ixvotix.AudioLab.Native.ALAudioIn._ErrorEventBase_ GetAudioInErrorTarget(AudioInErrorHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -972,7 +972,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static ad* CreateEmptyWarningHandle(ad* A1)
+	internal static EmptyWarningHandle* CreateEmptyWarningHandle(EmptyWarningHandle* A1)
 	{
 		// The handle is allocated with a null target, so its slot is non-zero even before any
 		// handler is stored.
@@ -982,7 +982,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeEmptyWarningHandle(ad* A1)
+	internal static void FreeEmptyWarningHandle(EmptyWarningHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -990,7 +990,7 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static CopyableNativeAc* CreateAudioInWarningHandle(CopyableNativeAc* A1, Ixvotix.AudioLab.Native.ALAudioIn._WarningEventBase_ handler)
+	internal static AudioInWarningHandle* CreateAudioInWarningHandle(AudioInWarningHandle* A1, Ixvotix.AudioLab.Native.ALAudioIn._WarningEventBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -998,7 +998,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static CopyableNativeAc* CreateAudioInWarningHandle(CopyableNativeAc* t_target, CopyableNativeAc* r_src)
+	internal static AudioInWarningHandle* CreateAudioInWarningHandle(AudioInWarningHandle* t_target, AudioInWarningHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1008,7 +1008,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeAudioInWarningHandle(CopyableNativeAc* A1)
+	internal static void FreeAudioInWarningHandle(AudioInWarningHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1016,7 +1016,7 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALAudioIn._WarningEventBase_ GetAudioInWarningTarget(CopyableNativeAc* A1)
+	internal static Ixvotix.AudioLab.Native.ALAudioIn._WarningEventBase_ GetAudioInWarningTarget(AudioInWarningHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1032,7 +1032,7 @@ internal unsafe partial class Module1
 	internal static int FindAudioModeFormatFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1053,7 +1053,7 @@ internal unsafe partial class Module1
 	internal static int FindAudioModesFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1074,7 +1074,7 @@ internal unsafe partial class Module1
 	internal static int FindDSAudioInFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1095,7 +1095,7 @@ internal unsafe partial class Module1
 	internal static int FindDSAudioLoggerFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1118,7 +1118,7 @@ internal unsafe partial class Module1
 	internal static int FindDSAudioPlayerFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1132,7 +1132,7 @@ internal unsafe partial class Module1
 
 	internal static void* DestroyDSPlayerProgressCallback(Ixvotix.AudioLab.Native.ALDSAudioPlayer._CALLBACK_ProgressEvent_* A1, uint flags)
 	{
-		qp(A1);
+		DestructDSPlayerProgressCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -1145,12 +1145,12 @@ internal unsafe partial class Module1
 	{
 		// The callback struct is read as the handle holder: its first int is the GCHandle slot
 		// filled by CreateDSPlayerProgressHandle.
-		GetDSPlayerProgressTarget((CopyableNativeBs*)A1).Delegate(sender, value1, value2, value3);
+		GetDSPlayerProgressTarget((DSPlayerProgressHandle*)A1).Delegate(sender, value1, value2, value3);
 	}
 
 	internal static void* DestroyDSPlayerEventCallback(Ixvotix.AudioLab.Native.ALDSAudioPlayer._CALLBACK_EventHandler_* A1, uint flags)
 	{
-		qt(A1);
+		DestructDSPlayerEventCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -1161,12 +1161,12 @@ internal unsafe partial class Module1
 
 	internal static void InvokeDSPlayerEventCallback(Ixvotix.AudioLab.Native.ALDSAudioPlayer._CALLBACK_EventHandler_* A1, int sender)
 	{
-		GetDSPlayerEventTarget((CopyableNativeBt*)A1).Delegate(sender);
+		GetDSPlayerEventTarget((DSPlayerEventHandle*)A1).Delegate(sender);
 	}
 
 	internal static void* DestroyDSPlayerCaptionCallback(Ixvotix.AudioLab.Native.ALDSAudioPlayer._CALLBACK_TextCaptionEvent_* A1, uint flags)
 	{
-		qx(A1);
+		DestructDSPlayerCaptionCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -1177,10 +1177,10 @@ internal unsafe partial class Module1
 
 	internal static void InvokeDSPlayerCaptionCallback(Ixvotix.AudioLab.Native.ALDSAudioPlayer._CALLBACK_TextCaptionEvent_* A1, int sender, sbyte* text)
 	{
-		GetDSPlayerCaptionTarget((CopyableNativeBu*)A1).Delegate(sender, new string(text));
+		GetDSPlayerCaptionTarget((DSPlayerCaptionHandle*)A1).Delegate(sender, new string(text));
 	}
 
-	internal static CopyableNativeBs* CreateDSPlayerProgressHandle(CopyableNativeBs* A1, Ixvotix.AudioLab.Native.ALDSAudioPlayer._ProgressEventBase_ handler)
+	internal static DSPlayerProgressHandle* CreateDSPlayerProgressHandle(DSPlayerProgressHandle* A1, Ixvotix.AudioLab.Native.ALDSAudioPlayer._ProgressEventBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -1188,7 +1188,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static CopyableNativeBs* CreateDSPlayerProgressHandle(CopyableNativeBs* t_target, CopyableNativeBs* r_src)
+	internal static DSPlayerProgressHandle* CreateDSPlayerProgressHandle(DSPlayerProgressHandle* t_target, DSPlayerProgressHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1198,7 +1198,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeDSPlayerProgressHandle(CopyableNativeBs* A1)
+	internal static void FreeDSPlayerProgressHandle(DSPlayerProgressHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1206,14 +1206,14 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALDSAudioPlayer._ProgressEventBase_ GetDSPlayerProgressTarget(CopyableNativeBs* A1)
+	internal static Ixvotix.AudioLab.Native.ALDSAudioPlayer._ProgressEventBase_ GetDSPlayerProgressTarget(DSPlayerProgressHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		return (Ixvotix.AudioLab.Native.ALDSAudioPlayer._ProgressEventBase_)gCHandle.Target;
 	}
 
-	internal static CopyableNativeBt* CreateDSPlayerEventHandle(CopyableNativeBt* A1, Ixvotix.AudioLab.Native.ALDSAudioPlayer._EventHandlerBase_ handler)
+	internal static DSPlayerEventHandle* CreateDSPlayerEventHandle(DSPlayerEventHandle* A1, Ixvotix.AudioLab.Native.ALDSAudioPlayer._EventHandlerBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -1221,7 +1221,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static CopyableNativeBt* CreateDSPlayerEventHandle(CopyableNativeBt* t_target, CopyableNativeBt* r_src)
+	internal static DSPlayerEventHandle* CreateDSPlayerEventHandle(DSPlayerEventHandle* t_target, DSPlayerEventHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1231,7 +1231,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeDSPlayerEventHandle(CopyableNativeBt* A1)
+	internal static void FreeDSPlayerEventHandle(DSPlayerEventHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1239,14 +1239,14 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALDSAudioPlayer._EventHandlerBase_ GetDSPlayerEventTarget(CopyableNativeBt* A1)
+	internal static Ixvotix.AudioLab.Native.ALDSAudioPlayer._EventHandlerBase_ GetDSPlayerEventTarget(DSPlayerEventHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		return (Ixvotix.AudioLab.Native.ALDSAudioPlayer._EventHandlerBase_)gCHandle.Target;
 	}
 
-	internal static CopyableNativeBu* CreateDSPlayerCaptionHandle(CopyableNativeBu* A1, Ixvotix.AudioLab.Native.ALDSAudioPlayer._TextCaptionEventBase_ handler)
+	internal static DSPlayerCaptionHandle* CreateDSPlayerCaptionHandle(DSPlayerCaptionHandle* A1, Ixvotix.AudioLab.Native.ALDSAudioPlayer._TextCaptionEventBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -1254,7 +1254,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static CopyableNativeBu* CreateDSPlayerCaptionHandle(CopyableNativeBu* t_target, CopyableNativeBu* r_src)
+	internal static DSPlayerCaptionHandle* CreateDSPlayerCaptionHandle(DSPlayerCaptionHandle* t_target, DSPlayerCaptionHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1264,7 +1264,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeDSPlayerCaptionHandle(CopyableNativeBu* A1)
+	internal static void FreeDSPlayerCaptionHandle(DSPlayerCaptionHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1272,7 +1272,7 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALDSAudioPlayer._TextCaptionEventBase_ GetDSPlayerCaptionTarget(CopyableNativeBu* A1)
+	internal static Ixvotix.AudioLab.Native.ALDSAudioPlayer._TextCaptionEventBase_ GetDSPlayerCaptionTarget(DSPlayerCaptionHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1288,7 +1288,7 @@ internal unsafe partial class Module1
 	internal static int FindWaveLoggerFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1303,7 +1303,7 @@ internal unsafe partial class Module1
 
 	internal static void* DestroyWaveLoggerErrorCallback(Ixvotix.AudioLab.Native.ALWaveLogger._CALLBACK_ErrorEvent_* A1, uint flags)
 	{
-		rn(A1);
+		DestructWaveLoggerErrorCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -1314,7 +1314,7 @@ internal unsafe partial class Module1
 
 	internal static void* DestroyWaveLoggerProgressCallback(Ixvotix.AudioLab.Native.ALWaveLogger._CALLBACK_LoggerProgressEvent_* A1, uint flags)
 	{
-		rr(A1);
+		DestructWaveLoggerProgressCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -1325,10 +1325,10 @@ internal unsafe partial class Module1
 
 	internal static void InvokeWaveLoggerProgressCallback(Ixvotix.AudioLab.Native.ALWaveLogger._CALLBACK_LoggerProgressEvent_* A1, int sender, long value1, long value2)
 	{
-		GetWaveLoggerProgressTarget((CopyableNativeCj*)A1).Delegate(sender, value1, value2);
+		GetWaveLoggerProgressTarget((WaveLoggerProgressHandle*)A1).Delegate(sender, value1, value2);
 	}
 
-	internal static CopyableNativeCi* CreateWaveLoggerErrorHandle(CopyableNativeCi* A1, Ixvotix.AudioLab.Native.ALWaveLogger._ErrorEventBase_ handler)
+	internal static WaveLoggerErrorHandle* CreateWaveLoggerErrorHandle(WaveLoggerErrorHandle* A1, Ixvotix.AudioLab.Native.ALWaveLogger._ErrorEventBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -1336,7 +1336,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static CopyableNativeCi* CreateWaveLoggerErrorHandle(CopyableNativeCi* t_target, CopyableNativeCi* r_src)
+	internal static WaveLoggerErrorHandle* CreateWaveLoggerErrorHandle(WaveLoggerErrorHandle* t_target, WaveLoggerErrorHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1346,7 +1346,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeWaveLoggerErrorHandle(CopyableNativeCi* A1)
+	internal static void FreeWaveLoggerErrorHandle(WaveLoggerErrorHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1354,14 +1354,14 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALWaveLogger._ErrorEventBase_ GetWaveLoggerErrorTarget(CopyableNativeCi* A1)
+	internal static Ixvotix.AudioLab.Native.ALWaveLogger._ErrorEventBase_ GetWaveLoggerErrorTarget(WaveLoggerErrorHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		return (Ixvotix.AudioLab.Native.ALWaveLogger._ErrorEventBase_)gCHandle.Target;
 	}
 
-	internal static CopyableNativeCj* CreateWaveLoggerProgressHandle(CopyableNativeCj* A1, Ixvotix.AudioLab.Native.ALWaveLogger._LoggerProgressEventBase_ handler)
+	internal static WaveLoggerProgressHandle* CreateWaveLoggerProgressHandle(WaveLoggerProgressHandle* A1, Ixvotix.AudioLab.Native.ALWaveLogger._LoggerProgressEventBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -1369,7 +1369,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static CopyableNativeCj* CreateWaveLoggerProgressHandle(CopyableNativeCj* t_target, CopyableNativeCj* r_src)
+	internal static WaveLoggerProgressHandle* CreateWaveLoggerProgressHandle(WaveLoggerProgressHandle* t_target, WaveLoggerProgressHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1379,7 +1379,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeWaveLoggerProgressHandle(CopyableNativeCj* A1)
+	internal static void FreeWaveLoggerProgressHandle(WaveLoggerProgressHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1387,7 +1387,7 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALWaveLogger._LoggerProgressEventBase_ GetWaveLoggerProgressTarget(CopyableNativeCj* A1)
+	internal static Ixvotix.AudioLab.Native.ALWaveLogger._LoggerProgressEventBase_ GetWaveLoggerProgressTarget(WaveLoggerProgressHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1403,7 +1403,7 @@ internal unsafe partial class Module1
 	internal static int FindWavePlayerClassFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1418,7 +1418,7 @@ internal unsafe partial class Module1
 
 	internal static void* DestroyWavePlayerCaptionCallback(Ixvotix.AudioLab.Native.ALWavePlayer._CALLBACK_TextCaptionEvent_* A1, uint flags)
 	{
-		se(A1);
+		DestructWavePlayerCaptionCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -1429,12 +1429,12 @@ internal unsafe partial class Module1
 
 	internal static void InvokeWavePlayerCaptionCallback(Ixvotix.AudioLab.Native.ALWavePlayer._CALLBACK_TextCaptionEvent_* A1, int sender, sbyte* text)
 	{
-		GetWavePlayerCaptionTarget((CopyableNativeCt*)A1).Delegate(sender, new string(text));
+		GetWavePlayerCaptionTarget((WavePlayerCaptionHandle*)A1).Delegate(sender, new string(text));
 	}
 
 	internal static void* DestroyWavePlayerErrorCallback(Ixvotix.AudioLab.Native.ALWavePlayer._CALLBACK_ErrorEvent_* A1, uint flags)
 	{
-		si(A1);
+		DestructWavePlayerErrorCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -1443,7 +1443,7 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static CopyableNativeCt* CreateWavePlayerCaptionHandle(CopyableNativeCt* A1, Ixvotix.AudioLab.Native.ALWavePlayer._TextCaptionEventBase_ handler)
+	internal static WavePlayerCaptionHandle* CreateWavePlayerCaptionHandle(WavePlayerCaptionHandle* A1, Ixvotix.AudioLab.Native.ALWavePlayer._TextCaptionEventBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -1451,7 +1451,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static CopyableNativeCt* CreateWavePlayerCaptionHandle(CopyableNativeCt* t_target, CopyableNativeCt* r_src)
+	internal static WavePlayerCaptionHandle* CreateWavePlayerCaptionHandle(WavePlayerCaptionHandle* t_target, WavePlayerCaptionHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1461,7 +1461,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeWavePlayerCaptionHandle(CopyableNativeCt* A1)
+	internal static void FreeWavePlayerCaptionHandle(WavePlayerCaptionHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1469,14 +1469,14 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALWavePlayer._TextCaptionEventBase_ GetWavePlayerCaptionTarget(CopyableNativeCt* A1)
+	internal static Ixvotix.AudioLab.Native.ALWavePlayer._TextCaptionEventBase_ GetWavePlayerCaptionTarget(WavePlayerCaptionHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		return (Ixvotix.AudioLab.Native.ALWavePlayer._TextCaptionEventBase_)gCHandle.Target;
 	}
 
-	internal static CopyableNativeCu* CreateWavePlayerErrorHandle(CopyableNativeCu* A1, Ixvotix.AudioLab.Native.ALWavePlayer._ErrorEventBase_ handler)
+	internal static WavePlayerErrorHandle* CreateWavePlayerErrorHandle(WavePlayerErrorHandle* A1, Ixvotix.AudioLab.Native.ALWavePlayer._ErrorEventBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -1484,7 +1484,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static CopyableNativeCu* CreateWavePlayerErrorHandle(CopyableNativeCu* t_target, CopyableNativeCu* r_src)
+	internal static WavePlayerErrorHandle* CreateWavePlayerErrorHandle(WavePlayerErrorHandle* t_target, WavePlayerErrorHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1494,7 +1494,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeWavePlayerErrorHandle(CopyableNativeCu* A1)
+	internal static void FreeWavePlayerErrorHandle(WavePlayerErrorHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1502,7 +1502,7 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALWavePlayer._ErrorEventBase_ GetWavePlayerErrorTarget(CopyableNativeCu* A1)
+	internal static Ixvotix.AudioLab.Native.ALWavePlayer._ErrorEventBase_ GetWavePlayerErrorTarget(WavePlayerErrorHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1518,7 +1518,7 @@ internal unsafe partial class Module1
 	internal static int FindCommonFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1539,7 +1539,7 @@ internal unsafe partial class Module1
 	internal static int FindAudioPlayerSegmentFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1560,7 +1560,7 @@ internal unsafe partial class Module1
 	internal static int FindWavePlayerFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1574,7 +1574,7 @@ internal unsafe partial class Module1
 
 	internal static void* DestroyCommonPlayerProgressCallback(Ixvotix.AudioLab.Native.ALCommonPlayer._CALLBACK_AudioProgressEvent_* A1, uint flags)
 	{
-		tb(A1);
+		DestructCommonPlayerProgressCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -1585,12 +1585,12 @@ internal unsafe partial class Module1
 
 	internal static void InvokeCommonPlayerProgressCallback(Ixvotix.AudioLab.Native.ALCommonPlayer._CALLBACK_AudioProgressEvent_* A1, int sender, long value1, long value2, long value3)
 	{
-		GetCommonPlayerProgressTarget((NativeCopyDestroyA*)A1).Delegate(sender, value1, value2, value3);
+		GetCommonPlayerProgressTarget((CommonPlayerProgressHandle*)A1).Delegate(sender, value1, value2, value3);
 	}
 
 	internal static void* DestroyCommonPlayerEventCallback(Ixvotix.AudioLab.Native.ALCommonPlayer._CALLBACK_EventHandler_* A1, uint flags)
 	{
-		tf(A1);
+		DestructCommonPlayerEventCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -1601,10 +1601,10 @@ internal unsafe partial class Module1
 
 	internal static void InvokeCommonPlayerEventCallback(Ixvotix.AudioLab.Native.ALCommonPlayer._CALLBACK_EventHandler_* A1, int sender)
 	{
-		GetCommonPlayerEventTarget((NativeCopyDestroyB*)A1).Delegate(sender);
+		GetCommonPlayerEventTarget((CommonPlayerEventHandle*)A1).Delegate(sender);
 	}
 
-	internal static NativeCopyDestroyA* CreateCommonPlayerProgressHandle(NativeCopyDestroyA* A1, Ixvotix.AudioLab.Native.ALCommonPlayer._AudioProgressEventBase_ handler)
+	internal static CommonPlayerProgressHandle* CreateCommonPlayerProgressHandle(CommonPlayerProgressHandle* A1, Ixvotix.AudioLab.Native.ALCommonPlayer._AudioProgressEventBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -1612,7 +1612,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static NativeCopyDestroyA* CreateCommonPlayerProgressHandle(NativeCopyDestroyA* t_target, NativeCopyDestroyA* r_src)
+	internal static CommonPlayerProgressHandle* CreateCommonPlayerProgressHandle(CommonPlayerProgressHandle* t_target, CommonPlayerProgressHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1622,7 +1622,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeCommonPlayerProgressHandle(NativeCopyDestroyA* A1)
+	internal static void FreeCommonPlayerProgressHandle(CommonPlayerProgressHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1630,14 +1630,14 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALCommonPlayer._AudioProgressEventBase_ GetCommonPlayerProgressTarget(NativeCopyDestroyA* A1)
+	internal static Ixvotix.AudioLab.Native.ALCommonPlayer._AudioProgressEventBase_ GetCommonPlayerProgressTarget(CommonPlayerProgressHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		return (Ixvotix.AudioLab.Native.ALCommonPlayer._AudioProgressEventBase_)gCHandle.Target;
 	}
 
-	internal static NativeCopyDestroyB* CreateCommonPlayerEventHandle(NativeCopyDestroyB* A1, Ixvotix.AudioLab.Native.ALCommonPlayer._EventHandlerBase_ handler)
+	internal static CommonPlayerEventHandle* CreateCommonPlayerEventHandle(CommonPlayerEventHandle* A1, Ixvotix.AudioLab.Native.ALCommonPlayer._EventHandlerBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -1645,7 +1645,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static NativeCopyDestroyB* CreateCommonPlayerEventHandle(NativeCopyDestroyB* t_target, NativeCopyDestroyB* r_src)
+	internal static CommonPlayerEventHandle* CreateCommonPlayerEventHandle(CommonPlayerEventHandle* t_target, CommonPlayerEventHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1655,7 +1655,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeCommonPlayerEventHandle(NativeCopyDestroyB* A1)
+	internal static void FreeCommonPlayerEventHandle(CommonPlayerEventHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1663,7 +1663,7 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALCommonPlayer._EventHandlerBase_ GetCommonPlayerEventTarget(NativeCopyDestroyB* A1)
+	internal static Ixvotix.AudioLab.Native.ALCommonPlayer._EventHandlerBase_ GetCommonPlayerEventTarget(CommonPlayerEventHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1679,7 +1679,7 @@ internal unsafe partial class Module1
 	internal static int FindDSCommonLoggerFunction(sbyte* function_name)
 	{
 		int result;
-		int function = VCL_GetFunction(oq(), function_name);
+		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
 		if (function != 0)
 		{
 			result = function;
@@ -1695,7 +1695,7 @@ internal unsafe partial class Module1
 
 	internal static void* DestroyDSLoggerProgressCallback(Ixvotix.AudioLab.Native.ALDSCommonLogger._CALLBACK_DSLoggerProgressEvent_* A1, uint flags)
 	{
-		tt(A1);
+		DestructDSLoggerProgressCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)A1);
@@ -1706,10 +1706,10 @@ internal unsafe partial class Module1
 
 	internal static void InvokeDSLoggerProgressCallback(Ixvotix.AudioLab.Native.ALDSCommonLogger._CALLBACK_DSLoggerProgressEvent_* A1, int sender, long value1)
 	{
-		GetDSLoggerProgressTarget((NativeCopyDestroyC*)A1).Delegate(sender, value1);
+		GetDSLoggerProgressTarget((DSLoggerProgressHandle*)A1).Delegate(sender, value1);
 	}
 
-	internal static NativeCopyDestroyC* CreateDSLoggerProgressHandle(NativeCopyDestroyC* A1, Ixvotix.AudioLab.Native.ALDSCommonLogger._DSLoggerProgressEventBase_ handler)
+	internal static DSLoggerProgressHandle* CreateDSLoggerProgressHandle(DSLoggerProgressHandle* A1, Ixvotix.AudioLab.Native.ALDSCommonLogger._DSLoggerProgressEventBase_ handler)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(handler);
 		*(int*)A1 = (int)value.ToPointer();
@@ -1717,7 +1717,7 @@ internal unsafe partial class Module1
 	}
 
 	[SpecialName]
-	internal static NativeCopyDestroyC* CreateDSLoggerProgressHandle(NativeCopyDestroyC* t_target, NativeCopyDestroyC* r_src)
+	internal static DSLoggerProgressHandle* CreateDSLoggerProgressHandle(DSLoggerProgressHandle* t_target, DSLoggerProgressHandle* r_src)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)r_src);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1727,7 +1727,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeDSLoggerProgressHandle(NativeCopyDestroyC* A1)
+	internal static void FreeDSLoggerProgressHandle(DSLoggerProgressHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1735,7 +1735,7 @@ internal unsafe partial class Module1
 		*(int*)A1 = 0;
 	}
 
-	internal static Ixvotix.AudioLab.Native.ALDSCommonLogger._DSLoggerProgressEventBase_ GetDSLoggerProgressTarget(NativeCopyDestroyC* A1)
+	internal static Ixvotix.AudioLab.Native.ALDSCommonLogger._DSLoggerProgressEventBase_ GetDSLoggerProgressTarget(DSLoggerProgressHandle* A1)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)A1);
 		GCHandle gCHandle = (GCHandle)intPtr;

@@ -10,10 +10,10 @@ using NativeEvents = Ixvotix.AudioLab.Native;
 internal unsafe partial class Module1
 {
 	/// <summary>Loads the engine library of the full edition (its classes register on first load); returns its handle.</summary>
-	internal static int VCL_RegisterClasses() { return NativeModule.aqw(); }
+	internal static int VCL_RegisterClasses() { return NativeModule.LoadEngineLibrary(); }
 
 	/// <summary>Same as VCL_RegisterClasses, under the name some wrappers use.</summary>
-	internal static int VCL_LoadLibrary() { return NativeModule.aqw(); }
+	internal static int VCL_LoadLibrary() { return NativeModule.LoadEngineLibrary(); }
 
 	/// <summary>Loads the design-time library; it is not in the tree, and the designers need nothing from it.</summary>
 	internal static void VCL_LoadDesignLibrary() { }
@@ -28,14 +28,13 @@ internal unsafe partial class Module1
 	internal static void VCL_DestroyEvent(NativeEvents.ALSpectrum._CALLBACK_FrequencyEvent_* r) { NativeModule.DeleteFrequencyCallback(r, 1u); }
 	internal static void VCL_DestroyEvent(NativeEvents.ALCommonMeter._CALLBACK_MeterValueChangeEvent_* r) { NativeModule.DeleteMeterValueCallback(r, 1u); }
 
-	// Destructor bodies of two callback objects (the caller then frees the memory with Module1.delete): each frees
-	// the GCHandle of its event base.
-	internal static void anc(NativeEvents.ALWavePlayer._CALLBACK_WaveTextCaption_* r)
+	// Destructor body of the caption callback object (the caller then frees the memory with Module1.delete): it frees
+	// the GCHandle of its event base. The DSLogger progress one is DestructDSLoggerProgressCallback (Module1.Engine.cs).
+	internal static void DestructWaveTextCaptionCallback(NativeEvents.ALWavePlayer._CALLBACK_WaveTextCaption_* r)
 	{
 		GCHandle.FromIntPtr(new IntPtr(*(int*)r)).Free();
 		*(int*)r = 0;
 	}
-	internal static void aoo(NativeEvents.ALDSCommonLogger._CALLBACK_DSLoggerProgressEvent_* r) { FreeDSLoggerProgressHandle((NativeCopyDestroyC*)r); }
 
 	// TALDMOMediaType.GetMediaTypes (import: NativeModule.SetInt1); the second argument is the handle of the list to fill.
 	internal static void DMOMediaType_GetMediaTypes(int Instance, int ATypesList) { Engine.Call(Instance, "GetMediaTypes", ATypesList); }
@@ -120,11 +119,11 @@ internal unsafe partial class Module1
 	// TALDMOMediaType.ShowDialog (import: NativeModule.GetBool9)
 	internal static bool DMOMediaType_ShowDialog(int Instance) { return Engine.Call<bool>(Instance, "ShowDialog"); }
 	// TALDSCommonLogger.Close
-	internal static void aui(int Instance) { Engine.Call(Instance, "Close"); }
+	internal static void DSCommonLogger_Close(int Instance) { Engine.Call(Instance, "Close"); }
 	// TALDSCommonLogger.Get_CurrentTime
-	internal static long auj(int Instance) { return Engine.Call<long>(Instance, "Get_CurrentTime"); }
+	internal static long DSCommonLogger_GetCurrentTime(int Instance) { return Engine.Call<long>(Instance, "Get_CurrentTime"); }
 	// TALDSCommonLogger.GetCurrentSample
-	internal static long auk(int Instance) { return Engine.Call<long>(Instance, "GetCurrentSample"); }
+	internal static long DSCommonLogger_GetCurrentSample(int Instance) { return Engine.Call<long>(Instance, "GetCurrentSample"); }
 	// TALSnapshot.TakeSnapshot (import: NativeModule.Invoke11)
 	internal static void TALSnapshot_TakeSnapshot(int Instance) { Engine.Call(Instance, "TakeSnapshot"); }
 	// TALSnapshot.GetBufferSize (import: NativeModule.GetInt19)

@@ -9,19 +9,19 @@ internal unsafe partial class NativeModule
 {
     // No initializers here either (see the fields in NativeModule.cs): every field starts at its default.
     /// <summary>Default-domain part initialized.</summary>
-    internal static bool sa;
+    internal static bool defaultDomainInitialized;
     /// <summary>Module initialized (GetInitializedFlag).</summary>
-    internal static bool sb;
+    internal static bool initialized;
     /// <summary>Native part initialized.</summary>
-    internal static bool sc;
+    internal static bool nativeInitialized;
     /// <summary>Number of domains that use the module.</summary>
-    internal static int sd;
+    internal static int domainCount;
     /// <summary>Process-level teardown pending (_cexit still to run).</summary>
-    internal static bool sl;
+    internal static bool processTeardownPending;
     /// <summary>Process exit list: capacity, and its encoded begin and end pointers.</summary>
-    internal static uint sp;
-    internal static delegate*<void>* sq;
-    internal static delegate*<void>* sr;
+    internal static uint __exit_list_size;
+    internal static delegate*<void>* __onexitbegin_m;
+    internal static delegate*<void>* __onexitend_m;
     /// <summary>No DllMain runs for this module, so no reason is ever recorded (uint.MaxValue).</summary>
     internal static uint __native_dllmain_reason { get { return uint.MaxValue; } }
     internal static uint __native_vcclrit_reason { get { return uint.MaxValue; } }
@@ -32,20 +32,20 @@ internal unsafe partial class NativeModule
 
     /// <summary>Has the module per-process initializers to run? This managed module has none.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool apb() { return false; }
+    internal static bool HasPerProcessInitializers() { return false; }
 
     /// <summary>Has the module native initializers to run? None here.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool apc() { return false; }
+    internal static bool HasNativeInitializers() { return false; }
 
     /// <summary>Initializes the default domain; nothing of this module runs there.</summary>
-    internal static void apf() { }
+    internal static void RunDefaultDomainInitializers() { }
 
     /// <summary>The module's init body: it loads the engine library, which registers the classes.</summary>
-    internal static void apt(b.LanguageSupport* r) { aqw(); }
+    internal static void RunModuleInitializers(CrtImplementationDetails.LanguageSupport* r) { LoadEngineLibrary(); }
 
     /// <summary>Process-wide teardown after the last domain: there is no native part to undo.</summary>
-    internal static void apw() { }
+    internal static void TearDownProcess() { }
 
     /// <summary>Runs the per-domain exit list; this module adds nothing to it.</summary>
     internal static void _app_exit_callback() { }
@@ -54,19 +54,19 @@ internal unsafe partial class NativeModule
     internal static void _exit_callback() { }
 
     /// <summary>Stores the lock object (lockObjectHandle keeps a GCHandle to it).</summary>
-    internal static void aqi(object value)
+    internal static void StoreLockObject(object value)
     {
         lockObjectHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
     }
 
     /// <summary>The lock object, or null when none is stored.</summary>
-    internal static object aqj()
+    internal static object GetLockObject()
     {
         return lockObjectHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(lockObjectHandle)).Target;
     }
 
     /// <summary>Frees the lock object's handle.</summary>
-    internal static void aqk()
+    internal static void FreeLockObject()
     {
         if (lockObjectHandle != null)
         {
@@ -79,7 +79,7 @@ internal unsafe partial class NativeModule
     /// The engine library's handle. Loading it (the first call) registers the classes of the full edition, as the
     /// module's static initializers did.
     /// </summary>
-    internal static int aqw()
+    internal static int LoadEngineLibrary()
     {
         if (System.Threading.Interlocked.CompareExchange(ref library, 1, 0) == 0)
             RegisterClasses();
@@ -214,14 +214,14 @@ internal unsafe partial class NativeModule
 
     // Destructor bodies of the callback objects: each frees the GCHandle its holder keeps. The Delete*Callback
     // methods call them before they free the object's memory.
-    internal static void atj(NativeEvents.ALASIOAudioDevice._CALLBACK_ErrorEvent_* r) { FreeErrorEventHandle((br*)r); }
-    internal static void atn(NativeEvents.ALASIOAudioDevice._CALLBACK_WarningEvent_* r) { FreeWarningEventHandle((bs*)r); }
-    internal static void atr(NativeEvents.ALASIOAudioDevice._CALLBACK_EventHandler_* r) { FreeEventHandlerHandle((bt*)r); }
-    internal static void axj(NativeEvents.ALOggPlayer._CALLBACK_AudioProgressEvent_* r) { FreeOggProgressHandle((ie*)r); }
-    internal static void axn(NativeEvents.ALOggPlayer._CALLBACK_EventHandler_* r) { FreeOggEventHandlerHandle((ig*)r); }
-    internal static void axr(NativeEvents.ALOggPlayer._CALLBACK_ErrorEvent_* r) { FreeOggErrorHandle((ih*)r); }
-    internal static void ayt(NativeEvents.ALQueuedSwitch._CALLBACK_EventHandler_* r) { FreeQueuedSwitchHandle((jc*)r); }
-    internal static void azy(NativeEvents.ALSnapshot._CALLBACK_SnapshotEvent_* r) { FreeSnapshotHandle((lk*)r); }
-    internal static void bai(NativeEvents.ALSpectrum._CALLBACK_FrequencyEvent_* r) { FreeFrequencyHandle((lt*)r); }
-    internal static void bhg(NativeEvents.ALCommonMeter._CALLBACK_MeterValueChangeEvent_* r) { FreeMeterValueHandle((pw*)r); }
+    internal static void DestructErrorEventCallback(NativeEvents.ALASIOAudioDevice._CALLBACK_ErrorEvent_* r) { FreeErrorEventHandle((ErrorEventHandle*)r); }
+    internal static void DestructWarningEventCallback(NativeEvents.ALASIOAudioDevice._CALLBACK_WarningEvent_* r) { FreeWarningEventHandle((WarningEventHandle*)r); }
+    internal static void DestructEventHandlerCallback(NativeEvents.ALASIOAudioDevice._CALLBACK_EventHandler_* r) { FreeEventHandlerHandle((EventHandlerHandle*)r); }
+    internal static void DestructOggProgressCallback(NativeEvents.ALOggPlayer._CALLBACK_AudioProgressEvent_* r) { FreeOggProgressHandle((OggProgressHandle*)r); }
+    internal static void DestructOggEventHandlerCallback(NativeEvents.ALOggPlayer._CALLBACK_EventHandler_* r) { FreeOggEventHandlerHandle((OggEventHandlerHandle*)r); }
+    internal static void DestructOggErrorCallback(NativeEvents.ALOggPlayer._CALLBACK_ErrorEvent_* r) { FreeOggErrorHandle((OggErrorHandle*)r); }
+    internal static void DestructQueuedSwitchCallback(NativeEvents.ALQueuedSwitch._CALLBACK_EventHandler_* r) { FreeQueuedSwitchHandle((QueuedSwitchHandle*)r); }
+    internal static void DestructSnapshotCallback(NativeEvents.ALSnapshot._CALLBACK_SnapshotEvent_* r) { FreeSnapshotHandle((SnapshotHandle*)r); }
+    internal static void DestructFrequencyCallback(NativeEvents.ALSpectrum._CALLBACK_FrequencyEvent_* r) { FreeFrequencyHandle((FrequencyHandle*)r); }
+    internal static void DestructMeterValueCallback(NativeEvents.ALCommonMeter._CALLBACK_MeterValueChangeEvent_* r) { FreeMeterValueHandle((MeterValueHandle*)r); }
 }

@@ -4,29 +4,29 @@
 using System.Runtime.InteropServices;
 
 /// <summary>gcroot&lt;String&gt; holder of the module's load-failure message (Module1 calls it NativeHandle).</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct e { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct StringHandle { }
 /// <summary>Holder of an ALASIOAudioDevice._ErrorEventBase_.</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct br { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ErrorEventHandle { }
 /// <summary>Holder of an ALASIOAudioDevice._WarningEventBase_.</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bs { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct WarningEventHandle { }
 /// <summary>Holder of an ALASIOAudioDevice._EventHandlerBase_.</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bt { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct EventHandlerHandle { }
 /// <summary>Holder made with no target (InitNullHandle).</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bu { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct NullHandle { }
 /// <summary>Holder of an ALOggPlayer._AudioProgressEventBase_.</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ie { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct OggProgressHandle { }
 /// <summary>Holder of an ALOggPlayer._EventHandlerBase_.</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ig { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct OggEventHandlerHandle { }
 /// <summary>Holder of an ALOggPlayer._ErrorEventBase_.</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ih { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct OggErrorHandle { }
 /// <summary>Holder of an ALQueuedSwitch._EventHandlerBase_.</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct jc { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct QueuedSwitchHandle { }
 /// <summary>Holder of an ALSnapshot._SnapshotEventBase_.</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct lk { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct SnapshotHandle { }
 /// <summary>Holder of an ALSpectrum._FrequencyEventBase_.</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct lt { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct FrequencyHandle { }
 /// <summary>Holder of an ALCommonMeter._MeterValueChangeEventBase_.</summary>
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pw { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct MeterValueHandle { }
 
 /// <summary>Start-up state of the module's native part.</summary>
 internal enum __enative_startup_state { __uninitialized, __initializing, __initialized }

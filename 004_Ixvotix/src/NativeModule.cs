@@ -17,20 +17,20 @@ internal unsafe partial class NativeModule
     [FixedAddressValueTypeAttribute()]
     internal static int unloadStarted;
     [FixedAddressValueTypeAttribute()]
-    internal static b.Progress.State initializationState;
+    internal static CrtImplementationDetails.Progress.State initializationState;
     [FixedAddressValueTypeAttribute()]
     internal static bool initializedFlag;
     [FixedAddressValueTypeAttribute()]
-    internal static b.Progress.State nativeInitState;
+    internal static CrtImplementationDetails.Progress.State nativeInitState;
     /// <summary>
     /// DomainUnload does nothing while moduleInitialized is 0.
     /// </summary>
     [FixedAddressValueTypeAttribute()]
     internal static int moduleInitialized;
     [FixedAddressValueTypeAttribute()]
-    internal static b.Progress.State appDomainInitState;
+    internal static CrtImplementationDetails.Progress.State appDomainInitState;
     [FixedAddressValueTypeAttribute()]
-    internal static b.Progress.State processInitState;
+    internal static CrtImplementationDetails.Progress.State processInitState;
     /// <summary>
     /// This counts the entries the per-domain exit list can hold: 32 after _initatexit_app_domain,
     /// matching its 128-byte buffer.
@@ -689,13 +689,13 @@ internal unsafe partial class NativeModule
     [return: MarshalAs(UnmanagedType.U1)]
         internal static bool NeedsInitialization()
     {
-        return (apb() && !sa) || (apc() && !sc && __native_startup_state == __enative_startup_state.__uninitialized);
+        return (HasPerProcessInitializers() && !defaultDomainInitialized) || (HasNativeInitializers() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
         internal static bool GetInitializedFlag()
     {
-        return sb;
+        return initialized;
     }
 
     /// <summary>
@@ -744,10 +744,10 @@ internal unsafe partial class NativeModule
     /// The message is stored before the call, so a failure inside it is reported as a failure while
     /// initializing the default domain.
     /// </summary>
-    internal static void InitializeDefaultDomain(b.LanguageSupport* r)
+    internal static void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* r)
     {
-        SetHandleString((e*)r, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        apf();
+        SetHandleString((StringHandle*)r, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        RunDefaultDomainInitializers();
     }
 
     /// <summary>
@@ -755,9 +755,9 @@ internal unsafe partial class NativeModule
     /// DomainUnload is the handler that runs when the domain unloads.
     /// </summary>
     [DebuggerStepThroughAttribute()]
-        internal static void RegisterUnloadEvents(b.LanguageSupport* r)
+        internal static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* r)
     {
-        SetHandleString((e*)r, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleString((StringHandle*)r, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new System.EventHandler(DomainUnload));
     }
 
@@ -768,23 +768,23 @@ internal unsafe partial class NativeModule
 
     /// <summary>
     /// This undoes native startup. The exit callbacks run first. The process-level teardown and the
-    /// reset of the startup state happen only when the flag sl is set, and sl is then cleared so
+    /// reset of the startup state happen only when the flag processTeardownPending is set, and processTeardownPending is then cleared so
     /// that a second call cannot run _cexit twice.
     /// </summary>
     internal static int UninitializeNative(void* cookie)
     {
         _exit_callback();
-        sa = false;
-        if (sl)
+        defaultDomainInitialized = false;
+        if (processTeardownPending)
         {
             // _cexit runs before the startup state goes back to uninitialized, so
             // NeedsInitialization cannot report that startup is needed while termination is still
             // in progress.
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            sl = false;
+            processTeardownPending = false;
         }
-        sc = false;
+        nativeInitialized = false;
         // This always returns 0.
         return 0;
     }
@@ -806,14 +806,14 @@ internal unsafe partial class NativeModule
             // The domain counter is decremented before the per-domain exit callbacks run. A result
             // of zero marks this as the last domain using the module, and only then does the
             // process-wide step below run.
-            bool isLastDomain = System.Threading.Interlocked.Decrement(ref sd) == 0;
+            bool isLastDomain = System.Threading.Interlocked.Decrement(ref domainCount) == 0;
             // Per-domain exit callbacks always run here, whether or not this is the last domain.
             _app_exit_callback();
             if (isLastDomain)
             {
                 // The process-wide step runs after the per-domain callbacks, so domain-level
                 // cleanup never sees process-level state already torn down.
-                apw();
+                TearDownProcess();
             }
         }
     }
@@ -824,16 +824,16 @@ internal unsafe partial class NativeModule
     /// this load.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThroughAttribute()]
-        internal static void Cleanup(b.LanguageSupport* r, Exception innerException)
+        internal static void Cleanup(CrtImplementationDetails.LanguageSupport* r, Exception innerException)
     {
         try
         {
             // The decrement comes first so that the last-domain decision matches DomainUnload.
-            bool isLastDomain = System.Threading.Interlocked.Decrement(ref sd) == 0;
+            bool isLastDomain = System.Threading.Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallbacks();
             if (isLastDomain)
             {
-                apw();
+                TearDownProcess();
             }
         }
         catch (System.Exception ex)
@@ -854,7 +854,7 @@ internal unsafe partial class NativeModule
     /// message of the phase that failed.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThroughAttribute()]
-        internal static void Initialize(b.LanguageSupport* r)
+        internal static void Initialize(CrtImplementationDetails.LanguageSupport* r)
     {
         // This records whether the domain counter was incremented, so the failure path undoes the
         // increment only when it happened. If the counter were left raised after a failed load,
@@ -866,7 +866,7 @@ internal unsafe partial class NativeModule
             // This message is stored before any work starts. If initialization fails, the handle
             // string is the text passed to ThrowModuleLoadError, so later steps overwrite it to
             // name the phase that failed.
-            SetHandleString((e*)r, "The C++ module failed to load.\n");
+            SetHandleString((StringHandle*)r, "The C++ module failed to load.\n");
             // The increment sits in an empty try with a finally block. A thread abort cannot land
             // between the increment and setting the flag, so the counter and the flag always
             // agree.
@@ -878,12 +878,12 @@ internal unsafe partial class NativeModule
             {
                 // Each successful entry adds one domain to the shared counter. DomainUnload and
                 // Cleanup each subtract one.
-                System.Threading.Interlocked.Increment(ref sd);
+                System.Threading.Interlocked.Increment(ref domainCount);
                 counted = true;
             }
             // The rest of module initialization runs only after the counter is raised. Any
             // exception it throws reaches the catch blocks below with the counter already raised.
-            apt(r);
+            RunModuleInitializers(r);
         }
         catch (System.Exception ex)
         {
@@ -895,7 +895,7 @@ internal unsafe partial class NativeModule
             }
             // The message read back from the handle names the last phase that was entered, and the
             // original exception is kept as the inner exception.
-            ThrowModuleLoadError(GetHandleString((e*)r), ex);
+            ThrowModuleLoadError(GetHandleString((StringHandle*)r), ex);
         }
         catch
         {
@@ -903,7 +903,7 @@ internal unsafe partial class NativeModule
             {
                 Cleanup(r, null);
             }
-            ThrowModuleLoadError(GetHandleString((e*)r), (System.Exception)null);
+            ThrowModuleLoadError(GetHandleString((StringHandle*)r), (System.Exception)null);
         }
     }
 
@@ -911,15 +911,15 @@ internal unsafe partial class NativeModule
     /// This allocates the handle that stores the failure message during load. It must be paired
     /// with DestructLanguageSupport, or the GCHandle is never freed.
     /// </summary>
-    internal static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* r)
+    internal static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* r)
     {
-        AllocHandle((e*)r);
+        AllocHandle((StringHandle*)r);
         return r;
     }
 
-    internal static void DestructLanguageSupport(b.LanguageSupport* r)
+    internal static void DestructLanguageSupport(CrtImplementationDetails.LanguageSupport* r)
     {
-        FreeHandle((e*)r);
+        FreeHandle((StringHandle*)r);
     }
 
     /// <summary>
@@ -928,7 +928,7 @@ internal unsafe partial class NativeModule
     /// the layout only works where IntPtr is 4 bytes.
     /// </summary>
     [DebuggerStepThroughAttribute()]
-        internal static e* AllocHandle(e* r)
+        internal static StringHandle* AllocHandle(StringHandle* r)
     {
         // The handle starts with no target. SetHandleString sets the target before anything reads
         // it.
@@ -942,7 +942,7 @@ internal unsafe partial class NativeModule
     /// that has already been freed. A second call would cast 0 to a GCHandle and fail on Free.
     /// </summary>
     [DebuggerStepThroughAttribute()]
-        internal static void FreeHandle(e* r)
+        internal static void FreeHandle(StringHandle* r)
     {
         // The field holds a 32-bit handle value written by AllocHandle.
         System.IntPtr intPtr = new IntPtr(*(int*)r);
@@ -956,7 +956,7 @@ internal unsafe partial class NativeModule
     /// structure must already have been set up by AllocHandle.
     /// </summary>
     [DebuggerStepThroughAttribute()]
-        internal static e* SetHandleString(e* r, System.String t)
+        internal static StringHandle* SetHandleString(StringHandle* r, System.String t)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -967,7 +967,7 @@ internal unsafe partial class NativeModule
     /// <summary>
     /// The target is cast to String. It is null if nothing has been set since AllocHandle.
     /// </summary>
-    internal static string GetHandleString(e* r)
+    internal static string GetHandleString(StringHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -997,14 +997,14 @@ internal unsafe partial class NativeModule
         internal static void SetLockObject(object value)
     {
         lockObjectHandle = null;
-        aqi(value);
+        StoreLockObject(value);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
         [DebuggerStepThroughAttribute()]
         internal static bool HasLockObject()
     {
-        return aqj() != null;
+        return GetLockObject() != null;
     }
 
     /// <summary>
@@ -1020,7 +1020,7 @@ internal unsafe partial class NativeModule
             // The stored handle is cleared before the new object is handed over, so GetLockHandle
             // never returns a handle to an earlier object during the switch.
             lockObjectHandle = null;
-            aqi(key);
+            StoreLockObject(key);
             lockCount = 0;
         }
         // The count is raised in both cases, so the first caller ends up holding a count of 1.
@@ -1037,24 +1037,24 @@ internal unsafe partial class NativeModule
         lockCount -= 1;
         if (lockCount == 0)
         {
-            aqk();
+            FreeLockObject();
         }
     }
 
     /// <summary>
-    /// This has no existence check. If there is no lock object, Monitor.Enter receives whatever aqj
+    /// This has no existence check. If there is no lock object, Monitor.Enter receives whatever GetLockObject
     /// returns.
     /// </summary>
     [DebuggerStepThroughAttribute()]
         internal static void EnterLock()
     {
-        System.Threading.Monitor.Enter(aqj());
+        System.Threading.Monitor.Enter(GetLockObject());
     }
 
     [DebuggerStepThroughAttribute()]
         internal static void ExitLock()
     {
-        System.Threading.Monitor.Exit(aqj());
+        System.Threading.Monitor.Exit(GetLockObject());
     }
 
     /// <summary>
@@ -1068,7 +1068,7 @@ internal unsafe partial class NativeModule
         bool returnValue = false;
         if (HasLockObject() == true)
         {
-            System.Threading.Monitor.Enter(aqj());
+            System.Threading.Monitor.Enter(GetLockObject());
             returnValue = true;
         }
         return returnValue;
@@ -1085,7 +1085,7 @@ internal unsafe partial class NativeModule
         bool returnValue = false;
         if (HasLockObject() == true)
         {
-            System.Threading.Monitor.Exit(aqj());
+            System.Threading.Monitor.Exit(GetLockObject());
             returnValue = true;
         }
         return returnValue;
@@ -1113,7 +1113,7 @@ internal unsafe partial class NativeModule
         lockCount -= 1;
         if (lockCount == 0)
         {
-            aqk();
+            FreeLockObject();
         }
     }
 
@@ -1134,11 +1134,11 @@ internal unsafe partial class NativeModule
             System.IntPtr intPtr = Marshal.AllocHGlobal(128);
             // The begin pointer is stored encoded. Anything that reads it has to decode it before
             // use.
-            sq = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
             // The end pointer starts equal to the begin pointer, which means the list starts
             // empty.
-            sr = sq;
-            sp = 32u;
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             returnValue = 1;
         }
         return returnValue;
@@ -1168,12 +1168,12 @@ internal unsafe partial class NativeModule
 
     /// <summary>
     /// Method tokens resolved with this handle must belong to the module that contains
-    /// b.ThisModule.
+    /// CrtImplementationDetails.ThisModule.
     /// </summary>
     [DebuggerStepThroughAttribute()]
         internal static System.ModuleHandle GetModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
@@ -1204,7 +1204,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetAmplifierFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         // The filter base is the fallback here. The Get*Function methods below use the same
         // pattern, each naming its own base lookup.
         return function != 0 ? function : GetFilterBaseFunction(function_name);
@@ -1221,7 +1221,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetASFBroadcastFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetAsfBroadcastBaseFunction(function_name);
     }
 
@@ -1236,7 +1236,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetASFLoggerFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetAsfLoggerBaseFunction(function_name);
     }
 
@@ -1251,7 +1251,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetASFPlayerFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetAsfPlayerBaseFunction(function_name);
     }
 
@@ -1267,7 +1267,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetASIOOptionalPropertyFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALASIOSampleRate.TLPCompRegisterClass__* RegisterASIOSampleRate(NativeCall.TALASIOSampleRate.TLPCompRegisterClass__* r)
@@ -1282,7 +1282,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetASIOSampleRateFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetASIOOptionalPropertyFunction(function_name);
     }
 
@@ -1294,7 +1294,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIOChannelItemFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALASIOOutputChannelItem.TLPCompRegisterClass__* RegisterASIOOutputChannelItem(NativeCall.TALASIOOutputChannelItem.TLPCompRegisterClass__* r)
@@ -1308,7 +1308,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetASIOOutputChannelItemFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetASIOChannelItemFunction(function_name);
     }
 
@@ -1320,7 +1320,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIOChannelsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALASIOInputChannelItem.TLPCompRegisterClass__* RegisterASIOInputChannelItem(NativeCall.TALASIOInputChannelItem.TLPCompRegisterClass__* r)
@@ -1334,7 +1334,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetASIOInputChannelItemFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetASIOChannelItemFunction(function_name);
     }
 
@@ -1350,7 +1350,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetASIOInputChannelsFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetASIOChannelsFunction(function_name);
     }
 
@@ -1362,7 +1362,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIOOutputChannelsFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetASIOChannelsFunction(function_name);
     }
 
@@ -1374,7 +1374,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIOAvailableClockSourceFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALASIOAvailableClockSources.TLPCompRegisterClass__* RegisterASIOAvailableClockSources(NativeCall.TALASIOAvailableClockSources.TLPCompRegisterClass__* r)
@@ -1385,7 +1385,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIOAvailableClockSourcesFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALASIOClockSource.TLPCompRegisterClass__* RegisterASIOClockSource(NativeCall.TALASIOClockSource.TLPCompRegisterClass__* r)
@@ -1399,7 +1399,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetASIOClockSourceFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetASIOOptionalPropertyFunction(function_name);
     }
 
@@ -1411,7 +1411,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIOAvailableChannelFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALASIOAvailableChannels.TLPCompRegisterClass__* RegisterASIOAvailableChannels(NativeCall.TALASIOAvailableChannels.TLPCompRegisterClass__* r)
@@ -1422,7 +1422,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIOAvailableChannelsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALASIOBufferSize.TLPCompRegisterClass__* RegisterASIOBufferSize(NativeCall.TALASIOBufferSize.TLPCompRegisterClass__* r)
@@ -1433,7 +1433,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIOBufferSizeFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALASIOAudioDevice.TLPCompRegisterClass__* RegisterASIOAudioDevice(NativeCall.TALASIOAudioDevice.TLPCompRegisterClass__* r)
@@ -1444,7 +1444,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIOAudioDeviceFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     /// <summary>
@@ -1456,7 +1456,7 @@ internal unsafe partial class NativeModule
     {
         // Member cleanup runs before the memory is released, so that cleanup never touches freed
         // memory.
-        atj(r);
+        DestructErrorEventCallback(r);
         // Only bit 0 of t is tested. The other bits do not affect whether the memory is freed.
         if ((t & 1u) != 0u)
         {
@@ -1473,7 +1473,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void* DeleteWarningEventCallback(NativeEvents.ALASIOAudioDevice._CALLBACK_WarningEvent_* r, uint t)
     {
-        atn(r);
+        DestructWarningEventCallback(r);
         if ((t & 1u) != 0u)
         {
             delete((void*)r);
@@ -1490,12 +1490,12 @@ internal unsafe partial class NativeModule
     {
         // The callback object's memory is reinterpreted as the handle wrapper. The wrapper's
         // handle must sit at the start of the callback object.
-        GetWarningEventHandle((bs*)r).Delegate(P1, new String(P2), P3);
+        GetWarningEventHandle((WarningEventHandle*)r).Delegate(P1, new String(P2), P3);
     }
 
     internal static void* DeleteEventHandlerCallback(NativeEvents.ALASIOAudioDevice._CALLBACK_EventHandler_* r, uint t)
     {
-        atr(r);
+        DestructEventHandlerCallback(r);
         if ((t & 1u) != 0u)
         {
             delete((void*)r);
@@ -1509,14 +1509,14 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void InvokeEventHandlerCallback(NativeEvents.ALASIOAudioDevice._CALLBACK_EventHandler_* r, int P1)
     {
-        GetEventHandlerHandle((bt*)r).Delegate(P1);
+        GetEventHandlerHandle((EventHandlerHandle*)r).Delegate(P1);
     }
 
     /// <summary>
     /// This allocates a normal (not pinned) handle to the event object and keeps the object alive
     /// until the handle is freed. The handle is written as a 32-bit value, like the module handles.
     /// </summary>
-    internal static br* InitErrorEventHandle(br* r, NativeEvents.ALASIOAudioDevice._ErrorEventBase_ t)
+    internal static ErrorEventHandle* InitErrorEventHandle(ErrorEventHandle* r, NativeEvents.ALASIOAudioDevice._ErrorEventBase_ t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)r = (int)handle.ToPointer();
@@ -1528,7 +1528,7 @@ internal unsafe partial class NativeModule
     /// so both copies must be freed separately and freeing one does not affect the other.
     /// </summary>
     [SpecialName]
-    internal static br* InitErrorEventHandle(br* t, br* r)
+    internal static ErrorEventHandle* InitErrorEventHandle(ErrorEventHandle* t, ErrorEventHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -1542,7 +1542,7 @@ internal unsafe partial class NativeModule
     /// to a GCHandle and fail.
     /// </summary>
     [DebuggerStepThroughAttribute()]
-        internal static void FreeErrorEventHandle(br* r)
+        internal static void FreeErrorEventHandle(ErrorEventHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -1554,7 +1554,7 @@ internal unsafe partial class NativeModule
     /// The target is cast to the error-event base type. A handle made for a different type would
     /// throw InvalidCastException here.
     /// </summary>
-    internal static NativeEvents.ALASIOAudioDevice._ErrorEventBase_ GetErrorEventHandle(br* r)
+    internal static NativeEvents.ALASIOAudioDevice._ErrorEventBase_ GetErrorEventHandle(ErrorEventHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -1565,7 +1565,7 @@ internal unsafe partial class NativeModule
     /// This allocates a handle with no target and stores it in the first 32 bits of the structure.
     /// </summary>
     [DebuggerStepThroughAttribute()]
-        internal static bu* InitNullHandle(bu* r)
+        internal static NullHandle* InitNullHandle(NullHandle* r)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(int*)r = (int)handle.ToPointer();
@@ -1573,7 +1573,7 @@ internal unsafe partial class NativeModule
     }
 
     [DebuggerStepThroughAttribute()]
-        internal static void FreeNullHandle(bu* r)
+        internal static void FreeNullHandle(NullHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -1585,7 +1585,7 @@ internal unsafe partial class NativeModule
     /// This has the same ownership rule as the error-event handle: one allocation per Init, matched
     /// by one Free.
     /// </summary>
-    internal static bs* InitWarningEventHandle(bs* r, NativeEvents.ALASIOAudioDevice._WarningEventBase_ t)
+    internal static WarningEventHandle* InitWarningEventHandle(WarningEventHandle* r, NativeEvents.ALASIOAudioDevice._WarningEventBase_ t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)r = (int)handle.ToPointer();
@@ -1597,7 +1597,7 @@ internal unsafe partial class NativeModule
     /// be freed.
     /// </summary>
     [SpecialName]
-    internal static bs* InitWarningEventHandle(bs* t, bs* r)
+    internal static WarningEventHandle* InitWarningEventHandle(WarningEventHandle* t, WarningEventHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -1607,7 +1607,7 @@ internal unsafe partial class NativeModule
     }
 
     [DebuggerStepThroughAttribute()]
-        internal static void FreeWarningEventHandle(bs* r)
+        internal static void FreeWarningEventHandle(WarningEventHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -1615,7 +1615,7 @@ internal unsafe partial class NativeModule
         *(int*)r = 0;
     }
 
-    internal static NativeEvents.ALASIOAudioDevice._WarningEventBase_ GetWarningEventHandle(bs* r)
+    internal static NativeEvents.ALASIOAudioDevice._WarningEventBase_ GetWarningEventHandle(WarningEventHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -1626,7 +1626,7 @@ internal unsafe partial class NativeModule
     /// This handle keeps the event-handler object alive for as long as the native callback can
     /// fire.
     /// </summary>
-    internal static bt* InitEventHandlerHandle(bt* r, NativeEvents.ALASIOAudioDevice._EventHandlerBase_ t)
+    internal static EventHandlerHandle* InitEventHandlerHandle(EventHandlerHandle* r, NativeEvents.ALASIOAudioDevice._EventHandlerBase_ t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)r = (int)handle.ToPointer();
@@ -1637,7 +1637,7 @@ internal unsafe partial class NativeModule
     /// The copy gets its own handle to the same target and has to be freed on its own.
     /// </summary>
     [SpecialName]
-    internal static bt* InitEventHandlerHandle(bt* t, bt* r)
+    internal static EventHandlerHandle* InitEventHandlerHandle(EventHandlerHandle* t, EventHandlerHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -1647,7 +1647,7 @@ internal unsafe partial class NativeModule
     }
 
     [DebuggerStepThroughAttribute()]
-        internal static void FreeEventHandlerHandle(bt* r)
+        internal static void FreeEventHandlerHandle(EventHandlerHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -1655,7 +1655,7 @@ internal unsafe partial class NativeModule
         *(int*)r = 0;
     }
 
-    internal static NativeEvents.ALASIOAudioDevice._EventHandlerBase_ GetEventHandlerHandle(bt* r)
+    internal static NativeEvents.ALASIOAudioDevice._EventHandlerBase_ GetEventHandlerHandle(EventHandlerHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -1674,7 +1674,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetAudioCompressorFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetBasicCompressorFunction(function_name);
     }
 
@@ -1690,7 +1690,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetAudioDecompressorFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetBasicDecompressorFunction(function_name);
     }
 
@@ -1705,7 +1705,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetAudioMixerFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetMultiInputFunction(function_name);
     }
 
@@ -1717,7 +1717,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetAudioMixerChannelItemFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALAudioMixerChannels.TLPCompRegisterClass__* RegisterAudioMixerChannels(NativeCall.TALAudioMixerChannels.TLPCompRegisterClass__* r)
@@ -1728,7 +1728,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetAudioMixerChannelsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALBandPass.TLPCompRegisterClass__* RegisterBandPass(NativeCall.TALBandPass.TLPCompRegisterClass__* r)
@@ -1743,7 +1743,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetBandPassFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetBandFilterFunction(function_name);
     }
 
@@ -1755,7 +1755,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetBandStopFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetBandFilterFunction(function_name);
     }
 
@@ -1767,7 +1767,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetBufferQueueFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetFilterBaseFunction(function_name);
     }
 
@@ -1779,7 +1779,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetChannelMergerFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetMultiInputFunction(function_name);
     }
 
@@ -1791,7 +1791,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetChannelSplitterFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSplitterBaseFunction(function_name);
     }
 
@@ -1803,7 +1803,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetCombFilterFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetFilterBaseFunction(function_name);
     }
 
@@ -1815,7 +1815,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetDelayLineFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetFilterBaseFunction(function_name);
     }
 
@@ -1827,7 +1827,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetDMOMediaTypeFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALDMOEffect.TLPCompRegisterClass__* RegisterDMOEffect(NativeCall.TALDMOEffect.TLPCompRegisterClass__* r)
@@ -1838,7 +1838,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetDMOEffectFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetFilterBaseFunction(function_name);
     }
 
@@ -1850,7 +1850,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetDSAudioCompressorFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALDSAudioDecompressor.TLPCompRegisterClass__* RegisterDSAudioDecompressor(NativeCall.TALDSAudioDecompressor.TLPCompRegisterClass__* r)
@@ -1861,7 +1861,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetDSAudioDecompressorFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALDSAudioFilter.TLPCompRegisterClass__* RegisterDSAudioFilter(NativeCall.TALDSAudioFilter.TLPCompRegisterClass__* r)
@@ -1875,7 +1875,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetDSAudioFilterFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetDSFilterBaseFunction(function_name);
     }
 
@@ -1890,7 +1890,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetDSFromSourceFilterFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetDSEndpointBaseFunction(function_name);
     }
 
@@ -1902,7 +1902,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetDSToSinkFilterFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetDSEndpointBaseFunction(function_name);
     }
 
@@ -1917,7 +1917,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetGaussGenFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetGeneratorBaseFunction(function_name);
     }
 
@@ -1929,7 +1929,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetGraphicEqualizerFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetFilterBaseFunction(function_name);
     }
 
@@ -1941,7 +1941,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetGraphicEqualizerChannelItemFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALGraphicEqualizerChannels.TLPCompRegisterClass__* RegisterGraphicEqualizerChannels(NativeCall.TALGraphicEqualizerChannels.TLPCompRegisterClass__* r)
@@ -1952,7 +1952,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetGraphicEqualizerChannelsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALHighPass.TLPCompRegisterClass__* RegisterHighPass(NativeCall.TALHighPass.TLPCompRegisterClass__* r)
@@ -1966,7 +1966,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetHighPassFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetCommonFIRFilterFunction(function_name);
     }
 
@@ -1978,7 +1978,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetLowPassFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetCommonFIRFilterFunction(function_name);
     }
 
@@ -1990,7 +1990,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetOggLoggerFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALOggPlayer.TLPCompRegisterClass__* RegisterOggPlayer(NativeCall.TALOggPlayer.TLPCompRegisterClass__* r)
@@ -2001,7 +2001,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetOggPlayerFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     /// <summary>
@@ -2010,7 +2010,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void* DeleteOggProgressCallback(NativeEvents.ALOggPlayer._CALLBACK_AudioProgressEvent_* r, uint t)
     {
-        axj(r);
+        DestructOggProgressCallback(r);
         if ((t & 1u) != 0u)
         {
             delete((void*)r);
@@ -2023,12 +2023,12 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void InvokeOggProgressCallback(NativeEvents.ALOggPlayer._CALLBACK_AudioProgressEvent_* r, int P1, long P2, long P3, long P4)
     {
-        GetOggProgressHandle((ie*)r).Delegate(P1, P2, P3, P4);
+        GetOggProgressHandle((OggProgressHandle*)r).Delegate(P1, P2, P3, P4);
     }
 
     internal static void* DeleteOggEventHandlerCallback(NativeEvents.ALOggPlayer._CALLBACK_EventHandler_* r, uint t)
     {
-        axn(r);
+        DestructOggEventHandlerCallback(r);
         if ((t & 1u) != 0u)
         {
             delete((void*)r);
@@ -2041,7 +2041,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void InvokeOggEventHandlerCallback(NativeEvents.ALOggPlayer._CALLBACK_EventHandler_* r, int P1)
     {
-        GetOggEventHandlerHandle((ig*)r).Delegate(P1);
+        GetOggEventHandlerHandle((OggEventHandlerHandle*)r).Delegate(P1);
     }
 
     /// <summary>
@@ -2049,7 +2049,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void* DeleteOggErrorCallback(NativeEvents.ALOggPlayer._CALLBACK_ErrorEvent_* r, uint t)
     {
-        axr(r);
+        DestructOggErrorCallback(r);
         if ((t & 1u) != 0u)
         {
             delete((void*)r);
@@ -2060,7 +2060,7 @@ internal unsafe partial class NativeModule
     /// <summary>
     /// The handle keeps the progress event object alive and is stored as 32 bits.
     /// </summary>
-    internal static ie* InitOggProgressHandle(ie* r, NativeEvents.ALOggPlayer._AudioProgressEventBase_ t)
+    internal static OggProgressHandle* InitOggProgressHandle(OggProgressHandle* r, NativeEvents.ALOggPlayer._AudioProgressEventBase_ t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)r = (int)handle.ToPointer();
@@ -2071,7 +2071,7 @@ internal unsafe partial class NativeModule
     /// The copy allocates its own handle, so both copies must be freed.
     /// </summary>
     [SpecialName]
-    internal static ie* InitOggProgressHandle(ie* t, ie* r)
+    internal static OggProgressHandle* InitOggProgressHandle(OggProgressHandle* t, OggProgressHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2081,7 +2081,7 @@ internal unsafe partial class NativeModule
     }
 
     [DebuggerStepThroughAttribute()]
-        internal static void FreeOggProgressHandle(ie* r)
+        internal static void FreeOggProgressHandle(OggProgressHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2089,7 +2089,7 @@ internal unsafe partial class NativeModule
         *(int*)r = 0;
     }
 
-    internal static NativeEvents.ALOggPlayer._AudioProgressEventBase_ GetOggProgressHandle(ie* r)
+    internal static NativeEvents.ALOggPlayer._AudioProgressEventBase_ GetOggProgressHandle(OggProgressHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2100,7 +2100,7 @@ internal unsafe partial class NativeModule
     /// This has the same handle rules as the progress handle: one allocation per Init and one Free
     /// each.
     /// </summary>
-    internal static ig* InitOggEventHandlerHandle(ig* r, NativeEvents.ALOggPlayer._EventHandlerBase_ t)
+    internal static OggEventHandlerHandle* InitOggEventHandlerHandle(OggEventHandlerHandle* r, NativeEvents.ALOggPlayer._EventHandlerBase_ t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)r = (int)handle.ToPointer();
@@ -2108,7 +2108,7 @@ internal unsafe partial class NativeModule
     }
 
     [SpecialName]
-    internal static ig* InitOggEventHandlerHandle(ig* t, ig* r)
+    internal static OggEventHandlerHandle* InitOggEventHandlerHandle(OggEventHandlerHandle* t, OggEventHandlerHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2118,7 +2118,7 @@ internal unsafe partial class NativeModule
     }
 
     [DebuggerStepThroughAttribute()]
-        internal static void FreeOggEventHandlerHandle(ig* r)
+        internal static void FreeOggEventHandlerHandle(OggEventHandlerHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2126,7 +2126,7 @@ internal unsafe partial class NativeModule
         *(int*)r = 0;
     }
 
-    internal static NativeEvents.ALOggPlayer._EventHandlerBase_ GetOggEventHandlerHandle(ig* r)
+    internal static NativeEvents.ALOggPlayer._EventHandlerBase_ GetOggEventHandlerHandle(OggEventHandlerHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2136,7 +2136,7 @@ internal unsafe partial class NativeModule
     /// <summary>
     /// The error handle for this player follows the same allocation and free pairing.
     /// </summary>
-    internal static ih* InitOggErrorHandle(ih* r, NativeEvents.ALOggPlayer._ErrorEventBase_ t)
+    internal static OggErrorHandle* InitOggErrorHandle(OggErrorHandle* r, NativeEvents.ALOggPlayer._ErrorEventBase_ t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)r = (int)handle.ToPointer();
@@ -2147,7 +2147,7 @@ internal unsafe partial class NativeModule
     /// The copy gets an independent handle to the same error target.
     /// </summary>
     [SpecialName]
-    internal static ih* InitOggErrorHandle(ih* t, ih* r)
+    internal static OggErrorHandle* InitOggErrorHandle(OggErrorHandle* t, OggErrorHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2157,7 +2157,7 @@ internal unsafe partial class NativeModule
     }
 
     [DebuggerStepThroughAttribute()]
-        internal static void FreeOggErrorHandle(ih* r)
+        internal static void FreeOggErrorHandle(OggErrorHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2165,7 +2165,7 @@ internal unsafe partial class NativeModule
         *(int*)r = 0;
     }
 
-    internal static NativeEvents.ALOggPlayer._ErrorEventBase_ GetOggErrorHandle(ih* r)
+    internal static NativeEvents.ALOggPlayer._ErrorEventBase_ GetOggErrorHandle(OggErrorHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2184,7 +2184,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetPPMMeterFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetCommonMeterFunction(function_name);
     }
 
@@ -2196,7 +2196,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetQueuedInputQueuingFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALQueuedInputItem.TLPCompRegisterClass__* RegisterQueuedInputItem(NativeCall.TALQueuedInputItem.TLPCompRegisterClass__* r)
@@ -2207,7 +2207,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetQueuedInputItemFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALQueuedInputs.TLPCompRegisterClass__* RegisterQueuedInputs(NativeCall.TALQueuedInputs.TLPCompRegisterClass__* r)
@@ -2218,7 +2218,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetQueuedInputsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALQueuedSwitch.TLPCompRegisterClass__* RegisterQueuedSwitch(NativeCall.TALQueuedSwitch.TLPCompRegisterClass__* r)
@@ -2229,7 +2229,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetQueuedSwitchFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     /// <summary>
@@ -2238,7 +2238,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void* DeleteQueuedSwitchCallback(NativeEvents.ALQueuedSwitch._CALLBACK_EventHandler_* r, uint t)
     {
-        ayt(r);
+        DestructQueuedSwitchCallback(r);
         if ((t & 1u) != 0u)
         {
             delete((void*)r);
@@ -2248,13 +2248,13 @@ internal unsafe partial class NativeModule
 
     internal static void InvokeQueuedSwitchCallback(NativeEvents.ALQueuedSwitch._CALLBACK_EventHandler_* r, int P1)
     {
-        GetQueuedSwitchHandle((jc*)r).Delegate(P1);
+        GetQueuedSwitchHandle((QueuedSwitchHandle*)r).Delegate(P1);
     }
 
     /// <summary>
     /// The handle keeps the switch event object alive until FreeQueuedSwitchHandle runs.
     /// </summary>
-    internal static jc* InitQueuedSwitchHandle(jc* r, NativeEvents.ALQueuedSwitch._EventHandlerBase_ t)
+    internal static QueuedSwitchHandle* InitQueuedSwitchHandle(QueuedSwitchHandle* r, NativeEvents.ALQueuedSwitch._EventHandlerBase_ t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)r = (int)handle.ToPointer();
@@ -2265,7 +2265,7 @@ internal unsafe partial class NativeModule
     /// The copy allocates a second handle to the same target, so it must be freed independently.
     /// </summary>
     [SpecialName]
-    internal static jc* InitQueuedSwitchHandle(jc* t, jc* r)
+    internal static QueuedSwitchHandle* InitQueuedSwitchHandle(QueuedSwitchHandle* t, QueuedSwitchHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2275,7 +2275,7 @@ internal unsafe partial class NativeModule
     }
 
     [DebuggerStepThroughAttribute()]
-        internal static void FreeQueuedSwitchHandle(jc* r)
+        internal static void FreeQueuedSwitchHandle(QueuedSwitchHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2283,7 +2283,7 @@ internal unsafe partial class NativeModule
         *(int*)r = 0;
     }
 
-    internal static NativeEvents.ALQueuedSwitch._EventHandlerBase_ GetQueuedSwitchHandle(jc* r)
+    internal static NativeEvents.ALQueuedSwitch._EventHandlerBase_ GetQueuedSwitchHandle(QueuedSwitchHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2298,7 +2298,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetRandomGenFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetGeneratorBaseFunction(function_name);
     }
 
@@ -2310,7 +2310,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetRawLoggerFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         // This falls back to the raw logger base lookup.
         return function != 0 ? function : GetRawLoggerBaseFunction(function_name);
     }
@@ -2323,7 +2323,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetRealToAudioFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALRemoveDC.TLPCompRegisterClass__* RegisterRemoveDC(NativeCall.TALRemoveDC.TLPCompRegisterClass__* r)
@@ -2334,7 +2334,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetRemoveDCFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetFilterBaseFunction(function_name);
     }
 
@@ -2346,7 +2346,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetRepackFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetFilterBaseFunction(function_name);
     }
 
@@ -2358,7 +2358,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetRMSMeterFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetCommonMeterFunction(function_name);
     }
 
@@ -2370,7 +2370,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSignalGenFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetGeneratorBaseFunction(function_name);
     }
 
@@ -2382,7 +2382,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSnapshotFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetFilterBaseFunction(function_name);
     }
 
@@ -2391,7 +2391,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void* DeleteSnapshotCallback(NativeEvents.ALSnapshot._CALLBACK_SnapshotEvent_* r, uint t)
     {
-        azy(r);
+        DestructSnapshotCallback(r);
         if ((t & 1u) != 0u)
         {
             delete((void*)r);
@@ -2404,13 +2404,13 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void InvokeSnapshotCallback(NativeEvents.ALSnapshot._CALLBACK_SnapshotEvent_* r, int P1, int P2)
     {
-        GetSnapshotHandle((lk*)r).Delegate(P1, P2);
+        GetSnapshotHandle((SnapshotHandle*)r).Delegate(P1, P2);
     }
 
     /// <summary>
     /// The handle keeps the snapshot event object alive and is stored in the first 32 bits.
     /// </summary>
-    internal static lk* InitSnapshotHandle(lk* r, NativeEvents.ALSnapshot._SnapshotEventBase_ t)
+    internal static SnapshotHandle* InitSnapshotHandle(SnapshotHandle* r, NativeEvents.ALSnapshot._SnapshotEventBase_ t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)r = (int)handle.ToPointer();
@@ -2421,7 +2421,7 @@ internal unsafe partial class NativeModule
     /// The copy takes its own handle, so each copy is freed separately.
     /// </summary>
     [SpecialName]
-    internal static lk* InitSnapshotHandle(lk* t, lk* r)
+    internal static SnapshotHandle* InitSnapshotHandle(SnapshotHandle* t, SnapshotHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2431,7 +2431,7 @@ internal unsafe partial class NativeModule
     }
 
     [DebuggerStepThroughAttribute()]
-        internal static void FreeSnapshotHandle(lk* r)
+        internal static void FreeSnapshotHandle(SnapshotHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2439,7 +2439,7 @@ internal unsafe partial class NativeModule
         *(int*)r = 0;
     }
 
-    internal static NativeEvents.ALSnapshot._SnapshotEventBase_ GetSnapshotHandle(lk* r)
+    internal static NativeEvents.ALSnapshot._SnapshotEventBase_ GetSnapshotHandle(SnapshotHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2454,7 +2454,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSpectrumFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         // The spectrum falls back to the splitter base, the same fallback the channel splitter
         // uses.
         return function != 0 ? function : GetSplitterBaseFunction(function_name);
@@ -2465,7 +2465,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void* DeleteFrequencyCallback(NativeEvents.ALSpectrum._CALLBACK_FrequencyEvent_* r, uint t)
     {
-        bai(r);
+        DestructFrequencyCallback(r);
         if ((t & 1u) != 0u)
         {
             delete((void*)r);
@@ -2478,13 +2478,13 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void InvokeFrequencyCallback(NativeEvents.ALSpectrum._CALLBACK_FrequencyEvent_* r, int P1, int P2, double P3, double P4)
     {
-        GetFrequencyHandle((lt*)r).Delegate(P1, P2, P3, P4);
+        GetFrequencyHandle((FrequencyHandle*)r).Delegate(P1, P2, P3, P4);
     }
 
     /// <summary>
     /// The handle keeps the frequency event object alive until it is freed.
     /// </summary>
-    internal static lt* InitFrequencyHandle(lt* r, NativeEvents.ALSpectrum._FrequencyEventBase_ t)
+    internal static FrequencyHandle* InitFrequencyHandle(FrequencyHandle* r, NativeEvents.ALSpectrum._FrequencyEventBase_ t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)r = (int)handle.ToPointer();
@@ -2495,7 +2495,7 @@ internal unsafe partial class NativeModule
     /// The copy allocates its own handle to the same target.
     /// </summary>
     [SpecialName]
-    internal static lt* InitFrequencyHandle(lt* t, lt* r)
+    internal static FrequencyHandle* InitFrequencyHandle(FrequencyHandle* t, FrequencyHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2505,7 +2505,7 @@ internal unsafe partial class NativeModule
     }
 
     [DebuggerStepThroughAttribute()]
-        internal static void FreeFrequencyHandle(lt* r)
+        internal static void FreeFrequencyHandle(FrequencyHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2513,7 +2513,7 @@ internal unsafe partial class NativeModule
         *(int*)r = 0;
     }
 
-    internal static NativeEvents.ALSpectrum._FrequencyEventBase_ GetFrequencyHandle(lt* r)
+    internal static NativeEvents.ALSpectrum._FrequencyEventBase_ GetFrequencyHandle(FrequencyHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -2528,7 +2528,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSpeexCompressorFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetBasicCompressorFunction(function_name);
     }
 
@@ -2540,7 +2540,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSpeexDecompressorFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetBasicDecompressorFunction(function_name);
     }
 
@@ -2552,7 +2552,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSwitchFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerCollectionItem.TLPCompRegisterClass__* RegisterSystemMixerCollectionItem(NativeCall.TALSystemMixerCollectionItem.TLPCompRegisterClass__* r)
@@ -2563,7 +2563,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerCollectionItemFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerFaderCollectionItem.TLPCompRegisterClass__* RegisterSystemMixerFaderCollectionItem(NativeCall.TALSystemMixerFaderCollectionItem.TLPCompRegisterClass__* r)
@@ -2578,7 +2578,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static int GetSystemMixerFaderCollectionItemFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionItemFunction(function_name);
     }
 
@@ -2590,7 +2590,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerListCollectionItemFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionItemFunction(function_name);
     }
 
@@ -2602,7 +2602,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerBooleanMeterCollectionItemFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionItemFunction(function_name);
     }
 
@@ -2614,7 +2614,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerIntegerMeterCollectionItemFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionItemFunction(function_name);
     }
 
@@ -2626,7 +2626,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerNumberCollectionItemFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionItemFunction(function_name);
     }
 
@@ -2638,7 +2638,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerSliderCollectionItemFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionItemFunction(function_name);
     }
 
@@ -2650,7 +2650,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerSwitchCollectionItemFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionItemFunction(function_name);
     }
 
@@ -2662,7 +2662,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerTimeCollectionItemFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionItemFunction(function_name);
     }
 
@@ -2674,7 +2674,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerCollectionFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerFaderCollection.TLPCompRegisterClass__* RegisterSystemMixerFaderCollection(NativeCall.TALSystemMixerFaderCollection.TLPCompRegisterClass__* r)
@@ -2685,7 +2685,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerFaderCollectionFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         // Every typed mixer collection falls back to the generic collection lookup.
         return function != 0 ? function : GetSystemMixerCollectionFunction(function_name);
     }
@@ -2698,7 +2698,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerListCollectionFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionFunction(function_name);
     }
 
@@ -2710,7 +2710,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerBooleanMeterCollectionFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionFunction(function_name);
     }
 
@@ -2722,7 +2722,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerIntegerMeterCollectionFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionFunction(function_name);
     }
 
@@ -2734,7 +2734,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerNumberCollectionFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionFunction(function_name);
     }
 
@@ -2746,7 +2746,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerSliderCollectionFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionFunction(function_name);
     }
 
@@ -2758,7 +2758,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerSwitchCollectionFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionFunction(function_name);
     }
 
@@ -2770,7 +2770,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerTimeCollectionFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerCollectionFunction(function_name);
     }
 
@@ -2782,7 +2782,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerControlFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerCustomControl.TLPCompRegisterClass__* RegisterSystemMixerCustomControl(NativeCall.TALSystemMixerCustomControl.TLPCompRegisterClass__* r)
@@ -2794,7 +2794,7 @@ internal unsafe partial class NativeModule
     internal static int GetSystemMixerCustomControlFunction(sbyte* function_name)
     {
         // Every typed mixer control falls back to the generic control lookup.
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerControlFunction(function_name);
     }
 
@@ -2806,7 +2806,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerFaderControlFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerControlFunction(function_name);
     }
 
@@ -2818,7 +2818,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerListControlFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerControlFunction(function_name);
     }
 
@@ -2830,7 +2830,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerIntegerMeterControlFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerControlFunction(function_name);
     }
 
@@ -2842,7 +2842,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerBooleanMeterControlFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerControlFunction(function_name);
     }
 
@@ -2854,7 +2854,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerNumberControlFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerControlFunction(function_name);
     }
 
@@ -2866,7 +2866,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerSliderControlFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerControlFunction(function_name);
     }
 
@@ -2878,7 +2878,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerSwitchControlFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerControlFunction(function_name);
     }
 
@@ -2890,7 +2890,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerTimeControlFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetSystemMixerControlFunction(function_name);
     }
 
@@ -2902,7 +2902,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerControlsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerConnection.TLPCompRegisterClass__* RegisterSystemMixerConnection(NativeCall.TALSystemMixerConnection.TLPCompRegisterClass__* r)
@@ -2913,7 +2913,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerConnectionFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerConnections.TLPCompRegisterClass__* RegisterSystemMixerConnections(NativeCall.TALSystemMixerConnections.TLPCompRegisterClass__* r)
@@ -2924,7 +2924,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerConnectionsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerLine.TLPCompRegisterClass__* RegisterSystemMixerLine(NativeCall.TALSystemMixerLine.TLPCompRegisterClass__* r)
@@ -2935,7 +2935,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerLineFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerLines.TLPCompRegisterClass__* RegisterSystemMixerLines(NativeCall.TALSystemMixerLines.TLPCompRegisterClass__* r)
@@ -2946,7 +2946,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerLinesFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerControlGroups.TLPCompRegisterClass__* RegisterSystemMixerControlGroups(NativeCall.TALSystemMixerControlGroups.TLPCompRegisterClass__* r)
@@ -2957,7 +2957,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerControlGroupsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerControlPinGroups.TLPCompRegisterClass__* RegisterSystemMixerControlPinGroups(NativeCall.TALSystemMixerControlPinGroups.TLPCompRegisterClass__* r)
@@ -2968,7 +2968,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerControlPinGroupsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerDeviceItem.TLPCompRegisterClass__* RegisterSystemMixerDeviceItem(NativeCall.TALSystemMixerDeviceItem.TLPCompRegisterClass__* r)
@@ -2979,7 +2979,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerDeviceItemFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerDeviceItems.TLPCompRegisterClass__* RegisterSystemMixerDeviceItems(NativeCall.TALSystemMixerDeviceItems.TLPCompRegisterClass__* r)
@@ -2990,7 +2990,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerDeviceItemsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixerDevice.TLPCompRegisterClass__* RegisterSystemMixerDevice(NativeCall.TALSystemMixerDevice.TLPCompRegisterClass__* r)
@@ -3001,7 +3001,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerDeviceFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALSystemMixer.TLPCompRegisterClass__* RegisterSystemMixer(NativeCall.TALSystemMixer.TLPCompRegisterClass__* r)
@@ -3012,7 +3012,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetSystemMixerFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALVorbisCompressor.TLPCompRegisterClass__* RegisterVorbisCompressor(NativeCall.TALVorbisCompressor.TLPCompRegisterClass__* r)
@@ -3023,7 +3023,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetVorbisCompressorFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetBasicCompressorFunction(function_name);
     }
 
@@ -3035,7 +3035,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetVorbisDecompressorFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALVUMeter.TLPCompRegisterClass__* RegisterVUMeter(NativeCall.TALVUMeter.TLPCompRegisterClass__* r)
@@ -3046,7 +3046,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetVUMeterFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         return function != 0 ? function : GetCommonMeterFunction(function_name);
     }
 
@@ -3058,7 +3058,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIODeviceItemFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALASIODeviceItems.TLPCompRegisterClass__* RegisterASIODeviceItems(NativeCall.TALASIODeviceItems.TLPCompRegisterClass__* r)
@@ -3069,7 +3069,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIODeviceItemsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALASIODevice.TLPCompRegisterClass__* RegisterASIODevice(NativeCall.TALASIODevice.TLPCompRegisterClass__* r)
@@ -3080,7 +3080,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetASIODeviceFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALBandFilter.TLPCompRegisterClass__* RegisterBandFilter(NativeCall.TALBandFilter.TLPCompRegisterClass__* r)
@@ -3091,7 +3091,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetBandFilterFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         // The band filter is the middle link of the band-pass and band-stop chains. Its own
         // fallback is the common FIR filter.
         return function != 0 ? function : GetCommonFIRFilterFunction(function_name);
@@ -3105,7 +3105,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetBasicCompressorFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALBasicDecompressor.TLPCompRegisterClass__* RegisterBasicDecompressor(NativeCall.TALBasicDecompressor.TLPCompRegisterClass__* r)
@@ -3116,7 +3116,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetBasicDecompressorFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALCommonFIRFilter.TLPCompRegisterClass__* RegisterCommonFIRFilter(NativeCall.TALCommonFIRFilter.TLPCompRegisterClass__* r)
@@ -3127,7 +3127,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetCommonFIRFilterFunction(sbyte* function_name)
     {
-        int function = VCL_GetFunction(aqw(), function_name);
+        int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
         // The common FIR filter ends its chain at the filter base lookup.
         return function != 0 ? function : GetFilterBaseFunction(function_name);
     }
@@ -3140,7 +3140,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetCommonMeterFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     /// <summary>
@@ -3148,7 +3148,7 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void* DeleteMeterValueCallback(NativeEvents.ALCommonMeter._CALLBACK_MeterValueChangeEvent_* r, uint t)
     {
-        bhg(r);
+        DestructMeterValueCallback(r);
         if ((t & 1u) != 0u)
         {
             delete((void*)r);
@@ -3161,13 +3161,13 @@ internal unsafe partial class NativeModule
     /// </summary>
     internal static void InvokeMeterValueCallback(NativeEvents.ALCommonMeter._CALLBACK_MeterValueChangeEvent_* r, int P1, int P2, double P3, double P4, double P5)
     {
-        GetMeterValueHandle((pw*)r).Delegate(P1, P2, P3, P4, P5);
+        GetMeterValueHandle((MeterValueHandle*)r).Delegate(P1, P2, P3, P4, P5);
     }
 
     /// <summary>
     /// The handle keeps the meter event object alive and is stored as 32 bits.
     /// </summary>
-    internal static pw* InitMeterValueHandle(pw* r, NativeEvents.ALCommonMeter._MeterValueChangeEventBase_ t)
+    internal static MeterValueHandle* InitMeterValueHandle(MeterValueHandle* r, NativeEvents.ALCommonMeter._MeterValueChangeEventBase_ t)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(t);
         *(int*)r = (int)handle.ToPointer();
@@ -3178,7 +3178,7 @@ internal unsafe partial class NativeModule
     /// The copy gets a second independent handle, and both copies must be freed.
     /// </summary>
     [SpecialName]
-    internal static pw* InitMeterValueHandle(pw* t, pw* r)
+    internal static MeterValueHandle* InitMeterValueHandle(MeterValueHandle* t, MeterValueHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -3192,7 +3192,7 @@ internal unsafe partial class NativeModule
     /// handle.
     /// </summary>
     [DebuggerStepThroughAttribute()]
-        internal static void FreeMeterValueHandle(pw* r)
+        internal static void FreeMeterValueHandle(MeterValueHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -3200,7 +3200,7 @@ internal unsafe partial class NativeModule
         *(int*)r = 0;
     }
 
-    internal static NativeEvents.ALCommonMeter._MeterValueChangeEventBase_ GetMeterValueHandle(pw* r)
+    internal static NativeEvents.ALCommonMeter._MeterValueChangeEventBase_ GetMeterValueHandle(MeterValueHandle* r)
     {
         System.IntPtr intPtr = new IntPtr(*(int*)r);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -3215,7 +3215,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetMultiInputFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALOggCommentItem.TLPCompRegisterClass__* RegisterOggCommentItem(NativeCall.TALOggCommentItem.TLPCompRegisterClass__* r)
@@ -3226,7 +3226,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetOggCommentItemFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALOggCommentItems.TLPCompRegisterClass__* RegisterOggCommentItems(NativeCall.TALOggCommentItems.TLPCompRegisterClass__* r)
@@ -3237,7 +3237,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetOggCommentItemsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALVorbisCommentItem.TLPCompRegisterClass__* RegisterVorbisCommentItem(NativeCall.TALVorbisCommentItem.TLPCompRegisterClass__* r)
@@ -3248,7 +3248,7 @@ internal unsafe partial class NativeModule
 
     internal static int GetVorbisCommentItemFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 
     internal static NativeCall.TALVorbisCommentItems.TLPCompRegisterClass__* RegisterVorbisCommentItems(NativeCall.TALVorbisCommentItems.TLPCompRegisterClass__* r)
@@ -3259,6 +3259,6 @@ internal unsafe partial class NativeModule
 
     internal static int GetVorbisCommentItemsFunction(sbyte* function_name)
     {
-        return VCL_GetFunction(aqw(), function_name);
+        return VCL_GetFunction(LoadEngineLibrary(), function_name);
     }
 }

@@ -25,7 +25,7 @@ namespace Ixvotix.AudioLab.Native {
             /// <param name="aEventName">Event name.</param>
             protected unsafe void AddReffInt(Int32 aHandle, String aEventName) {
                 if (_m_Dispatcher == null)
-                    _m_Dispatcher = (_CALLBACK_SnapshotEvent_*)global::NativeModule.InitSnapshotHandle((lk*)Marshal.AllocHGlobal(4), this);
+                    _m_Dispatcher = (_CALLBACK_SnapshotEvent_*)global::NativeModule.InitSnapshotHandle((SnapshotHandle*)Marshal.AllocHGlobal(4), this);
                 if (aHandle != 0)
                     Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
             }
@@ -33,7 +33,7 @@ namespace Ixvotix.AudioLab.Native {
             /// Frees only the native dispatcher and nulls _m_Dispatcher. It does not clear the
             /// component's event property; ClearReff does that.
             /// </summary>
-            unsafe private void bov() {
+            unsafe private void ReleaseDispatcher() {
                 if (_m_Dispatcher != null) {
                     global::Module1.VCL_DestroyEvent(_m_Dispatcher);
                     _m_Dispatcher = null;
@@ -62,7 +62,7 @@ namespace Ixvotix.AudioLab.Native {
                 // With disposing false nothing is released, and this class declares no finalizer
                 // that would take that path.
                 if (disposing)
-                    bov();
+                    ReleaseDispatcher();
             }
             /// <summary>Releases the resources used by the event.</summary>
             public void Dispose() {

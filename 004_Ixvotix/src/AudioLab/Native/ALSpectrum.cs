@@ -26,7 +26,7 @@ namespace Ixvotix.AudioLab.Native {
             /// <param name="aEventName">Event name.</param>
             protected unsafe void AddReffInt(Int32 aHandle, String aEventName) {
                 if (_m_Dispatcher == null)
-                    _m_Dispatcher = (_CALLBACK_FrequencyEvent_*)global::NativeModule.InitFrequencyHandle((lt*)Marshal.AllocHGlobal(4), this);
+                    _m_Dispatcher = (_CALLBACK_FrequencyEvent_*)global::NativeModule.InitFrequencyHandle((FrequencyHandle*)Marshal.AllocHGlobal(4), this);
                 if (aHandle != 0)
                     Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
             }
@@ -34,7 +34,7 @@ namespace Ixvotix.AudioLab.Native {
             /// Frees only the native dispatcher and nulls _m_Dispatcher. It leaves the component's
             /// event property as it is; unhooking the event is ClearReff's job.
             /// </summary>
-            unsafe private void boy() {
+            unsafe private void ReleaseDispatcher() {
                 if (_m_Dispatcher != null) {
                     global::Module1.VCL_DestroyEvent(_m_Dispatcher);
                 }
@@ -65,7 +65,7 @@ namespace Ixvotix.AudioLab.Native {
                 // The false path releases nothing, and this class declares no finalizer that would
                 // take it.
                 if (disposing)
-                    boy();
+                    ReleaseDispatcher();
             }
             /// <summary>Releases the resources used by the event.</summary>
             public void Dispose() {

@@ -25,7 +25,7 @@ namespace Ixvotix.AudioLab.Native {
             /// <param name="aEventName">Event name.</param>
             protected unsafe void AddReffInt(Int32 aHandle, String aEventName) {
                 if (_m_Dispatcher == null)
-                    _m_Dispatcher = (_CALLBACK_MeterValueChangeEvent_*)global::NativeModule.InitMeterValueHandle((pw*)Marshal.AllocHGlobal(4), this);
+                    _m_Dispatcher = (_CALLBACK_MeterValueChangeEvent_*)global::NativeModule.InitMeterValueHandle((MeterValueHandle*)Marshal.AllocHGlobal(4), this);
                 if (aHandle != 0)
                     Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
             }
@@ -33,7 +33,7 @@ namespace Ixvotix.AudioLab.Native {
             /// Frees only the native dispatcher and clears _m_Dispatcher. The meter's event
             /// property is not reset; ClearReff handles that.
             /// </summary>
-            unsafe private void bpb() {
+            unsafe private void ReleaseDispatcher() {
                 if (_m_Dispatcher != null) {
                     global::Module1.VCL_DestroyEvent(_m_Dispatcher);
                     _m_Dispatcher = null;
@@ -61,7 +61,7 @@ namespace Ixvotix.AudioLab.Native {
             protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] Boolean disposing) {
                 // The false path releases nothing, and this class has no finalizer to reach it.
                 if (disposing)
-                    bpb();
+                    ReleaseDispatcher();
             }
             /// <summary>Releases the resources used by the event.</summary>
             public void Dispose() {

@@ -15,15 +15,15 @@ namespace Ixvotix.AudioLab.Native
 	{
 		public static void GetDeviceList( int Instance, int Values)
 		{
-			Module1.apf(Instance, Values);
+			Module1.AudioCaptureDevice_GetDeviceList(Instance, Values);
 		}
 		public static uint GetDeviceID( int Instance)
 		{
-			return Module1.apg(Instance);
+			return Module1.AudioCaptureDevice_GetDeviceID(Instance);
 		}
 		public static bool ShowDeviceSelctDialog( int Instance)
 		{
-			return Module1.aph(Instance);
+			return Module1.AudioCaptureDevice_ShowDeviceSelctDialog(Instance);
 		}
 	}
 }

@@ -15,11 +15,11 @@ namespace Ixvotix.AudioLab.Native
 	{
 		public static void Start( int Instance)
 		{
-			Module1.api(Instance);
+			Module1.AudioIn_Start(Instance);
 		}
 		public static void Stop( int Instance)
 		{
-			Module1.apj(Instance);
+			Module1.AudioIn_Stop(Instance);
 		}
 	}
 }

@@ -16,11 +16,11 @@ namespace Ixvotix.AudioLab.Native
 	{
 		public static int GetModes( int Instance, int Index)
 		{
-			return Module1.app(Instance, Index);
+			return Module1.AudioModes_GetModes(Instance, Index);
 		}
 		public static int GetCount( int Instance)
 		{
-			return Module1.apq(Instance);
+			return Module1.AudioModes_GetCount(Instance);
 		}
 	}
 }

@@ -15,62 +15,62 @@ namespace Ixvotix.AudioLab.Native
 	{
 		public static void Open( int Instance)
 		{
-			Module1.apr(Instance);
+			Module1.DSAudioIn_Open(Instance);
 		}
 		public static void Close( int Instance)
 		{
-			Module1.aps(Instance);
+			Module1.DSAudioIn_Close(Instance);
 		}
 		public static void Start( int Instance)
 		{
-			Module1.apt(Instance);
+			Module1.DSAudioIn_Start(Instance);
 		}
 		public static void Stop( int Instance)
 		{
-			Module1.apu(Instance);
+			Module1.DSAudioIn_Stop(Instance);
 		}
 		public static bool ShowAudioDialog( int Instance, DSCaptureDialog DialogType)
 		{
 			// The enum crosses as its underlying int, so renumbering DSCaptureDialog changes the
 			// code sent.
-			return Module1.apv(Instance, ((int)( DialogType)));
+			return Module1.DSAudioIn_ShowAudioDialog(Instance, ((int)( DialogType)));
 		}
 		public static bool GetGraphFilters( int Instance, int AFiltersList)
 		{
-			return Module1.apw(Instance, AFiltersList);
+			return Module1.DSAudioIn_GetGraphFilters(Instance, AFiltersList);
 		}
 		public static bool GetEnabled( int Instance)
 		{
-			return Module1.apx(Instance);
+			return Module1.DSAudioIn_GetEnabled(Instance);
 		}
 		public static void SetEnabled( int Instance,  bool Value)
 		{
-			Module1.apy(Instance, Value);
+			Module1.DSAudioIn_SetEnabled(Instance, Value);
 		}
 		public static void SetConnected( int Instance,  bool Value)
 		{
-			Module1.apz(Instance, Value);
+			Module1.DSAudioIn_SetConnected(Instance, Value);
 		}
 		public static int GetVC_AudioModes( int Instance)
 		{
-			return Module1.aqa(Instance);
+			return Module1.DSAudioIn_GetAudioModes(Instance);
 		}
 		public static int GetVC_CrossbarDialogs( int Instance)
 		{
-			return Module1.aqb(Instance);
+			return Module1.DSAudioIn_GetCrossbarDialogs(Instance);
 		}
 		public static int GetVC_AudioSources( int Instance)
 		{
-			return Module1.aqc(Instance);
+			return Module1.DSAudioIn_GetAudioSources(Instance);
 		}
 		public static bool GetVC_Connected( int Instance)
 		{
-			return Module1.aqd(Instance);
+			return Module1.DSAudioIn_GetConnected(Instance);
 		}
 		public static unsafe DSCaptureDialogs GetVC_AvailableAudioDialogs( int Instance)
 		{
-			// Builds a new DSCaptureDialogs from Instance and Module1.ux on each call.
-			DSCaptureDialogs ret = new DSCaptureDialogs(Instance, Module1.ux, 0);
+			// Builds a new DSCaptureDialogs from Instance and Module1.DSAudioPlayer_Resume on each call.
+			DSCaptureDialogs ret = new DSCaptureDialogs(Instance, Module1.DSAudioPlayer_Resume, 0);
 			return ret;
 		}
 	}

@@ -45,7 +45,7 @@ namespace Ixvotix.AudioLab.Native.ALASIOAudioDevice
 		protected unsafe void AddReffInt( int aHandle, String aEventName )
 		{
 			if( _m_Dispatcher == null )
-				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)NativeModule.InitErrorEventHandle( (br*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
+				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)NativeModule.InitErrorEventHandle( (ErrorEventHandle*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
 			if( aHandle != 0 )
 				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero );
 		}
@@ -118,7 +118,7 @@ namespace Ixvotix.AudioLab.Native.ALASIOAudioDevice
 		protected unsafe void AddReffInt( int aHandle, String aEventName )
 		{
 			if( _m_Dispatcher == null )
-				_m_Dispatcher = (_CALLBACK_WarningEvent_*)NativeModule.InitWarningEventHandle( (bs*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
+				_m_Dispatcher = (_CALLBACK_WarningEvent_*)NativeModule.InitWarningEventHandle( (WarningEventHandle*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
 			if( aHandle != 0 )
 				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero );
 		}
@@ -178,7 +178,7 @@ namespace Ixvotix.AudioLab.Native.ALASIOAudioDevice
 		protected unsafe void AddReffInt( int aHandle, String aEventName )
 		{
 			if( _m_Dispatcher == null )
-				_m_Dispatcher = (_CALLBACK_EventHandler_*)NativeModule.InitEventHandlerHandle( (bt*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
+				_m_Dispatcher = (_CALLBACK_EventHandler_*)NativeModule.InitEventHandlerHandle( (EventHandlerHandle*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
 			if( aHandle != 0 )
 				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero );
 		}

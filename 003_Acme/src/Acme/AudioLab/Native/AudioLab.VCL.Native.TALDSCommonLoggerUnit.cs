@@ -5,16 +5,16 @@ namespace Acme.AudioLab.Native {
         /// </summary>
         public static void Close(int Instance)
         {
-        global::Module1.wg(Instance);
+        global::Module1.DSCommonLogger_Close(Instance);
         }
         public static long Get_CurrentTime(int Instance)
         {
-        long r = global::Module1.wh(Instance);
+        long r = global::Module1.DSCommonLogger_GetCurrentTime(Instance);
         return r;
         }
         public static long GetCurrentSample(int Instance)
         {
-        long r = global::Module1.wi(Instance);
+        long r = global::Module1.DSCommonLogger_GetCurrentSample(Instance);
         return r;
         }
     }

@@ -25,11 +25,11 @@ namespace Ixvotix.AudioLab.Native
 		/// </summary>
 		static public void GetDeviceList(Int32 Instance, Vcl.Strings Values)
 		{
-			Module1.ud(Instance, Values.Get_VCL_Handle());
+			Module1.AudioCaptureDevice_GetDeviceList(Instance, Values.Get_VCL_Handle());
 		}
 		static public UInt32 GetDeviceID(Int32 Instance)
 		{
-			UInt32 r = Module1.ue(Instance);
+			UInt32 r = Module1.AudioCaptureDevice_GetDeviceID(Instance);
 			return r;
 		}
 		/// <summary>
@@ -37,7 +37,7 @@ namespace Ixvotix.AudioLab.Native
 		/// </summary>
 		static public bool ShowDeviceSelctDialog(Int32 Instance)
 		{
-			bool r = Module1.uf(Instance);
+			bool r = Module1.AudioCaptureDevice_ShowDeviceSelctDialog(Instance);
 			return r;
 		}
 	}
@@ -51,20 +51,20 @@ namespace Ixvotix.AudioLab.Native
 	public class TALAudioIn
 	{
 		/// <summary>
-		/// Each wrapper class exposes this same loader and returns what Module1.oq returns.
+		/// Each wrapper class exposes this same loader and returns what Module1.LoadEngineLibrary returns.
 		/// </summary>
 		static public Int32 _LoagVCLLibrary_()
 		{
-			Int32 r = Module1.oq();
+			Int32 r = Module1.LoadEngineLibrary();
 			return r;
 		}
 		static public void Start(Int32 Instance)
 		{
-			Module1.ug(Instance);
+			Module1.AudioIn_Start(Instance);
 		}
 		static public void Stop(Int32 Instance)
 		{
-			Module1.uh(Instance);
+			Module1.AudioIn_Stop(Instance);
 		}
 	}
 }
@@ -81,12 +81,12 @@ namespace Ixvotix.AudioLab.Native
 	{
 		static public Int32 GetModes(Int32 Instance, Int32 Index)
 		{
-			Int32 r = Module1.ui(Instance, Index);
+			Int32 r = Module1.AudioModes_GetModes(Instance, Index);
 			return r;
 		}
 		static public Int32 GetCount(Int32 Instance)
 		{
-			Int32 r = Module1.uj(Instance);
+			Int32 r = Module1.AudioModes_GetCount(Instance);
 			return r;
 		}
 	}
@@ -98,24 +98,24 @@ namespace Ixvotix.AudioLab.Native
 	{
 		static public Int32 _LoagVCLLibrary_()
 		{
-			Int32 r = Module1.oq();
+			Int32 r = Module1.LoadEngineLibrary();
 			return r;
 		}
 		static public void Open(Int32 Instance)
 		{
-			Module1.uk(Instance);
+			Module1.DSAudioIn_Open(Instance);
 		}
 		static public void Close(Int32 Instance)
 		{
-			Module1.ul(Instance);
+			Module1.DSAudioIn_Close(Instance);
 		}
 		static public void Start(Int32 Instance)
 		{
-			Module1.um(Instance);
+			Module1.DSAudioIn_Start(Instance);
 		}
 		static public void Stop(Int32 Instance)
 		{
-			Module1.un(Instance);
+			Module1.DSAudioIn_Stop(Instance);
 		}
 		/// <summary>
 		/// The enum is narrowed to a byte before the native call, so only values that fit in a byte
@@ -123,21 +123,21 @@ namespace Ixvotix.AudioLab.Native
 		/// </summary>
 		static public bool ShowAudioDialog(Int32 Instance, DSCaptureDialog DialogType)
 		{
-			bool r = Module1.uo(Instance, (Byte)DialogType);
+			bool r = Module1.DSAudioIn_ShowAudioDialog(Instance, (Byte)DialogType);
 			return r;
 		}
 		static public bool GetEnabled(Int32 Instance)
 		{
-			bool r = Module1.up(Instance);
+			bool r = Module1.DSAudioIn_GetEnabled(Instance);
 			return r;
 		}
 		static public void SetEnabled(Int32 Instance, bool AValue)
 		{
-			Module1.uq(Instance, AValue);
+			Module1.DSAudioIn_SetEnabled(Instance, AValue);
 		}
 		static public global::Ixvotix.AudioLab.WaveFormatExtensible GetWaveFormat(Int32 Instance)
 		{
-			global::Ixvotix.AudioLab.WaveFormatExtensible r = Module1.ur(Instance);
+			global::Ixvotix.AudioLab.WaveFormatExtensible r = Module1.DSAudioIn_GetWaveFormat(Instance);
 			return r;
 		}
 		/// <summary>
@@ -145,31 +145,31 @@ namespace Ixvotix.AudioLab.Native
 		/// </summary>
 		static public void SetOpened(Int32 Instance, bool AValue)
 		{
-			Module1.us(Instance, AValue);
+			Module1.DSAudioIn_SetOpened(Instance, AValue);
 		}
 		static public bool GetVC_Opened(Int32 Instance)
 		{
-			bool r = Module1.ut(Instance);
+			bool r = Module1.DSAudioIn_GetOpened(Instance);
 			return r;
 		}
 		static public Int32 GetVC_AudioModes(Int32 Instance)
 		{
-			Int32 r = Module1.uu(Instance);
+			Int32 r = Module1.DSAudioIn_GetAudioModes(Instance);
 			return r;
 		}
 		static public Int32 GetVC_CrossbarDialogs(Int32 Instance)
 		{
-			Int32 r = Module1.uv(Instance);
+			Int32 r = Module1.DSAudioIn_GetCrossbarDialogs(Instance);
 			return r;
 		}
 		/// <summary>
 		/// Builds a new managed collection object on every call, bound to this instance and to the
-		/// Module1.ih entry; nothing is cached.
+		/// Module1.DSAudioIn_GetAvailableAudioDialogs entry; nothing is cached.
 		/// </summary>
 		static public unsafe global::Ixvotix.AudioLab.DSCaptureDialogs GetVC_AvailableAudioDialogs(Int32 Instance)
 		{
 			global::Ixvotix.AudioLab.DSCaptureDialogs r;
-			global::Ixvotix.AudioLab.DSCaptureDialogs t1 = new global::Ixvotix.AudioLab.DSCaptureDialogs(Instance, Module1.ih, 0, 0);
+			global::Ixvotix.AudioLab.DSCaptureDialogs t1 = new global::Ixvotix.AudioLab.DSCaptureDialogs(Instance, Module1.DSAudioIn_GetAvailableAudioDialogs, 0, 0);
 			r = t1;
 			return r;
 		}
@@ -178,7 +178,7 @@ namespace Ixvotix.AudioLab.Native
 	{
 		static public Int32 _LoagVCLLibrary_()
 		{
-			Int32 r = Module1.oq();
+			Int32 r = Module1.LoadEngineLibrary();
 			return r;
 		}
 	}
@@ -202,7 +202,7 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_ProgressEvent_*)Module1.CreateDSPlayerProgressHandle((CopyableNativeBs*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_ProgressEvent_*)Module1.CreateDSPlayerProgressHandle((DSPlayerProgressHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -210,7 +210,7 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.qo(_m_Dispatcher, 1u);
+				Module1.DestroyDSPlayerProgressCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
@@ -256,7 +256,7 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_EventHandler_*)Module1.CreateDSPlayerEventHandle((CopyableNativeBt*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_EventHandler_*)Module1.CreateDSPlayerEventHandle((DSPlayerEventHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -264,7 +264,7 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.qs(_m_Dispatcher, 1u);
+				Module1.DestroyDSPlayerEventCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
@@ -308,7 +308,7 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_TextCaptionEvent_*)Module1.CreateDSPlayerCaptionHandle((CopyableNativeBu*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_TextCaptionEvent_*)Module1.CreateDSPlayerCaptionHandle((DSPlayerCaptionHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -316,7 +316,7 @@ namespace Ixvotix.AudioLab.Native.ALDSAudioPlayer
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.qw(_m_Dispatcher, 1u);
+				Module1.DestroyDSPlayerCaptionCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
@@ -352,67 +352,67 @@ namespace Ixvotix.AudioLab.Native
 	{
 		static public Int32 _LoagVCLLibrary_()
 		{
-			Int32 r = Module1.oq();
+			Int32 r = Module1.LoadEngineLibrary();
 			return r;
 		}
 		static public void Pause(Int32 Instance)
 		{
-			Module1.uw(Instance);
+			Module1.DSAudioPlayer_Pause(Instance);
 		}
 		static public void Resume(Int32 Instance)
 		{
-			Module1.ux(Instance);
+			Module1.DSAudioPlayer_Resume(Instance);
 		}
 		static public void Start(Int32 Instance)
 		{
-			Module1.uy(Instance);
+			Module1.DSAudioPlayer_Start(Instance);
 		}
 		static public void Stop(Int32 Instance)
 		{
-			Module1.uz(Instance);
+			Module1.DSAudioPlayer_Stop(Instance);
 		}
 		/// <summary>
 		/// Pump is forwarded as is; any loop or timing around it is up to the caller.
 		/// </summary>
 		static public void Pump(Int32 Instance)
 		{
-			Module1.va(Instance);
+			Module1.DSAudioPlayer_Pump(Instance);
 		}
 		static public void Open(Int32 Instance)
 		{
-			Module1.vb(Instance);
+			Module1.DSAudioPlayer_Open(Instance);
 		}
 		static public void Close(Int32 Instance)
 		{
-			Module1.vc(Instance);
+			Module1.DSAudioPlayer_Close(Instance);
 		}
 		static public Int64 GetDurationTime(Int32 Instance)
 		{
-			Int64 r = Module1.vd(Instance);
+			Int64 r = Module1.DSAudioPlayer_GetDurationTime(Instance);
 			return r;
 		}
 		static public Int64 GetDSCurrentTime(Int32 Instance)
 		{
-			Int64 r = Module1.ve(Instance);
+			Int64 r = Module1.DSAudioPlayer_GetDSCurrentTime(Instance);
 			return r;
 		}
 		static public void SetDSCurrentTime(Int32 Instance, Int64 AValue)
 		{
-			Module1.vf(Instance, AValue);
+			Module1.DSAudioPlayer_SetDSCurrentTime(Instance, AValue);
 		}
 		static public Int64 GetSamplesCount(Int32 Instance)
 		{
-			Int64 r = Module1.vg(Instance);
+			Int64 r = Module1.DSAudioPlayer_GetSamplesCount(Instance);
 			return r;
 		}
 		static public Int64 GetCurrentSample(Int32 Instance)
 		{
-			Int64 r = Module1.vh(Instance);
+			Int64 r = Module1.DSAudioPlayer_GetCurrentSample(Instance);
 			return r;
 		}
 		static public void SetCurrentSample(Int32 Instance, Int64 AValue)
 		{
-			Module1.vi(Instance, AValue);
+			Module1.DSAudioPlayer_SetCurrentSample(Instance, AValue);
 		}
 		/// <summary>
 		/// The native call returns an ANSI string handle or zero. The text is copied into a managed
@@ -424,7 +424,7 @@ namespace Ixvotix.AudioLab.Native
 			Int32 t1;
 			string r;
 			String t3 = null;
-			t1 = Module1.ql(Instance);
+			t1 = Module1.DSAudioPlayer_GetAudioFilterName(Instance);
 			if (t1 != 0)
 			{
 				t3 = new string(Module1.VCL_GetCString(t1));
@@ -443,7 +443,7 @@ namespace Ixvotix.AudioLab.Native
 			Int32 t1;
 			string r;
 			String t3 = null;
-			t1 = Module1.qm(Instance);
+			t1 = Module1.DSAudioPlayer_GetAudioCodecName(Instance);
 			if (t1 != 0)
 			{
 				t3 = new string(Module1.VCL_GetCString(t1));
@@ -456,12 +456,12 @@ namespace Ixvotix.AudioLab.Native
 		}
 		static public UInt32 GetAudioCodec(Int32 Instance)
 		{
-			UInt32 r = Module1.vj(Instance);
+			UInt32 r = Module1.DSAudioPlayer_GetAudioCodec(Instance);
 			return r;
 		}
 		static public global::Ixvotix.AudioLab.WaveFormatExtensible GetVC_WaveFormat(Int32 Instance)
 		{
-			global::Ixvotix.AudioLab.WaveFormatExtensible r = Module1.vk(Instance);
+			global::Ixvotix.AudioLab.WaveFormatExtensible r = Module1.DSAudioPlayer_GetWaveFormat(Instance);
 			return r;
 		}
 	}
@@ -485,7 +485,7 @@ namespace Ixvotix.AudioLab.Native.ALWaveLogger
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)Module1.CreateWaveLoggerErrorHandle((CopyableNativeCi*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)Module1.CreateWaveLoggerErrorHandle((WaveLoggerErrorHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -493,7 +493,7 @@ namespace Ixvotix.AudioLab.Native.ALWaveLogger
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.rm(_m_Dispatcher, 1u);
+				Module1.DestroyWaveLoggerErrorCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
@@ -539,7 +539,7 @@ namespace Ixvotix.AudioLab.Native.ALWaveLogger
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_LoggerProgressEvent_*)Module1.CreateWaveLoggerProgressHandle((CopyableNativeCj*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_LoggerProgressEvent_*)Module1.CreateWaveLoggerProgressHandle((WaveLoggerProgressHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -547,7 +547,7 @@ namespace Ixvotix.AudioLab.Native.ALWaveLogger
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.rq(_m_Dispatcher, 1u);
+				Module1.DestroyWaveLoggerProgressCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
@@ -583,35 +583,35 @@ namespace Ixvotix.AudioLab.Native
 	{
 		static public Int32 _LoagVCLLibrary_()
 		{
-			Int32 r = Module1.oq();
+			Int32 r = Module1.LoadEngineLibrary();
 			return r;
 		}
 		static public Int64 Get_CurrentSample(Int32 Instance)
 		{
-			Int64 r = Module1.vl(Instance);
+			Int64 r = Module1.WaveLogger_GetCurrentSample(Instance);
 			return r;
 		}
 		static public void Set_CurrentSample(Int32 Instance, Int64 Value)
 		{
-			Module1.vm(Instance, Value);
+			Module1.WaveLogger_SetCurrentSample(Instance, Value);
 		}
 		static public Int64 Get_CurrentTime(Int32 Instance)
 		{
-			Int64 r = Module1.vn(Instance);
+			Int64 r = Module1.WaveLogger_GetCurrentTime(Instance);
 			return r;
 		}
 		static public void Set_CurrentTime(Int32 Instance, Int64 Value)
 		{
-			Module1.vo(Instance, Value);
+			Module1.WaveLogger_SetCurrentTime(Instance, Value);
 		}
 		static public Int64 Get_SamplesCount(Int32 Instance)
 		{
-			Int64 r = Module1.vp(Instance);
+			Int64 r = Module1.WaveLogger_GetSamplesCount(Instance);
 			return r;
 		}
 		static public Int64 Get_DurationTime(Int32 Instance)
 		{
-			Int64 r = Module1.vq(Instance);
+			Int64 r = Module1.WaveLogger_GetDurationTime(Instance);
 			return r;
 		}
 	}
@@ -634,7 +634,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_TextCaptionEvent_*)Module1.CreateWavePlayerCaptionHandle((CopyableNativeCt*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_TextCaptionEvent_*)Module1.CreateWavePlayerCaptionHandle((WavePlayerCaptionHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -642,7 +642,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.sd(_m_Dispatcher, 1u);
+				Module1.DestroyWavePlayerCaptionCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
@@ -687,7 +687,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)Module1.CreateWavePlayerErrorHandle((CopyableNativeCu*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)Module1.CreateWavePlayerErrorHandle((WavePlayerErrorHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -695,7 +695,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.sh(_m_Dispatcher, 1u);
+				Module1.DestroyWavePlayerErrorCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
@@ -727,7 +727,7 @@ namespace Ixvotix.AudioLab.Native
 	{
 		static public Int32 _LoagVCLLibrary_()
 		{
-			Int32 r = Module1.oq();
+			Int32 r = Module1.LoadEngineLibrary();
 			return r;
 		}
 	}
@@ -741,7 +741,7 @@ namespace Ixvotix.AudioLab.Native
 	{
 		static public void Close(Int32 Instance)
 		{
-			Module1.vr(Instance);
+			Module1.CommonLogger_Close(Instance);
 		}
 	}
 }
@@ -763,7 +763,7 @@ namespace Ixvotix.AudioLab.Native.ALCommonPlayer
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_EventHandler_*)Module1.CreateCommonPlayerEventHandle((NativeCopyDestroyB*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_EventHandler_*)Module1.CreateCommonPlayerEventHandle((CommonPlayerEventHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -771,7 +771,7 @@ namespace Ixvotix.AudioLab.Native.ALCommonPlayer
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.te(_m_Dispatcher, 1u);
+				Module1.DestroyCommonPlayerEventCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
@@ -815,7 +815,7 @@ namespace Ixvotix.AudioLab.Native.ALCommonPlayer
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_AudioProgressEvent_*)Module1.CreateCommonPlayerProgressHandle((NativeCopyDestroyA*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_AudioProgressEvent_*)Module1.CreateCommonPlayerProgressHandle((CommonPlayerProgressHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -823,7 +823,7 @@ namespace Ixvotix.AudioLab.Native.ALCommonPlayer
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.ta(_m_Dispatcher, 1u);
+				Module1.DestroyCommonPlayerProgressCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
@@ -862,63 +862,63 @@ namespace Ixvotix.AudioLab.Native
 	{
 		static public void Pump(Int32 Instance)
 		{
-			Module1.vs(Instance);
+			Module1.CommonPlayer_Pump(Instance);
 		}
 		static public void Start(Int32 Instance)
 		{
-			Module1.vt(Instance);
+			Module1.CommonPlayer_Start(Instance);
 		}
 		static public void Stop(Int32 Instance)
 		{
-			Module1.vu(Instance);
+			Module1.CommonPlayer_Stop(Instance);
 		}
 		static public void Pause(Int32 Instance)
 		{
-			Module1.vv(Instance);
+			Module1.CommonPlayer_Pause(Instance);
 		}
 		static public void Resume(Int32 Instance)
 		{
-			Module1.vw(Instance);
+			Module1.CommonPlayer_Resume(Instance);
 		}
 		static public void Open(Int32 Instance)
 		{
-			Module1.vx(Instance);
+			Module1.CommonPlayer_Open(Instance);
 		}
 		static public void Close(Int32 Instance)
 		{
-			Module1.vy(Instance);
+			Module1.CommonPlayer_Close(Instance);
 		}
 		static public Int64 GetDurationTime(Int32 Instance)
 		{
-			Int64 r = Module1.vz(Instance);
+			Int64 r = Module1.CommonPlayer_GetDurationTime(Instance);
 			return r;
 		}
 		static public Int64 Get_CurrentTime(Int32 Instance)
 		{
-			Int64 r = Module1.wa(Instance);
+			Int64 r = Module1.CommonPlayer_GetCurrentTime(Instance);
 			return r;
 		}
 		static public void Set_CurrentTime(Int32 Instance, Int64 AValue)
 		{
-			Module1.wb(Instance, AValue);
+			Module1.CommonPlayer_SetCurrentTime(Instance, AValue);
 		}
 		static public Int64 GetSamplesCount(Int32 Instance)
 		{
-			Int64 r = Module1.wc(Instance);
+			Int64 r = Module1.CommonPlayer_GetSamplesCount(Instance);
 			return r;
 		}
 		static public Int64 GetCurrentSample(Int32 Instance)
 		{
-			Int64 r = Module1.wd(Instance);
+			Int64 r = Module1.CommonPlayer_GetCurrentSample(Instance);
 			return r;
 		}
 		static public void SetCurrentSample(Int32 Instance, Int64 AValue)
 		{
-			Module1.we(Instance, AValue);
+			Module1.CommonPlayer_SetCurrentSample(Instance, AValue);
 		}
 		static public global::Ixvotix.AudioLab.WaveFormatExtensible GetWaveFormat(Int32 Instance)
 		{
-			global::Ixvotix.AudioLab.WaveFormatExtensible r = Module1.wf(Instance);
+			global::Ixvotix.AudioLab.WaveFormatExtensible r = Module1.CommonPlayer_GetWaveFormat(Instance);
 			return r;
 		}
 	}

@@ -2,7 +2,7 @@ using Vcl;
 namespace Ixvotix.Design.AudioLabEssential
 {
 	/// <summary>
-	/// Each designer and editor runs Module1.ot first; if it throws, the base object is disposed
+	/// Each designer and editor runs Module1.VCL_LoadDesignLibrary first; if it throws, the base object is disposed
 	/// before the exception leaves the constructor, so no half-built designer stays alive.
 	/// </summary>
 	public class LocalControlDesigner : VclControlDesigner
@@ -12,7 +12,7 @@ namespace Ixvotix.Design.AudioLabEssential
 			bool succeeded = false;
 			try
 			{
-				Module1.ot();
+				Module1.VCL_LoadDesignLibrary();
 				succeeded = true;
 			}
 			finally
@@ -31,7 +31,7 @@ namespace Ixvotix.Design.AudioLabEssential
 			bool succeeded = false;
 			try
 			{
-				Module1.ot();
+				Module1.VCL_LoadDesignLibrary();
 				succeeded = true;
 			}
 			finally
@@ -49,7 +49,7 @@ namespace Ixvotix.Design.AudioLabEssential
 			bool succeeded = false;
 			try
 			{
-				Module1.ot();
+				Module1.VCL_LoadDesignLibrary();
 				succeeded = true;
 			}
 			finally

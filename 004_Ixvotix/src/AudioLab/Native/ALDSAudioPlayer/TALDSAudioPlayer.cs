@@ -8,7 +8,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 {
 	/// <summary>
 	/// Handler base for a caption event, where Delegate receives an int and a string. The
-	/// dispatcher is freed with Module1.anc, then Module1.delete.
+	/// dispatcher is freed with Module1.DestructWaveTextCaptionCallback, then Module1.delete.
 	/// </summary>
 	public abstract class _WaveTextCaptionBase_ : System.IDisposable
 	{
@@ -20,7 +20,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
              if( _m_PA != null )
              {
 				 _CALLBACK_WaveTextCaption_ * _m_APA = (_CALLBACK_WaveTextCaption_ *)_m_PA;
-                 Module1.anc(_m_APA); Module1.delete(_m_APA);
+                 Module1.DestructWaveTextCaptionCallback(_m_APA); Module1.delete(_m_APA);
              }
 		}
 
@@ -61,7 +61,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
  _CALLBACK_WaveTextCaption_ * _m_PA = _m_Dispatcher;
             if( _m_PA != null ){
 				 _CALLBACK_WaveTextCaption_ * APA = (_CALLBACK_WaveTextCaption_ *)_m_PA;
-				 Module1.anc(APA); Module1.delete(APA);
+				 Module1.DestructWaveTextCaptionCallback(APA); Module1.delete(APA);
 
 			}
 			_m_Dispatcher = null;			
@@ -75,7 +75,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
             if( _m_PA != null )
             {
 				 _CALLBACK_WaveTextCaption_ * _m_APA = (_CALLBACK_WaveTextCaption_ *)_m_PA;
-                 Module1.anc(_m_APA); Module1.delete(_m_APA);
+                 Module1.DestructWaveTextCaptionCallback(_m_APA); Module1.delete(_m_APA);
 				 _m_Dispatcher = null;
 			}
 			}
@@ -102,15 +102,15 @@ namespace Ixvotix.AudioLab.Native
 	{
 		public static void Close( int Instance)
 		{
-			Module1.aui(Instance);
+			Module1.DSCommonLogger_Close(Instance);
 		}
 		public static long Get_CurrentTime( int Instance)
 		{
-			return Module1.auj(Instance);
+			return Module1.DSCommonLogger_GetCurrentTime(Instance);
 		}
 		public static long GetCurrentSample( int Instance)
 		{
-			return Module1.auk(Instance);
+			return Module1.DSCommonLogger_GetCurrentSample(Instance);
 		}
 	}
 }
@@ -119,7 +119,7 @@ namespace Ixvotix.AudioLab.Native.ALDSCommonLogger
 {
 	/// <summary>
 	/// Handler base for the DS logger progress event, where Delegate gets an int and a long. The
-	/// dispatcher is freed with Module1.aoo, then Module1.delete.
+	/// dispatcher is freed with Module1.DestructDSLoggerProgressCallback, then Module1.delete.
 	/// </summary>
 	public abstract class _DSLoggerProgressEventBase_ : System.IDisposable
 	{
@@ -131,7 +131,7 @@ namespace Ixvotix.AudioLab.Native.ALDSCommonLogger
              if( _m_PA != null )
              {
 				 _CALLBACK_DSLoggerProgressEvent_ * _m_APA = (_CALLBACK_DSLoggerProgressEvent_ *)_m_PA;
-                 Module1.aoo(_m_APA); Module1.delete(_m_APA);
+                 Module1.DestructDSLoggerProgressCallback(_m_APA); Module1.delete(_m_APA);
              }
 		}
 
@@ -152,7 +152,7 @@ namespace Ixvotix.AudioLab.Native.ALDSCommonLogger
 		protected unsafe void AddReffInt( int aHandle, String aEventName )
 		{
 			if( _m_Dispatcher == null )
-				_m_Dispatcher = (_CALLBACK_DSLoggerProgressEvent_ *)Module1.CreateDSLoggerProgressHandle( (NativeCopyDestroyC*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
+				_m_Dispatcher = (_CALLBACK_DSLoggerProgressEvent_ *)Module1.CreateDSLoggerProgressHandle( (DSLoggerProgressHandle*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
 			if( aHandle != 0 )
 				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero );
 		}
@@ -169,7 +169,7 @@ namespace Ixvotix.AudioLab.Native.ALDSCommonLogger
  _CALLBACK_DSLoggerProgressEvent_ * _m_PA = _m_Dispatcher;
             if( _m_PA != null ){
 				 _CALLBACK_DSLoggerProgressEvent_ * APA = (_CALLBACK_DSLoggerProgressEvent_ *)_m_PA;
-				 Module1.aoo(APA); Module1.delete(APA);
+				 Module1.DestructDSLoggerProgressCallback(APA); Module1.delete(APA);
 
 			}
 			_m_Dispatcher = null;			
@@ -183,7 +183,7 @@ namespace Ixvotix.AudioLab.Native.ALDSCommonLogger
             if( _m_PA != null )
             {
 				 _CALLBACK_DSLoggerProgressEvent_ * _m_APA = (_CALLBACK_DSLoggerProgressEvent_ *)_m_PA;
-                 Module1.aoo(_m_APA); Module1.delete(_m_APA);
+                 Module1.DestructDSLoggerProgressCallback(_m_APA); Module1.delete(_m_APA);
 				 _m_Dispatcher = null;
 			}
 			}

@@ -27,7 +27,7 @@ namespace Ixvotix.AudioLab.Native.ALOggPlayer
 		protected unsafe void AddReffInt( int aHandle, String aEventName )
 		{
 			if( _m_Dispatcher == null )
-				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)NativeModule.InitOggErrorHandle( (ih*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
+				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)NativeModule.InitOggErrorHandle( (OggErrorHandle*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
 			if( aHandle != 0 )
 				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero );
 		}

@@ -25,7 +25,7 @@ namespace Ixvotix.AudioLab.Native.ALQueuedSwitch
 		protected unsafe void AddReffInt( int aHandle, String aEventName )
 		{
 			if( _m_Dispatcher == null )
-				_m_Dispatcher = (_CALLBACK_EventHandler_*)NativeModule.InitQueuedSwitchHandle( (jc*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
+				_m_Dispatcher = (_CALLBACK_EventHandler_*)NativeModule.InitQueuedSwitchHandle( (QueuedSwitchHandle*)System.Runtime.InteropServices.Marshal.AllocHGlobal( 4 ), this );
 			if( aHandle != 0 )
 				Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero );
 		}

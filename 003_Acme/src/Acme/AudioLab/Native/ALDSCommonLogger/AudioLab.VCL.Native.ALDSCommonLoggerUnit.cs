@@ -11,7 +11,7 @@ public abstract unsafe class _DSLoggerProgressEventBase_ : global::System.IDispo
     private void ReleaseDispatcher()
     {
     if (_m_Dispatcher != null)
-    global::Module1.ts(_m_Dispatcher, 1u);
+    global::Module1.DestroyDSLoggerProgressCallback(_m_Dispatcher, 1u);
     _m_Dispatcher = null;
     }
     public void ClearReff(int aHandle, string aEventName)
@@ -22,7 +22,7 @@ public abstract unsafe class _DSLoggerProgressEventBase_ : global::System.IDispo
     // The pointer is nulled after release so a later Dispose does not release the same dispatcher
     // twice.
     if (_m_Dispatcher != null)
-    global::Module1.ts(_m_Dispatcher, 1u);
+    global::Module1.DestroyDSLoggerProgressCallback(_m_Dispatcher, 1u);
     _m_Dispatcher = null;
     }
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)

@@ -19,7 +19,7 @@ namespace Ixvotix.AudioLab.Native.ALAudioIn
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)Module1.CreateAudioInErrorHandle((CopyableNativeAb*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_ErrorEvent_*)Module1.CreateAudioInErrorHandle((AudioInErrorHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -27,7 +27,7 @@ namespace Ixvotix.AudioLab.Native.ALAudioIn
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.ph(_m_Dispatcher, 1u);
+				Module1.DestroyAudioInErrorCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
@@ -78,7 +78,7 @@ namespace Ixvotix.AudioLab.Native.ALAudioIn
 		protected unsafe void AddReffInt(int aHandle, String aEventName)
 		{
 			if (_m_Dispatcher == null)
-				_m_Dispatcher = (_CALLBACK_WarningEvent_*)Module1.CreateAudioInWarningHandle((CopyableNativeAc*)Module1.@new(4), this);
+				_m_Dispatcher = (_CALLBACK_WarningEvent_*)Module1.CreateAudioInWarningHandle((AudioInWarningHandle*)Module1.@new(4), this);
 			if (aHandle != 0)
 				Vcl.Native.Access.VCL_SetMethodProperty(aHandle, aEventName, (IntPtr)_m_Dispatcher, IntPtr.Zero);
 		}
@@ -86,7 +86,7 @@ namespace Ixvotix.AudioLab.Native.ALAudioIn
 		{
 			if (_m_Dispatcher != null)
 			{
-				Module1.pl(_m_Dispatcher, 1u);
+				Module1.DestroyAudioInWarningCallback(_m_Dispatcher, 1u);
 				_m_Dispatcher = null;
 			}
 		}
