@@ -2,7 +2,7 @@ using System;
 using Vcl.Native;
 
 // TALDSAudioPlayer, ALDSAudioPlayer._ProgressEventBase_/_EventHandlerBase_, TALWaveLogger, ALWaveLogger._LoggerProgressEventBase_,
-// TALWavePlayer and TALCommonLogger stand in 003_Acme Ixvotix.AudL_DirectShowAudioRecorder.cs.
+// TALWavePlayer and TALCommonLogger stand in 003_Acme Ixvotix/AudioLab/Native/EssentialWrappers.cs.
 
 namespace Ixvotix.AudioLab.Native.ALWavePlayer
 {
@@ -91,7 +91,7 @@ namespace Ixvotix.AudioLab.Native.ALWavePlayer
 }
 
 // TALCommonPlayer, TALAudioPlayerSegment and ALCommonPlayer._AudioProgressEventBase_/_EventHandlerBase_ stand in 003_Acme
-// Ixvotix.AudL_DirectShowAudioRecorder.cs.
+// Ixvotix/AudioLab/Native/EssentialWrappers.cs.
 
 namespace Ixvotix.AudioLab.Native
 {
