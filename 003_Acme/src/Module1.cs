@@ -824,19 +824,9 @@ internal unsafe partial class Module1
 
 	internal static int FindAudioCaptureDeviceItemFunction(sbyte* function_name)
 	{
-		int result;
 		// VCL_GetFunction returns 0 when the name is not found; that 0 is passed through as "not
 		// found".
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static Ixvotix.AudioLab.Native.Call.TALAudioCaptureDeviceItems.TLPCompRegisterClass__* RegisterAudioCaptureDeviceItemsClass(Ixvotix.AudioLab.Native.Call.TALAudioCaptureDeviceItems.TLPCompRegisterClass__* registration)
@@ -847,17 +837,7 @@ internal unsafe partial class Module1
 
 	internal static int FindAudioCaptureDeviceItemsFunction(sbyte* function_name)
 	{
-		int result;
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static Ixvotix.AudioLab.Native.Call.TALAudioCaptureDevice.TLPCompRegisterClass__* RegisterAudioCaptureDeviceClass(Ixvotix.AudioLab.Native.Call.TALAudioCaptureDevice.TLPCompRegisterClass__* registration)
@@ -868,17 +848,7 @@ internal unsafe partial class Module1
 
 	internal static int FindAudioCaptureDeviceFunction(sbyte* function_name)
 	{
-		int result;
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static Ixvotix.AudioLab.Native.Call.TALAudioIn.TLPCompRegisterClass__* RegisterAudioInClass(Ixvotix.AudioLab.Native.Call.TALAudioIn.TLPCompRegisterClass__* registration)
@@ -889,17 +859,7 @@ internal unsafe partial class Module1
 
 	internal static int FindAudioInFunction(sbyte* function_name)
 	{
-		int result;
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static void* DestroyAudioInErrorCallback(Ixvotix.AudioLab.Native.ALAudioIn._CALLBACK_ErrorEvent_* A1, uint flags)
@@ -909,10 +869,9 @@ internal unsafe partial class Module1
 		DestructAudioInErrorCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void* DestroyAudioInWarningCallback(Ixvotix.AudioLab.Native.ALAudioIn._CALLBACK_WarningEvent_* A1, uint flags)
@@ -920,10 +879,9 @@ internal unsafe partial class Module1
 		DestructAudioInWarningCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void InvokeAudioInWarningCallback(Ixvotix.AudioLab.Native.ALAudioIn._CALLBACK_WarningEvent_* A1, int sender, sbyte* text, int value)
@@ -1031,17 +989,7 @@ internal unsafe partial class Module1
 
 	internal static int FindAudioModeFormatFunction(sbyte* function_name)
 	{
-		int result;
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static Ixvotix.AudioLab.Native.Call.TALAudioModes.TLPCompRegisterClass__* RegisterAudioModesClass(Ixvotix.AudioLab.Native.Call.TALAudioModes.TLPCompRegisterClass__* registration)
@@ -1052,17 +1000,7 @@ internal unsafe partial class Module1
 
 	internal static int FindAudioModesFunction(sbyte* function_name)
 	{
-		int result;
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static Ixvotix.AudioLab.Native.Call.TALDSAudioIn.TLPCompRegisterClass__* RegisterDSAudioInClass(Ixvotix.AudioLab.Native.Call.TALDSAudioIn.TLPCompRegisterClass__* registration)
@@ -1073,17 +1011,7 @@ internal unsafe partial class Module1
 
 	internal static int FindDSAudioInFunction(sbyte* function_name)
 	{
-		int result;
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static Ixvotix.AudioLab.Native.Call.TALDSAudioLogger.TLPCompRegisterClass__* RegisterDSAudioLoggerClass(Ixvotix.AudioLab.Native.Call.TALDSAudioLogger.TLPCompRegisterClass__* registration)
@@ -1117,17 +1045,7 @@ internal unsafe partial class Module1
 
 	internal static int FindDSAudioPlayerFunction(sbyte* function_name)
 	{
-		int result;
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static void* DestroyDSPlayerProgressCallback(Ixvotix.AudioLab.Native.ALDSAudioPlayer._CALLBACK_ProgressEvent_* A1, uint flags)
@@ -1135,10 +1053,9 @@ internal unsafe partial class Module1
 		DestructDSPlayerProgressCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void InvokeDSPlayerProgressCallback(Ixvotix.AudioLab.Native.ALDSAudioPlayer._CALLBACK_ProgressEvent_* A1, int sender, long value1, long value2, long value3)
@@ -1153,10 +1070,9 @@ internal unsafe partial class Module1
 		DestructDSPlayerEventCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void InvokeDSPlayerEventCallback(Ixvotix.AudioLab.Native.ALDSAudioPlayer._CALLBACK_EventHandler_* A1, int sender)
@@ -1169,10 +1085,9 @@ internal unsafe partial class Module1
 		DestructDSPlayerCaptionCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void InvokeDSPlayerCaptionCallback(Ixvotix.AudioLab.Native.ALDSAudioPlayer._CALLBACK_TextCaptionEvent_* A1, int sender, sbyte* text)
@@ -1306,10 +1221,9 @@ internal unsafe partial class Module1
 		DestructWaveLoggerErrorCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void* DestroyWaveLoggerProgressCallback(Ixvotix.AudioLab.Native.ALWaveLogger._CALLBACK_LoggerProgressEvent_* A1, uint flags)
@@ -1317,10 +1231,9 @@ internal unsafe partial class Module1
 		DestructWaveLoggerProgressCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void InvokeWaveLoggerProgressCallback(Ixvotix.AudioLab.Native.ALWaveLogger._CALLBACK_LoggerProgressEvent_* A1, int sender, long value1, long value2)
@@ -1421,10 +1334,9 @@ internal unsafe partial class Module1
 		DestructWavePlayerCaptionCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void InvokeWavePlayerCaptionCallback(Ixvotix.AudioLab.Native.ALWavePlayer._CALLBACK_TextCaptionEvent_* A1, int sender, sbyte* text)
@@ -1437,10 +1349,9 @@ internal unsafe partial class Module1
 		DestructWavePlayerErrorCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static WavePlayerCaptionHandle* CreateWavePlayerCaptionHandle(WavePlayerCaptionHandle* A1, Ixvotix.AudioLab.Native.ALWavePlayer._TextCaptionEventBase_ handler)
@@ -1517,17 +1428,7 @@ internal unsafe partial class Module1
 
 	internal static int FindCommonFunction(sbyte* function_name)
 	{
-		int result;
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static Ixvotix.AudioLab.Native.Call.TALAudioPlayerSegment.TLPCompRegisterClass__* RegisterAudioPlayerSegmentClass(Ixvotix.AudioLab.Native.Call.TALAudioPlayerSegment.TLPCompRegisterClass__* registration)
@@ -1538,17 +1439,7 @@ internal unsafe partial class Module1
 
 	internal static int FindAudioPlayerSegmentFunction(sbyte* function_name)
 	{
-		int result;
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static Ixvotix.AudioLab.Native.Call.TALCommonPlayer.TLPCompRegisterClass__* RegisterCommonPlayerClass(Ixvotix.AudioLab.Native.Call.TALCommonPlayer.TLPCompRegisterClass__* registration)
@@ -1559,17 +1450,7 @@ internal unsafe partial class Module1
 
 	internal static int FindWavePlayerFunction(sbyte* function_name)
 	{
-		int result;
-		int function = VCL_GetFunction(LoadEngineLibrary(), function_name);
-		if (function != 0)
-		{
-			result = function;
-		}
-		else
-		{
-			result = 0;
-		}
-		return result;
+		return VCL_GetFunction(LoadEngineLibrary(), function_name);
 	}
 
 	internal static void* DestroyCommonPlayerProgressCallback(Ixvotix.AudioLab.Native.ALCommonPlayer._CALLBACK_AudioProgressEvent_* A1, uint flags)
@@ -1577,10 +1458,9 @@ internal unsafe partial class Module1
 		DestructCommonPlayerProgressCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void InvokeCommonPlayerProgressCallback(Ixvotix.AudioLab.Native.ALCommonPlayer._CALLBACK_AudioProgressEvent_* A1, int sender, long value1, long value2, long value3)
@@ -1593,10 +1473,9 @@ internal unsafe partial class Module1
 		DestructCommonPlayerEventCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void InvokeCommonPlayerEventCallback(Ixvotix.AudioLab.Native.ALCommonPlayer._CALLBACK_EventHandler_* A1, int sender)
@@ -1698,10 +1577,9 @@ internal unsafe partial class Module1
 		DestructDSLoggerProgressCallback(A1);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)A1);
+			delete(A1);
 		}
-		void* result = (void*)A1;
-		return result;
+		return A1;
 	}
 
 	internal static void InvokeDSLoggerProgressCallback(Ixvotix.AudioLab.Native.ALDSCommonLogger._CALLBACK_DSLoggerProgressEvent_* A1, int sender, long value1)

@@ -1462,9 +1462,9 @@ internal unsafe partial class NativeModule
         {
             // The pointer is still returned after the delete, but the caller must not dereference
             // it.
-            delete((void*)r);
+            delete(r);
         }
-        return (void*)r;
+        return r;
     }
 
     /// <summary>
@@ -1476,9 +1476,9 @@ internal unsafe partial class NativeModule
         DestructWarningEventCallback(r);
         if ((t & 1u) != 0u)
         {
-            delete((void*)r);
+            delete(r);
         }
-        return (void*)r;
+        return r;
     }
 
     /// <summary>
@@ -1498,9 +1498,9 @@ internal unsafe partial class NativeModule
         DestructEventHandlerCallback(r);
         if ((t & 1u) != 0u)
         {
-            delete((void*)r);
+            delete(r);
         }
-        return (void*)r;
+        return r;
     }
 
     /// <summary>
@@ -2013,9 +2013,9 @@ internal unsafe partial class NativeModule
         DestructOggProgressCallback(r);
         if ((t & 1u) != 0u)
         {
-            delete((void*)r);
+            delete(r);
         }
-        return (void*)r;
+        return r;
     }
 
     /// <summary>
@@ -2031,9 +2031,9 @@ internal unsafe partial class NativeModule
         DestructOggEventHandlerCallback(r);
         if ((t & 1u) != 0u)
         {
-            delete((void*)r);
+            delete(r);
         }
-        return (void*)r;
+        return r;
     }
 
     /// <summary>
@@ -2052,9 +2052,9 @@ internal unsafe partial class NativeModule
         DestructOggErrorCallback(r);
         if ((t & 1u) != 0u)
         {
-            delete((void*)r);
+            delete(r);
         }
-        return (void*)r;
+        return r;
     }
 
     /// <summary>
@@ -2241,9 +2241,9 @@ internal unsafe partial class NativeModule
         DestructQueuedSwitchCallback(r);
         if ((t & 1u) != 0u)
         {
-            delete((void*)r);
+            delete(r);
         }
-        return (void*)r;
+        return r;
     }
 
     internal static void InvokeQueuedSwitchCallback(NativeEvents.ALQueuedSwitch._CALLBACK_EventHandler_* r, int P1)
@@ -2394,9 +2394,9 @@ internal unsafe partial class NativeModule
         DestructSnapshotCallback(r);
         if ((t & 1u) != 0u)
         {
-            delete((void*)r);
+            delete(r);
         }
-        return (void*)r;
+        return r;
     }
 
     /// <summary>
@@ -2468,9 +2468,9 @@ internal unsafe partial class NativeModule
         DestructFrequencyCallback(r);
         if ((t & 1u) != 0u)
         {
-            delete((void*)r);
+            delete(r);
         }
-        return (void*)r;
+        return r;
     }
 
     /// <summary>
@@ -3151,9 +3151,9 @@ internal unsafe partial class NativeModule
         DestructMeterValueCallback(r);
         if ((t & 1u) != 0u)
         {
-            delete((void*)r);
+            delete(r);
         }
-        return (void*)r;
+        return r;
     }
 
     /// <summary>
