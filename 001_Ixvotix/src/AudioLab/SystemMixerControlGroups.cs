@@ -183,7 +183,7 @@ namespace Ixvotix.AudioLab
             {
                 // The flag is set only after all eight collections exist, so any constructor
                 // exception reaches this point with it false and the base is released before the
-                // exception propagates. The call goes to base.Dispose directly, so co is not run
+                // exception propagates. The call goes to base.Dispose directly, so DisposeComponent is not run
                 // here.
                 if (!__CTOR_SUCCEEDED__)
                     base.Dispose(true);
@@ -199,7 +199,7 @@ namespace Ixvotix.AudioLab
             bool __CTOR_SUCCEEDED__ = false;
             try
             {
-                // A null source counts as success, so the eight collection fields stay null; co
+                // A null source counts as success, so the eight collection fields stay null; DisposeComponent
                 // checks each one for null for this reason.
                 if (other == null)
                 {
@@ -368,7 +368,7 @@ namespace Ixvotix.AudioLab
         /// Disposes every collection this instance created. Fields can be null when the object was
         /// copied from a null source, hence the per-field checks.
         /// </summary>
-        private void co()
+        private void DisposeComponent()
         {
             // Once the base has marked the object disposed, a repeated Dispose returns here
             // without touching the collections again.
@@ -395,7 +395,7 @@ namespace Ixvotix.AudioLab
             {
                 try
                 {
-                    co();
+                    DisposeComponent();
                 }
                 finally
                 {

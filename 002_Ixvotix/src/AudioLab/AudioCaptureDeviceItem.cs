@@ -299,7 +299,7 @@ public class AudioCaptureDeviceItem : global::Vcl.VclCollectionItem
 		}
 	 }
 
-	 void dg()
+	 void DisposeComponent()
 	 {
 		// Guards against releasing the storage twice when disposal is repeated.
 		if( m_IsDisposed )
@@ -321,7 +321,7 @@ public class AudioCaptureDeviceItem : global::Vcl.VclCollectionItem
 
 		try
 		{
-			dg();
+			DisposeComponent();
 		}
 		finally
 		{

@@ -943,7 +943,7 @@ public class CommonPlayer : Vcl.VclComponent
 	/// Tears down what this class owns. It returns at once if the component is already disposed, so
 	/// a second Dispose does no work here.
 	/// </summary>
-	private void dt()
+	private void DisposeComponent()
 	{
 		if( m_IsDisposed )
 		{
@@ -981,8 +981,8 @@ public class CommonPlayer : Vcl.VclComponent
 	}
 
 	/// <summary>
-	/// On the disposing path, finally makes sure the base class is disposed even if dt throws. The
-	/// finalizer path skips dt, because managed objects it touches may already be finalized.
+	/// On the disposing path, finally makes sure the base class is disposed even if DisposeComponent throws. The
+	/// finalizer path skips DisposeComponent, because managed objects it touches may already be finalized.
 	/// </summary>
 	protected override void Dispose( bool disposing )
 	{
@@ -990,7 +990,7 @@ public class CommonPlayer : Vcl.VclComponent
 		{
 			try
 			{
-				dt();
+				DisposeComponent();
 			}
 			finally
 			{

@@ -237,7 +237,7 @@ namespace Ixvotix.AudioLab
 		}
 
 		// ALCPPGen Result:
-		private void du()
+		private void DisposeComponent()
 		{
 			// Guards against unhooking native events twice when Dispose runs more than once.
 			if (m_IsDisposed)
@@ -254,7 +254,7 @@ namespace Ixvotix.AudioLab
 			{
 				try
 				{
-					du();
+					DisposeComponent();
 				}
 				finally
 				{

@@ -460,7 +460,7 @@ public Int64 DurationTime
 	/// <summary>
 	/// Native hooks are cleared before base disposal, while the handle is still valid.
 	/// </summary>
-	private void dr()
+	private void DisposeComponent()
 	{
 		if ( ! m_IsDisposed )
 		{
@@ -474,15 +474,15 @@ public Int64 DurationTime
 
 	/// <summary>
 	/// Managed cleanup runs only on explicit disposal; the finally makes sure base disposal still
-	/// happens if dr throws.
+	/// happens if DisposeComponent throws.
 	/// </summary>
-	protected override void Dispose( bool t )
+	protected override void Dispose( bool disposing )
 	{
-		if(t)
+		if(disposing)
 		{
 			try
 			{
-				dr();
+				DisposeComponent();
 			}
 			finally
 			{
