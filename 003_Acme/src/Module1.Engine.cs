@@ -171,65 +171,65 @@ internal unsafe partial class Module1
 
 	// ---- Engine entry points (the order of the externs NativeSetValue..NativeGetLongN) ----
 
-	internal static void AudioCaptureDevice_GetDeviceList(int p0, int p1) { Engine.Call(p0, "GetDeviceList", p1); }                       // NativeSetValue: TALAudioCaptureDevice
-	internal static uint AudioCaptureDevice_GetDeviceID(int p0) { return Engine.Call<uint>(p0, "GetDeviceID"); }                          // NativeGetUInt
-	internal static bool AudioCaptureDevice_ShowDeviceSelctDialog(int p0) { return Engine.Call<bool>(p0, "ShowDeviceSelctDialog"); }                // NativeGetFlag
-	internal static void AudioIn_Start(int p0) { Engine.Call(p0, "Start"); }                                             // NativeCallA: TALAudioIn
-	internal static void AudioIn_Stop(int p0) { Engine.Call(p0, "Stop"); }                                              // NativeCallB
-	internal static int AudioModes_GetModes(int p0, int p1) { return Engine.Call<int>(p0, "GetModes", p1); }                   // NativeGetItem: TALAudioModes
-	internal static int AudioModes_GetCount(int p0) { return Engine.Call<int>(p0, "GetCount"); }                               // NativeGetCount
-	internal static void DSAudioIn_Open(int p0) { Engine.Call(p0, "Open"); }                                              // NativeCallC: TALDSAudioIn
-	internal static void DSAudioIn_Close(int p0) { Engine.Call(p0, "Close"); }                                             // NativeCallD
-	internal static void DSAudioIn_Start(int p0) { Engine.Call(p0, "Start"); }                                             // NativeCallE
-	internal static void DSAudioIn_Stop(int p0) { Engine.Call(p0, "Stop"); }                                              // NativeCallF
-	internal static bool DSAudioIn_ShowAudioDialog(int p0, byte p1) { return Engine.Call<bool>(p0, "ShowAudioDialog", p1); }         // NativeTestValue
-	internal static bool DSAudioIn_GetEnabled(int p0) { return Engine.Call<bool>(p0, "GetEnabled"); }                           // NativeGetFlagB
-	internal static void DSAudioIn_SetEnabled(int p0, bool p1) { Engine.Call(p0, "SetEnabled", p1); }                           // NativeSetFlag
+	internal static void AudioCaptureDevice_GetDeviceList(int p0, int p1) { Engine.Call(p0, "GetDeviceList", p1); } // NativeSetValue: TALAudioCaptureDevice
+	internal static uint AudioCaptureDevice_GetDeviceID(int p0) { return Engine.Call<uint>(p0, "GetDeviceID"); } // NativeGetUInt
+	internal static bool AudioCaptureDevice_ShowDeviceSelctDialog(int p0) { return Engine.Call<bool>(p0, "ShowDeviceSelctDialog"); } // NativeGetFlag
+	internal static void AudioIn_Start(int p0) { Engine.Call(p0, "Start"); } // NativeCallA: TALAudioIn
+	internal static void AudioIn_Stop(int p0) { Engine.Call(p0, "Stop"); } // NativeCallB
+	internal static int AudioModes_GetModes(int p0, int p1) { return Engine.Call<int>(p0, "GetModes", p1); } // NativeGetItem: TALAudioModes
+	internal static int AudioModes_GetCount(int p0) { return Engine.Call<int>(p0, "GetCount"); } // NativeGetCount
+	internal static void DSAudioIn_Open(int p0) { Engine.Call(p0, "Open"); } // NativeCallC: TALDSAudioIn
+	internal static void DSAudioIn_Close(int p0) { Engine.Call(p0, "Close"); } // NativeCallD
+	internal static void DSAudioIn_Start(int p0) { Engine.Call(p0, "Start"); } // NativeCallE
+	internal static void DSAudioIn_Stop(int p0) { Engine.Call(p0, "Stop"); } // NativeCallF
+	internal static bool DSAudioIn_ShowAudioDialog(int p0, byte p1) { return Engine.Call<bool>(p0, "ShowAudioDialog", p1); } // NativeTestValue
+	internal static bool DSAudioIn_GetEnabled(int p0) { return Engine.Call<bool>(p0, "GetEnabled"); } // NativeGetFlagB
+	internal static void DSAudioIn_SetEnabled(int p0, bool p1) { Engine.Call(p0, "SetEnabled", p1); } // NativeSetFlag
 	internal static Ixvotix.AudioLab.VclStruct.WaveFormatExtensible DSAudioIn_GetWaveFormat(int p0) { return Engine.Call<Ixvotix.AudioLab.VclStruct.WaveFormatExtensible>(p0, "GetWaveFormat"); } // NativeGetFormat
-	internal static void DSAudioIn_SetOpened(int p0, bool p1) { Engine.Call(p0, "SetOpened", p1); }                            // NativeSetFlagB
-	internal static bool DSAudioIn_GetOpened(int p0) { return Engine.Call<bool>(p0, "GetVC_Opened"); }                         // NativeGetFlagC
-	internal static int DSAudioIn_GetAudioModes(int p0) { return Engine.Call<int>(p0, "GetVC_AudioModes"); }                       // NativeGetIntA
-	internal static int DSAudioIn_GetCrossbarDialogs(int p0) { return Engine.Call<int>(p0, "GetVC_CrossbarDialogs"); }                  // NativeGetIntB
-	internal static void DSAudioPlayer_Pause(int p0) { Engine.Call(p0, "Pause"); }                                             // NativeCallG: TALDSAudioPlayer
-	internal static void DSAudioPlayer_Resume(int p0) { Engine.Call(p0, "Resume"); }                                            // NativeCallH
-	internal static void DSAudioPlayer_Start(int p0) { Engine.Call(p0, "Start"); }                                             // NativeCallI
-	internal static void DSAudioPlayer_Stop(int p0) { Engine.Call(p0, "Stop"); }                                              // NativeCallJ
-	internal static void DSAudioPlayer_Pump(int p0) { Engine.Call(p0, "Pump"); }                                              // NativeCallK
-	internal static void DSAudioPlayer_Open(int p0) { Engine.Call(p0, "Open"); }                                              // NativeCallL
-	internal static void DSAudioPlayer_Close(int p0) { Engine.Call(p0, "Close"); }                                             // NativeCallM
-	internal static long DSAudioPlayer_GetDurationTime(int p0) { return Engine.Call<long>(p0, "GetDurationTime"); }                      // NativeGetLongA
-	internal static long DSAudioPlayer_GetDSCurrentTime(int p0) { return Engine.Call<long>(p0, "GetDSCurrentTime"); }                     // NativeGetLongB
-	internal static void DSAudioPlayer_SetDSCurrentTime(int p0, long p1) { Engine.Call(p0, "SetDSCurrentTime", p1); }                     // NativeSetLongA
-	internal static long DSAudioPlayer_GetSamplesCount(int p0) { return Engine.Call<long>(p0, "GetSamplesCount"); }                      // NativeGetLongC
-	internal static long DSAudioPlayer_GetCurrentSample(int p0) { return Engine.Call<long>(p0, "GetCurrentSample"); }                     // NativeGetLongD
-	internal static void DSAudioPlayer_SetCurrentSample(int p0, long p1) { Engine.Call(p0, "SetCurrentSample", p1); }                     // NativeSetLongB
-	internal static uint DSAudioPlayer_GetAudioCodec(int p0) { return Engine.Call<uint>(p0, "GetAudioCodec"); }                        // NativeGetUIntB
+	internal static void DSAudioIn_SetOpened(int p0, bool p1) { Engine.Call(p0, "SetOpened", p1); } // NativeSetFlagB
+	internal static bool DSAudioIn_GetOpened(int p0) { return Engine.Call<bool>(p0, "GetVC_Opened"); } // NativeGetFlagC
+	internal static int DSAudioIn_GetAudioModes(int p0) { return Engine.Call<int>(p0, "GetVC_AudioModes"); } // NativeGetIntA
+	internal static int DSAudioIn_GetCrossbarDialogs(int p0) { return Engine.Call<int>(p0, "GetVC_CrossbarDialogs"); } // NativeGetIntB
+	internal static void DSAudioPlayer_Pause(int p0) { Engine.Call(p0, "Pause"); } // NativeCallG: TALDSAudioPlayer
+	internal static void DSAudioPlayer_Resume(int p0) { Engine.Call(p0, "Resume"); } // NativeCallH
+	internal static void DSAudioPlayer_Start(int p0) { Engine.Call(p0, "Start"); } // NativeCallI
+	internal static void DSAudioPlayer_Stop(int p0) { Engine.Call(p0, "Stop"); } // NativeCallJ
+	internal static void DSAudioPlayer_Pump(int p0) { Engine.Call(p0, "Pump"); } // NativeCallK
+	internal static void DSAudioPlayer_Open(int p0) { Engine.Call(p0, "Open"); } // NativeCallL
+	internal static void DSAudioPlayer_Close(int p0) { Engine.Call(p0, "Close"); } // NativeCallM
+	internal static long DSAudioPlayer_GetDurationTime(int p0) { return Engine.Call<long>(p0, "GetDurationTime"); } // NativeGetLongA
+	internal static long DSAudioPlayer_GetDSCurrentTime(int p0) { return Engine.Call<long>(p0, "GetDSCurrentTime"); } // NativeGetLongB
+	internal static void DSAudioPlayer_SetDSCurrentTime(int p0, long p1) { Engine.Call(p0, "SetDSCurrentTime", p1); } // NativeSetLongA
+	internal static long DSAudioPlayer_GetSamplesCount(int p0) { return Engine.Call<long>(p0, "GetSamplesCount"); } // NativeGetLongC
+	internal static long DSAudioPlayer_GetCurrentSample(int p0) { return Engine.Call<long>(p0, "GetCurrentSample"); } // NativeGetLongD
+	internal static void DSAudioPlayer_SetCurrentSample(int p0, long p1) { Engine.Call(p0, "SetCurrentSample", p1); } // NativeSetLongB
+	internal static uint DSAudioPlayer_GetAudioCodec(int p0) { return Engine.Call<uint>(p0, "GetAudioCodec"); } // NativeGetUIntB
 	internal static Ixvotix.AudioLab.VclStruct.WaveFormatExtensible DSAudioPlayer_GetWaveFormat(int p0) { return Engine.Call<Ixvotix.AudioLab.VclStruct.WaveFormatExtensible>(p0, "GetVC_WaveFormat"); } // NativeGetFormatB
-	internal static long WaveLogger_GetCurrentSample(int p0) { return Engine.Call<long>(p0, "Get_CurrentSample"); }                    // NativeGetLongE: TALWaveLogger
-	internal static void WaveLogger_SetCurrentSample(int p0, long p1) { Engine.Call(p0, "Set_CurrentSample", p1); }                    // NativeSetLongC
-	internal static long WaveLogger_GetCurrentTime(int p0) { return Engine.Call<long>(p0, "Get_CurrentTime"); }                      // NativeGetLongF
-	internal static void WaveLogger_SetCurrentTime(int p0, long p1) { Engine.Call(p0, "Set_CurrentTime", p1); }                      // NativeSetLongD
-	internal static long WaveLogger_GetSamplesCount(int p0) { return Engine.Call<long>(p0, "Get_SamplesCount"); }                     // NativeGetLongG
-	internal static long WaveLogger_GetDurationTime(int p0) { return Engine.Call<long>(p0, "Get_DurationTime"); }                     // NativeGetLongH
-	internal static void CommonLogger_Close(int p0) { Engine.Call(p0, "Close"); }                                             // NativeCallN: TALCommonLogger
-	internal static void CommonPlayer_Pump(int p0) { Engine.Call(p0, "Pump"); }                                              // NativeCallO: TALCommonPlayer
-	internal static void CommonPlayer_Start(int p0) { Engine.Call(p0, "Start"); }                                             // NativeCallP
-	internal static void CommonPlayer_Stop(int p0) { Engine.Call(p0, "Stop"); }                                              // NativeCallQ
-	internal static void CommonPlayer_Pause(int p0) { Engine.Call(p0, "Pause"); }                                             // NativeCallR
-	internal static void CommonPlayer_Resume(int p0) { Engine.Call(p0, "Resume"); }                                            // NativeCallS
-	internal static void CommonPlayer_Open(int p0) { Engine.Call(p0, "Open"); }                                              // NativeCallT
-	internal static void CommonPlayer_Close(int p0) { Engine.Call(p0, "Close"); }                                             // NativeCallU
-	internal static long CommonPlayer_GetDurationTime(int p0) { return Engine.Call<long>(p0, "GetDurationTime"); }                      // NativeGetLongI
-	internal static long CommonPlayer_GetCurrentTime(int p0) { return Engine.Call<long>(p0, "Get_CurrentTime"); }                      // NativeGetLongJ
-	internal static void CommonPlayer_SetCurrentTime(int p0, long p1) { Engine.Call(p0, "Set_CurrentTime", p1); }                      // NativeSetLongE
-	internal static long CommonPlayer_GetSamplesCount(int p0) { return Engine.Call<long>(p0, "GetSamplesCount"); }                      // NativeGetLongK
-	internal static long CommonPlayer_GetCurrentSample(int p0) { return Engine.Call<long>(p0, "GetCurrentSample"); }                     // NativeGetLongL
-	internal static void CommonPlayer_SetCurrentSample(int p0, long p1) { Engine.Call(p0, "SetCurrentSample", p1); }                     // NativeSetLongF
+	internal static long WaveLogger_GetCurrentSample(int p0) { return Engine.Call<long>(p0, "Get_CurrentSample"); } // NativeGetLongE: TALWaveLogger
+	internal static void WaveLogger_SetCurrentSample(int p0, long p1) { Engine.Call(p0, "Set_CurrentSample", p1); } // NativeSetLongC
+	internal static long WaveLogger_GetCurrentTime(int p0) { return Engine.Call<long>(p0, "Get_CurrentTime"); } // NativeGetLongF
+	internal static void WaveLogger_SetCurrentTime(int p0, long p1) { Engine.Call(p0, "Set_CurrentTime", p1); } // NativeSetLongD
+	internal static long WaveLogger_GetSamplesCount(int p0) { return Engine.Call<long>(p0, "Get_SamplesCount"); } // NativeGetLongG
+	internal static long WaveLogger_GetDurationTime(int p0) { return Engine.Call<long>(p0, "Get_DurationTime"); } // NativeGetLongH
+	internal static void CommonLogger_Close(int p0) { Engine.Call(p0, "Close"); } // NativeCallN: TALCommonLogger
+	internal static void CommonPlayer_Pump(int p0) { Engine.Call(p0, "Pump"); } // NativeCallO: TALCommonPlayer
+	internal static void CommonPlayer_Start(int p0) { Engine.Call(p0, "Start"); } // NativeCallP
+	internal static void CommonPlayer_Stop(int p0) { Engine.Call(p0, "Stop"); } // NativeCallQ
+	internal static void CommonPlayer_Pause(int p0) { Engine.Call(p0, "Pause"); } // NativeCallR
+	internal static void CommonPlayer_Resume(int p0) { Engine.Call(p0, "Resume"); } // NativeCallS
+	internal static void CommonPlayer_Open(int p0) { Engine.Call(p0, "Open"); } // NativeCallT
+	internal static void CommonPlayer_Close(int p0) { Engine.Call(p0, "Close"); } // NativeCallU
+	internal static long CommonPlayer_GetDurationTime(int p0) { return Engine.Call<long>(p0, "GetDurationTime"); } // NativeGetLongI
+	internal static long CommonPlayer_GetCurrentTime(int p0) { return Engine.Call<long>(p0, "Get_CurrentTime"); } // NativeGetLongJ
+	internal static void CommonPlayer_SetCurrentTime(int p0, long p1) { Engine.Call(p0, "Set_CurrentTime", p1); } // NativeSetLongE
+	internal static long CommonPlayer_GetSamplesCount(int p0) { return Engine.Call<long>(p0, "GetSamplesCount"); } // NativeGetLongK
+	internal static long CommonPlayer_GetCurrentSample(int p0) { return Engine.Call<long>(p0, "GetCurrentSample"); } // NativeGetLongL
+	internal static void CommonPlayer_SetCurrentSample(int p0, long p1) { Engine.Call(p0, "SetCurrentSample", p1); } // NativeSetLongF
 	internal static Ixvotix.AudioLab.VclStruct.WaveFormatExtensible CommonPlayer_GetWaveFormat(int p0) { return Engine.Call<Ixvotix.AudioLab.VclStruct.WaveFormatExtensible>(p0, "GetWaveFormat"); } // NativeGetFormatC
 
 	// ---- String getters (they return an ANSI string handle) and the dialog-set getter --------------
 
-	internal static int DSAudioPlayer_GetAudioFilterName(int p0) { return NewAnsiString(Engine.Call<string>(p0, "GetAudioFilterName")); }   // TALDSAudioPlayer
+	internal static int DSAudioPlayer_GetAudioFilterName(int p0) { return NewAnsiString(Engine.Call<string>(p0, "GetAudioFilterName")); } // TALDSAudioPlayer
 	internal static int DSAudioPlayer_GetAudioCodecName(int p0) { return NewAnsiString(Engine.Call<string>(p0, "GetAudioCodecName")); }
 
 	/// <summary>The set of audio dialogs the capture object offers, as bits (TALDSAudioIn).</summary>
