@@ -49,8 +49,10 @@ namespace AudioLab.Tests
 			((ISupportInitialize)systemMixer).BeginInit();
 			var time = systemMixer.ControlGroups.Times.Add();
 			time.Value = 42;
+			systemMixer.MixerID = 3;
 			((ISupportInitialize)systemMixer).EndInit();
 			Assert.Equal(42, Native(time.Get_Own_Handle()).Get("Value", 0));
+			Assert.Equal(3, Native(systemMixer.Get_Own_Handle()).Get("MixerId", 0));
 		}
 
 		[Fact]
